@@ -1,0 +1,3 @@
+internal unsafe partial class Module
+{
+}
