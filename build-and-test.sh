@@ -9,6 +9,7 @@ for p in $PKGS; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
 if [ -n "$missing" ]; then
   apt-get update -q >/dev/null && DEBIAN_FRONTEND=noninteractive apt-get install -y -q $missing >/dev/null || exit 1
 fi
+rm -f tests/*/bin/*.result.xml
 dotnet build Parking.slnx -nologo -v q -clp:ErrorsOnly || exit 1
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :99 -screen 0 1920x1080x24 >/dev/null 2>&1 &
@@ -19,13 +20,17 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 export MONO_IOMAP=all
 RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-mono "$RUNNER" tests/bin/Tests.dll -noappdomain -noshadow -nocolor -xml tests/bin/result.xml
-rc=$?
+rc=0
+# One runner per test assembly (tests/<Area>/bin/<Area>Tests.dll); the results are summed.
+for dll in tests/*/bin/*Tests.dll; do
+  mono "$RUNNER" "$dll" -noappdomain -noshadow -nocolor -xml "${dll%.dll}.result.xml" || rc=1
+done
 python3 - <<'PY'
-import xml.etree.ElementTree as ET
-r = ET.parse("tests/bin/result.xml").getroot()
-p = sum(int(a.get("passed", 0)) for a in r.iter("assembly"))
-f = sum(int(a.get("failed", 0)) + int(a.get("errors", 0) or 0) for a in r.iter("assembly"))
+import glob, xml.etree.ElementTree as ET
+p = f = 0
+for x in glob.glob("tests/*/bin/*Tests.result.xml"):
+    for a in ET.parse(x).getroot().iter("assembly"):
+        p += int(a.get("passed", 0)); f += int(a.get("failed", 0)) + int(a.get("errors", 0) or 0)
 print(f"{p} passed, {f} failed")
 PY
 exit $rc
