@@ -15,5 +15,9 @@ namespace AppStart {
         /// Raised when a camera is removed from the configuration.
         /// </summary>
         public event dlgCameraDeleted CameraDeleted;
+        /// <summary>
+        /// The KeyDownReserved subscribers, as the button handlers call them.
+        /// </summary>
+        private dlgKeyDownReserved f { get { return KeyDownReserved; } }
     }
 }

@@ -5,9 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using CaldaZa;
 using BelriLin;
-using DesignedScrollWheel;
 using System.Data.SqlClient;
-using SolidWorldKeyManager.Client;
 
 namespace AppStart
 {

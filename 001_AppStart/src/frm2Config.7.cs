@@ -5,7 +5,6 @@ using CaldaZa;
 using System.Reflection;
 using BelriLin;
 using System.Data;
-using DBManager;
 using System.IO;
 using SWKeyManagerLight;
 using System.Security.Cryptography;

@@ -11,7 +11,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using DBManager;
 using CaldaZa;
 using BelriLin;
 using System.Data.Common;

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
-using Ini;
-using DataExportImport;
 using CaldaZa;
 using BelriLin;
-using DBManager;
 namespace AppStart
 {
     public partial class frm2Config : CaldaZa.frm2Base, IKeyDownReserved

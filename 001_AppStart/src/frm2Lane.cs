@@ -384,7 +384,7 @@ namespace AppStart
         /// Registers captions and their English defaults in the translation table; the return
         /// values are ignored. frm2Lane_Load reads some keys that are not registered here.
         /// </summary>
-        protected void AddLangItems()
+        protected override void AddLangItems()
         {
             Language.GetControlText("frm2Lane.uc2LaneViewer.btnNumberplate.EditCaption", "EDIT");
             Language.GetControlText("frm2Lane.uc2LaneViewer.btnNumberplate.SaveCaption", "SAVE");

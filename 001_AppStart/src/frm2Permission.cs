@@ -2680,7 +2680,7 @@ namespace AppStart
                         switch (permType)
                         {
                             case ePermissionType.WeeklyRecurring:
-                                parameters.Add("CalendarItemList", CPermissionCalendarItem.GenerateFromExportRecord(rowItems[15], ",", "-"));
+                                parameters.Add("CalendarItemList", CPermissionCalendarItem.GenerateFromExportRecord(rowItems[15], ",", "-", null));
                                 break;
                             default:
                                 parameters.Add("CalendarItemList", new List<CPermissionCalendarItem>());

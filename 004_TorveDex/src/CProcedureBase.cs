@@ -28,11 +28,11 @@ namespace TorveDex
             set { _oEx = value; }
         }
 
-        protected abstract void Execute(LetUgoDataContext oDC);
+        protected abstract void Execute(GalvoTixDataContext oDC);
 
         public void Execute()
         {
-            LetUgoDataContext oDC = null;
+            GalvoTixDataContext oDC = null;
             try
             {
                 // The shared lock serializes every operation, so nested operations on the same
@@ -48,7 +48,7 @@ namespace TorveDex
                     {
                         throw new Exception("Failed to connect to database (getConnection() returns null)!");
                     }
-                    oDC = new LetUgoDataContext(oConnection);
+                    oDC = new GalvoTixDataContext(oConnection);
 
                     //--Call Procedure body: --//
                     Execute(oDC);

@@ -480,13 +480,14 @@ namespace TelvaTix
         {
             try
             {
-                // Paths are relative to the current directory. The first failing delete skips all
-                // later ones, because the catch is empty.
-                File.Delete("cmanpr-7.2.7.106-w32-latin.ars");
-                File.Delete("cmanpr-7.2.7.106-w64-latin.ars");
-                Directory.Delete("latin", true);
-                Directory.Delete("w32", true);
-                Directory.Delete("w64", true);
+                // Paths are relative to the folder unpacked from the zip. The first failing delete
+                // skips all later ones, because the catch is empty.
+                File.Delete(Path.Combine("cmanpr-7.106-latin", "cmanpr-7.2.7.106-w32-latin.ars"));
+                File.Delete(Path.Combine("cmanpr-7.106-latin", "cmanpr-7.2.7.106-w64-latin.ars"));
+                Directory.Delete(Path.Combine("cmanpr-7.106-latin", "latin"), true);
+                Directory.Delete(Path.Combine("cmanpr-7.106-latin", "w32"), true);
+                Directory.Delete(Path.Combine("cmanpr-7.106-latin", "w64"), true);
+                Directory.Delete("cmanpr-7.106-latin");
             }
             catch { }
         }

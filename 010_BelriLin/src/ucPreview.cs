@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Threading;
 
 using CaldaZa;
-using LogManager;
 
 namespace BelriLin
 {

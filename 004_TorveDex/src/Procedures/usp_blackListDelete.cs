@@ -14,7 +14,7 @@ namespace TorveDex.Procedures
             set { _iblk_ID = value; }
         }
 
-        protected override void Execute(LetUgoDataContext oDC)
+        protected override void Execute(GalvoTixDataContext oDC)
         {
             using (TransactionScope oScope = new TransactionScope())
             {

@@ -44,7 +44,7 @@ namespace TorveDex.Procedures
         /// Inserts or renames an event type. A row is identified by the pair of type code and
         /// language code, so the same type code can exist once per language.
         /// </summary>
-        protected override void Execute(LetUgoDataContext oDC)
+        protected override void Execute(GalvoTixDataContext oDC)
         {
             using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
             {

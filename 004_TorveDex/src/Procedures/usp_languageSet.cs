@@ -34,7 +34,7 @@ namespace TorveDex.Procedures
         /// Inserts a language, or renames it when its code already exists. Both steps run in one
         /// transaction.
         /// </summary>
-        protected override void Execute(LetUgoDataContext oDC)
+        protected override void Execute(GalvoTixDataContext oDC)
         {
             using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
             {

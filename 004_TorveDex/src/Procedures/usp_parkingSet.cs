@@ -65,7 +65,7 @@ namespace TorveDex.Procedures
         }
 
         #endregion
-        protected override void Execute(LetUgoDataContext oDC)
+        protected override void Execute(GalvoTixDataContext oDC)
         {
             using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
             {

@@ -109,7 +109,7 @@ namespace TorveDex.Procedures
             set { _lstCalendarItems = value; }
         }
 
-        protected override void Execute(LetUgoDataContext oDC)
+        protected override void Execute(GalvoTixDataContext oDC)
         {
             using (TransactionScope oScope = new TransactionScope())
             {

@@ -37,7 +37,7 @@ namespace TorveDex.Procedures
             set { _istp_UserEditable = value; }
         }
 
-        protected override void Execute(LetUgoDataContext oDC)
+        protected override void Execute(GalvoTixDataContext oDC)
         {
             using (TransactionScope oScope = new TransactionScope())
             {

@@ -14,13 +14,13 @@ namespace gx
 		}
 		
 		/// <summary>
-		/// Stops the garbage collector from finalizing this object, then runs the finalizer once by
+		/// Stops the garbage collector from finalizing this object, then runs Dispose once by
 		/// hand, so the release work runs once here and not again later.
 		/// </summary>
 		public void __dtor()
 		{
 			GC.SuppressFinalize(this);
-			this.Finalize();
+			Dispose();
 		}
 		
 	}

@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+
+namespace BelriLin
+{
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[XmlTypeAttribute(AnonymousType=true)]
+	[XmlRootAttribute("Ping", Namespace="", IsNullable=false)]
+	public partial class cSocketSrv_Ping
+	{
+        /// <remarks/>
+        public string Key { get{ return this.keyField;} set{this.keyField = value;}
+        }
+
+        private string keyField;
+    }
+}
