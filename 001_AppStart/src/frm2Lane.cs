@@ -473,6 +473,8 @@ namespace AppStart
         }
         #endregion
 
+        public Iuc2LaneViewer GetLaneViewer(int nSpotID) { return this.dicSpotUCs[nSpotID]; }
+
         #region SetHandOpenBarrier
         public void SetHandOpenBarrier(int nSpotID, dlgBarrierOpenByHand openhand)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -34,6 +35,13 @@ namespace AppStart
         /// </summary>
         private IKeyDownReserved oKeyReserver = null;
 
+        /// <summary>
+        /// The program's latest log lines, handed to the configuration's system log page when it
+        /// opens; it then gets the new ones as they come.
+        /// </summary>
+        private List<cLogLine> lstLogLines = new List<cLogLine>();
+        private const int LOGLINES_MAX = 1000;
+
         public frm2Main()
         {
             cLog.DebugLog("frm2Main.frm2Main()");
@@ -67,6 +75,7 @@ namespace AppStart
                 }
             }
             SetMenuIcons();
+            cLog.LinesLogged += new dlgLogger(cLog_LinesLogged);
 
             if (!cCommons.FullHD)
             {
@@ -142,6 +151,8 @@ namespace AppStart
             oConfig.KeyDownReserved += new dlgKeyDownReserved(screen_KeyDownReserved);
             oConfig.CameraDeleted += new dlgCameraDeleted(config_CameraDeleted);
             ShowScreen(oConfig, miConfig);
+            lock (lstLogLines)
+                oConfig.AddLog(lstLogLines.ToArray());
         }
 
         private void ShowScreen(Form poScreen, ucMenuItem poItem)
@@ -286,6 +297,19 @@ namespace AppStart
         }
         #endregion
 
+        private void cLog_LinesLogged(cLogLine[] line)
+        {
+            lock (lstLogLines)
+            {
+                lstLogLines.AddRange(line);
+                if (lstLogLines.Count > LOGLINES_MAX)
+                    lstLogLines.RemoveRange(0, lstLogLines.Count - LOGLINES_MAX);
+                frm2Config oConfig = oScreen as frm2Config;
+                if (oConfig != null)
+                    oConfig.AddLog(line);
+            }
+        }
+
         #region Lanes' warn level, reserved keys
         private void LaneWarnLevelSet(int spotID, eSpotWarnLevel level, eSpotWarnLevelAux levelaux)
         {
@@ -315,6 +339,7 @@ namespace AppStart
             cLog.DebugLog("frm2Main.frm2Main_FormClosing()");
             CloseScreen();
             CloseLanes();
+            cLog.LinesLogged -= new dlgLogger(cLog_LinesLogged);
             cLog.AddToLog("AppStart stopped.", eVC_LogLevel.INFO);
         }
 

@@ -2068,8 +2068,8 @@ namespace AppStart
         }
 
         /// <summary>
-        /// Fills the camera list with every active spot whose role is eCameraRole.In. All are
-        /// ticked, so a new permission defaults to every entry camera.
+        /// Fills the camera list with every active spot whose role is eCameraRole.ANPR. All are
+        /// ticked, so a new permission defaults to every ANPR camera.
         /// </summary>
         private void ResetCameraList()
         {
@@ -2080,7 +2080,7 @@ namespace AppStart
             {
                 foreach (DataRow row in dt.Rows)
                 {
-                    if (row["spt_Role"].ToString() == eCameraRole.In.ToString())
+                    if (row["spt_Role"].ToString() == eCameraRole.ANPR.ToString())
                     {
                         // row[0] is spt_Name, the first selected column.
                         clbCameras.Items.Add(row[0].ToString(), true);
@@ -2090,7 +2090,7 @@ namespace AppStart
         }
 
         /// <summary>
-        /// Ticks only the entry cameras already linked to the selected permission. Names are
+        /// Ticks only the ANPR cameras already linked to the selected permission. Names are
         /// matched as text, so two spots with the same name share a tick.
         /// </summary>
         private void UpdateCameralist()
@@ -2123,7 +2123,7 @@ namespace AppStart
 
         /// <summary>
         /// Syncs relPermissionRight for permID with the camera ticks. Links to unticked cameras are
-        /// deleted and links for newly ticked ones are inserted. Only active In-role spots are
+        /// deleted and links for newly ticked ones are inserted. Only active ANPR spots are
         /// considered.
         /// </summary>
         private void UpdateSpots(Int64 permID)
@@ -2134,7 +2134,7 @@ namespace AppStart
             if (!CDBInterface.ExecSQLCommandToDataTable("select spot.spt_Name " +
                 "from tblSpot spot,relPermissionRight rel " +
                 "where spot.spt_Status=1 and rel.spt_ID=spot.spt_ID and rel.per_ID=" + permID.ToString()+
-                " and spt_Role = '"+eCameraRole.In.ToString()+"'", out dt, out eOut))
+                " and spt_Role = '"+eCameraRole.ANPR.ToString()+"'", out dt, out eOut))
             {
                 cLog.AddToLog("Spot Update failed! " + eOut.Message, eVC_LogLevel.Error);
                 frmMessageBox.Show(this, eOut.Message);
@@ -2148,7 +2148,7 @@ namespace AppStart
                     {
                         if (!CDBInterface.ExecSQLCommandToDataTable("select spt_ID from tblSpot " +
                             "where spt_Name='" + row[0].ToString().Replace("'", "''") + "' and spt_Status=1"+
-                            " and spt_Role = '"+eCameraRole.In.ToString()+"'", out dtSpot, out eOut))
+                            " and spt_Role = '"+eCameraRole.ANPR.ToString()+"'", out dtSpot, out eOut))
                         {
                             cLog.AddToLog("Spot Update failed! " + eOut.Message, eVC_LogLevel.Error);
                             frmMessageBox.Show(this, eOut.Message);
@@ -2178,7 +2178,7 @@ namespace AppStart
                     {
                         if (!CDBInterface.ExecSQLCommandToDataTable("select spt_ID from tblSpot " +
                             "where spt_Status=1 and spt_Name='" + clbCameras.Items[i].ToString().Replace("'", "''") +
-                            "' and spt_Role = '"+eCameraRole.In.ToString()+"'", out dtSpot, out eOut))
+                            "' and spt_Role = '"+eCameraRole.ANPR.ToString()+"'", out dtSpot, out eOut))
                         {
                             cLog.AddToLog("Spot Update failed! " + eOut.Message, eVC_LogLevel.Error);
                             frmMessageBox.Show(this, eOut.Message);

@@ -28,6 +28,7 @@ namespace CaldaZa
             NotSet = -1,
             NormalDriving = 0,
             ManualLeadOut = 1,
+            On = ManualLeadOut,
         }
 
         public enum EAntiPassbackState

@@ -15,6 +15,11 @@ namespace CaldaZa
     };
 
     /// <summary>
+    /// EUserRight under the name the configuration screen uses.
+    /// </summary>
+    public enum eUserRights { Admin = (int)EUserRight.Admin }
+
+    /// <summary>
     /// Common static functionality for setting LET-UGO data tables up...
     /// </summary>
     public static class cGridHelper

@@ -13,7 +13,22 @@ namespace CaldaZa
 		AUTHORIZED = 1,
 		UNAUTHORIZED = 2,
 		BLACKLISTED = 3,
-		ERROR = 4
+		ERROR = 4,
+		// The lane viewer's, the preview's and the lanes menu item's names for these levels.
+		Default = NONE,
+		None = NONE,
+		Ok = NONE,
+		Authorized = AUTHORIZED,
+		PreWarning = AUTHORIZED,
+		Warn_Level_1 = AUTHORIZED,
+		Unauthorized = UNAUTHORIZED,
+		Warning = UNAUTHORIZED,
+		Warn_Level_2 = UNAUTHORIZED,
+		Prohibited = BLACKLISTED,
+		Blacklisted = BLACKLISTED,
+		Critical = BLACKLISTED,
+		Error = ERROR,
+		End = ERROR
 	}
 	
 	/// <summary>
@@ -26,6 +41,10 @@ namespace CaldaZa
 		PARKINGLOTISFULL = 0x1,
 		APBVIOLATION_ALREADYIN = 0x2,
 		APBVIOLATION_NOTIN = 0x4,
+		Default = NONE,
+		OutOfFreeParkingSpace = PARKINGLOTISFULL,
+		OperatorRequired = APBVIOLATION_ALREADYIN,
+		NoPaymentDetected = APBVIOLATION_NOTIN,
 	}
 	
 	public enum eSpotMessageType
@@ -35,6 +54,12 @@ namespace CaldaZa
 		PERMISSIONID,
 		PARKINGFEE,
 		PLAYBLACKLISTSOUND,
+		State = STATUS,
+		NumberPlate = NUMBERPLATE,
+		Message = NUMBERPLATE,
+		PermissionData = PERMISSIONID,
+		ParkingCarList = PARKINGFEE,
+		BlackList = PLAYBLACKLISTSOUND,
 	}
 	
 	/// <summary>
@@ -45,7 +70,10 @@ namespace CaldaZa
 		NONE = 0,
 		AXISP1344 = 1,
 		FXCAM = 2,
-		PARKIT = 3,
+		TI = 3,
+		Videologix = 4,
+		BOSSmartpass = 5,
+		Modbus = 6,
 	}
 	
 	/// <summary>
@@ -66,6 +94,16 @@ namespace CaldaZa
 		FXCAMSW = 1,
 		AXISPOLL = 2,
 		AXISSOCKET = 3
+	}
+
+	/// <summary>
+	/// Spot I/O types (cParameterWrapper.SpotIOTypeToString); -1 is none.
+	/// </summary>
+	public enum eSpotType : int
+	{
+		FxIpCamSpotType = 0,
+		USBIOType = 1,
+		PCIIOType = 2
 	}
 	#endregion
 	
@@ -106,7 +144,9 @@ namespace CaldaZa
 	{
 		YesNo,
 		Ok,
-		CurrentAllCancel
+		CurrentAllCancel,
+		OK = Ok,
+		YesNoCancel = CurrentAllCancel
 	}
 	
 	public delegate void dlgSetMenuEnabled(bool enabled);

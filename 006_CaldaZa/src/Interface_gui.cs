@@ -4,8 +4,6 @@ namespace CaldaZa
 
 	using gx;
 
-	using RT.Common;
-
 	#region Common files
 	public enum eVC_LogLevel : int
 	{
@@ -13,7 +11,25 @@ namespace CaldaZa
 		INFO = 1,
 		ERROR = 2,
 		FATAL = 3,
-		CONSOLE = 4
+		CONSOLE = 4,
+		// The callers' names for these levels.
+		Debug = DEBUG,
+		Level0 = DEBUG,
+		Info = INFO,
+		INFORMATION = INFO,
+		Normal = INFO,
+		All = INFO,
+		Msg = INFO,
+		MsgInfo = INFO,
+		SZR_Info = INFO,
+		Level1 = INFO,
+		Warn = INFO,
+		Warning = INFO,
+		Error = ERROR,
+		Err = ERROR,
+		SZR_Error = ERROR,
+		MsgCritical = ERROR,
+		Level2 = ERROR
 	}
 	#endregion
 	
@@ -35,13 +51,32 @@ namespace CaldaZa
 		HandOpenOut = 9,
 		HandOpen = 10
 	}
+
+	/// <summary>
+	/// The event type codes under the names frm2Reports gives the alarm codes it colours.
+	/// </summary>
+	public enum eEventCode : int
+	{
+		Alarm = (int)eEventType.BlacklistedIn,
+		NewTraffic = (int)eEventType.BlacklistedOut,
+		UpdatedTraffic = (int)eEventType.Blacklisted
+	}
 	#endregion
 	
 	#region DB
+	/// <summary>
+	/// cEventData.EDirection under the names the configuration and report screens use.
+	/// </summary>
+	public enum eDirection { OUT = (int)cEventData.EDirection.Out, IN = (int)cEventData.EDirection.In, Both = (int)cEventData.EDirection.Undefined }
+	public enum eDirectionType { Out = (int)cEventData.EDirection.Out, In = (int)cEventData.EDirection.In }
+
 	public enum ePermissionType : int
 	{
 		Interval = 0,
-		Calendar = 1
+		Calendar = 1,
+		Normal = Interval,
+		WeeklyRecurring = Calendar,
+		Teacher = Calendar
 	}
 	#endregion
 }

@@ -4,8 +4,6 @@ namespace CaldaZa
 	using System.Collections.Generic;
 
 	using gx;
-	using gx.vc;
-	using LetUgo_DB;
 
 	/// <summary>
 	/// Pairs a live image with the spot data it was taken for; both are set once in the

@@ -163,7 +163,7 @@ namespace CaldaZa
             else
             {
                 this.iTriggerNO = Convert.ToInt32(pidrSource["spt_TriggerNO"]);
-                if (this.mCameraType == eCameraType.PARKIT)
+                if (this.mCameraType == eCameraType.TI)
                 {
                     cCommons.oParkITHelper.ReserveListenerPort(this.iTriggerNO);
                 }
@@ -219,7 +219,7 @@ namespace CaldaZa
             else
             {
                 this.iTriggerNO = Convert.ToInt32(pidrSource.Cells["spt_TriggerNO"].Value);
-                if (this.mCameraType == eCameraType.PARKIT)
+                if (this.mCameraType == eCameraType.TI)
                 {
                     cCommons.oParkITHelper.ReserveListenerPort(this.iTriggerNO);
                 }

@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 
 using System.Data;
-using gx_net;
 
 namespace CaldaZa
 {

@@ -2,7 +2,7 @@ namespace CaldaZa {
 	using System;
 	using System.Windows.Forms;
 
-	public class ucLetUgoDataGridView : DataGridView
+	public class ucGalvoTixDataGridView : DataGridView
 	{
 		protected override void Dispose(bool disposing)
 		{
@@ -20,7 +20,7 @@ namespace CaldaZa {
 
 		private System.ComponentModel.IContainer components = null;
 
-		public ucLetUgoDataGridView()
+		public ucGalvoTixDataGridView()
 		{
 			InitializeComponent();
 			this.Sorted += this.ucLetUgoDataGridView_Sorted;

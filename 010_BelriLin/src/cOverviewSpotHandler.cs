@@ -311,7 +311,7 @@ return oOverviewBindingItems;
 	{
 		switch (pioSpotDataOverview.CameraType)
 		{
-			case eCameraType.Overview:
+			case eCameraType.Videologix:
 				cParkitWrapperBase oOverviewCam = new cParkitWrapperBase();
 				oOverviewCam.Init(pioSpotDataOverview, onLog, false);
 				// A failed ping is only logged; the camera is still started and registered.

@@ -380,7 +380,7 @@ namespace BelriLin
         private long findPermission(string pisPlate)
         {
             DataTable dt = queryTable("select p.per_ID, p.per_From, p.per_To, p.per_Type from tblPermission p join relPermissionRight r on r.per_ID = p.per_ID"
-                + " where p.per_Status = @p0 and p.per_Plate = @p1 and r.spt_ID = @p2", (int)eRecordState.Active, pisPlate, (long)oSpotData.ID);
+                + " where p.per_Status = 1 and p.per_Plate = @p0 and r.spt_ID = @p1", pisPlate, (long)oSpotData.ID);
             DateTime dtNow = DateTime.Now;
             foreach (DataRow row in dt.Rows)
             {

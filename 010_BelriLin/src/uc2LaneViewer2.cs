@@ -261,6 +261,18 @@ namespace BelriLin
                 this.labParkingLotIsFull.Location = new System.Drawing.Point(297, 91);
                 this.labParkingLotIsFull.Size = new System.Drawing.Size(308, 44);
             }
+
+            // The full event list is half as wide as uc2LaneViewer's: it keeps the plate, the date,
+            // the time, the car type and the event type, set closer together.
+            float fSize = cCommons.FullHD ? 20 : 15;
+            float fScale = this.oucEvents.Width / 850f;
+            this.oucEvents.DataViewColumns.Clear();
+            this.oucEvents.DataViewColumns.Add(new CDataViewColumn("evc_FrontPlate", (int)(10 * fScale), fSize));
+            this.oucEvents.DataViewColumns.Add(new CDataViewColumn("evc_OpeningDate", (int)(220 * fScale), fSize, "yyyy.MM.dd."));
+            this.oucEvents.DataViewColumns.Add(new CDataViewColumn("evc_OpeningDate", (int)(420 * fScale), fSize, "HH:mm:ss"));
+            this.oucEvents.DataViewColumns.Add(new CDataViewColumn("per_CarType", (int)(560 * fScale), fSize));
+            this.oucEvents.DataViewColumns.Add(new CDataViewColumn("evn_Type", (int)(700 * fScale), fSize - 5f));
+            this.oucEvents.SetColumns();
         }
     }
 }

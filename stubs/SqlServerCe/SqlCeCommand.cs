@@ -15,8 +15,6 @@ namespace System.Data.SqlServerCe
 
         public SqlCeCommand() { }
 
-        public SqlCeCommand(string commandText) { CommandText = commandText; }
-
         public SqlCeCommand(string commandText, SqlCeConnection connection)
         {
             CommandText = commandText;
@@ -70,7 +68,8 @@ namespace System.Data.SqlServerCe
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             SqliteCommand c = CreateInner();
-            return new SqlCeDataReader(c, c.ExecuteReader(behavior));
+            try { return new SqlCeDataReader(c, c.ExecuteReader(behavior), CommandText); }
+            catch { c.Dispose(); throw; }
         }
 
         private SqliteCommand CreateInner()
@@ -81,7 +80,6 @@ namespace System.Data.SqlServerCe
             _oConnection.EnlistAmbient();
             SqliteCommand c = _oConnection.Inner.CreateCommand();
             c.CommandText = Translate(CommandText);
-            if (Environment.GetEnvironmentVariable("SQLCE_TRACE") != null) Console.Error.WriteLine("SQL: " + CommandText + "\n =>  " + c.CommandText);
             SqlCeTransaction t = DbTransaction as SqlCeTransaction;
             if (t != null) c.Transaction = t.Inner;
             else if (_oConnection.Enlisted != null) c.Transaction = _oConnection.Enlisted;
@@ -97,7 +95,7 @@ namespace System.Data.SqlServerCe
         }
 
         private static readonly Regex _rxLiteral = new Regex(@"'(?:[^']|'')*'");
-        private static readonly Regex _rxIsoDate = new Regex(@"^'(\d{4}-\d{2}-\d{2})T(\d{2}:\d{2}(:\d{2}(\.\d+)?)?)'$");
+        private static readonly Regex _rxIsoDate = new Regex(@"^'(\d{4}-\d{2}-\d{2})(?:[T ](\d{2}:\d{2})(:\d{2}(?:\.\d+)?)?)?'$");
         private static readonly Regex _rxIdentity = new Regex(@"@@IDENTITY", RegexOptions.IgnoreCase);
         private static readonly Regex _rxNumberWord = new Regex(@"(?<![\w.@\]])(\d+)(?=[A-Za-z_])");
         private static readonly Regex _rxConvert = new Regex(@"\bCONVERT\s*\(\s*([A-Za-z]+(\s*\([\d\s,]*\))?)\s*,", RegexOptions.IgnoreCase);
@@ -107,7 +105,8 @@ namespace System.Data.SqlServerCe
         /// The SQL Server Compact forms that SQLite lacks: SELECT TOP(n) becomes LIMIT n at the end
         /// of its (sub)query, @@IDENTITY the row id of the last insert, CONVERT(type, x) a CAST, a
         /// number written against the next keyword ("=0Where") is parted from it, and a date
-        /// literal with 'T' takes the form in which dates are stored, so that they compare as dates.
+        /// literal ('yyyy-MM-dd', with or without a 'T' or ' ' time of minutes or seconds) takes the
+        /// full form in which dates are stored, so that it compares as the date it means.
         /// </summary>
         internal static string Translate(string sql)
         {
@@ -117,11 +116,12 @@ namespace System.Data.SqlServerCe
             foreach (Match m in _rxLiteral.Matches(sql))
             {
                 sb.Append(TranslateCode(sql.Substring(iPos, m.Index - iPos)));
-                sb.Append(_rxIsoDate.Replace(m.Value, "'$1 $2'"));
+                sb.Append(_rxIsoDate.Replace(m.Value, d => "'" + d.Groups[1].Value + " "
+                    + (d.Groups[2].Success ? d.Groups[2].Value : "00:00") + (d.Groups[3].Success ? d.Groups[3].Value : ":00") + "'"));
                 iPos = m.Index + m.Length;
             }
             sb.Append(TranslateCode(sql.Substring(iPos)));
-            return TranslateTop(sb.ToString().TrimEnd().TrimEnd(';'));
+            return TranslateFunctions(sb.ToString().TrimEnd().TrimEnd(';'));
         }
 
         private static string TranslateCode(string code)
@@ -130,7 +130,7 @@ namespace System.Data.SqlServerCe
             return _rxNumberWord.Replace(code, "$1 ");
         }
 
-        private static string TranslateTop(string sql)
+        private static string TranslateFunctions(string sql)
         {
             Match m;
             while ((m = _rxConvert.Match(sql)).Success)
@@ -166,14 +166,6 @@ namespace System.Data.SqlServerCe
 
     public sealed class SqlCeParameter : DbParameter
     {
-        public SqlCeParameter() { }
-
-        public SqlCeParameter(string parameterName, object value)
-        {
-            ParameterName = parameterName;
-            Value = value;
-        }
-
         public override DbType DbType { get; set; } = DbType.String;
         public override ParameterDirection Direction { get; set; } = ParameterDirection.Input;
         public override bool IsNullable { get; set; }
@@ -222,12 +214,6 @@ namespace System.Data.SqlServerCe
         public override object SyncRoot { get { return _lst; } }
 
         public override int Add(object value) { _lst.Add((SqlCeParameter)value); return _lst.Count - 1; }
-        public SqlCeParameter AddWithValue(string parameterName, object value)
-        {
-            SqlCeParameter p = new SqlCeParameter(parameterName, value);
-            _lst.Add(p);
-            return p;
-        }
         public override void AddRange(Array values) { foreach (object o in values) Add(o); }
         public override void Clear() { _lst.Clear(); }
         public override bool Contains(object value) { return _lst.Contains(value as SqlCeParameter); }

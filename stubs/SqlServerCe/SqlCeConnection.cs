@@ -12,6 +12,8 @@ namespace System.Data.SqlServerCe
         private string _sConnectionString = "";
         private Transaction _oEnlisted;
         internal SqliteConnection Inner;
+        /// <summary>The local transaction that carries the ambient one, for the commands run in it.</summary>
+        internal SqliteTransaction Enlisted;
 
         public SqlCeConnection() { }
 
@@ -58,6 +60,7 @@ namespace System.Data.SqlServerCe
         {
             if (Inner != null) Inner.Close();
             _oEnlisted = null;
+            Enlisted = null;
         }
 
         protected override void Dispose(bool disposing)
@@ -83,9 +86,6 @@ namespace System.Data.SqlServerCe
         {
             EnlistTransaction(Transaction.Current);
         }
-
-        /// <summary>The ambient transaction's local transaction, for commands run inside it.</summary>
-        internal SqliteTransaction Enlisted;
 
         private sealed class Enlistment : IEnlistmentNotification
         {
@@ -129,17 +129,7 @@ namespace System.Data.SqlServerCe
             return new SqlCeTransaction(this, Inner.BeginTransaction());
         }
 
-        public new SqlCeTransaction BeginTransaction()
-        {
-            return (SqlCeTransaction)BeginDbTransaction(IsolationLevel.Unspecified);
-        }
-
         protected override DbCommand CreateDbCommand()
-        {
-            return new SqlCeCommand(null, this);
-        }
-
-        public new SqlCeCommand CreateCommand()
         {
             return new SqlCeCommand(null, this);
         }

@@ -1,6 +1,8 @@
 // Stand-in for System.Data.SqlServerCe: a reader over Mono.Data.Sqlite's, giving a COUNT column
-// as Int32 as SQL Server Compact does (SQLite counts in 64 bits).
+// as Int32 and a column named as the query's select list writes it, as SQL Server Compact does
+// (SQLite counts in 64 bits and names a column as its table declares it).
 using System.Collections;
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -11,12 +13,18 @@ namespace System.Data.SqlServerCe
     {
         private readonly SqliteCommand _oCommand;
         private readonly SqliteDataReader _oReader;
+        private readonly Dictionary<string, string> _dicNames = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private static readonly Regex _rxCount = new Regex(@"^\s*count\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex _rxSelectList = new Regex(@"^\s*select\s+(.*?)\bfrom\b", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
-        internal SqlCeDataReader(SqliteCommand command, SqliteDataReader reader)
+        internal SqlCeDataReader(SqliteCommand command, SqliteDataReader reader, string sql)
         {
             _oCommand = command;
             _oReader = reader;
+            Match m = _rxSelectList.Match(sql ?? "");
+            if (m.Success)
+                foreach (Match w in Regex.Matches(m.Groups[1].Value, @"[A-Za-z_][A-Za-z0-9_]*"))
+                    if (!_dicNames.ContainsKey(w.Value)) _dicNames.Add(w.Value, w.Value);
         }
 
         /// <summary>A column that is a bare COUNT(...) expression, with no declared type.</summary>
@@ -48,7 +56,10 @@ namespace System.Data.SqlServerCe
             DataTable dt = _oReader.GetSchemaTable();
             if (dt == null) return null;
             for (int i = 0; i < FieldCount && i < dt.Rows.Count; i++)
+            {
                 if (IsCount(i)) dt.Rows[i]["DataType"] = typeof(int);
+                dt.Rows[i]["ColumnName"] = GetName(i);
+            }
             return dt;
         }
 
@@ -80,7 +91,11 @@ namespace System.Data.SqlServerCe
         public override short GetInt16(int ordinal) { return _oReader.GetInt16(ordinal); }
         public override int GetInt32(int ordinal) { return _oReader.GetInt32(ordinal); }
         public override long GetInt64(int ordinal) { return _oReader.GetInt64(ordinal); }
-        public override string GetName(int ordinal) { return _oReader.GetName(ordinal); }
+        public override string GetName(int ordinal)
+        {
+            string sName = _oReader.GetName(ordinal), sWritten;
+            return _dicNames.TryGetValue(sName, out sWritten) ? sWritten : sName;
+        }
         public override int GetOrdinal(string name) { return _oReader.GetOrdinal(name); }
         public override string GetString(int ordinal) { return _oReader.GetString(ordinal); }
         public override bool IsDBNull(int ordinal) { return _oReader.IsDBNull(ordinal); }

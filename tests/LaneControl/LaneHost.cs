@@ -26,18 +26,40 @@ namespace Tests
         public static readonly string WorkDir = Path.Combine(TestHost.BinDir, "lanework");
         public static readonly string RepoBinDir = Path.GetFullPath(Path.Combine(TestHost.BinDir, "..", "..", "..", "bin", "Debug"));
 
+        private static bool bCopied = false;
+
         /// <summary>
-        /// A fresh copy of the built AppDbCE.sdf, always written over the same file: the database
-        /// layer keeps one connection per thread to the file it first opened.
+        /// A fresh copy of the built AppDbCE.sdf, always in the same file: the database layer keeps
+        /// one connection per thread to the file it first opened, so after the first copy the
+        /// tables are refilled from the built file instead.
         /// </summary>
         public static void FreshDatabase()
         {
-            Directory.CreateDirectory(WorkDir);
+            string sBuilt = Path.Combine(RepoBinDir, cCommons.DB_FILENAME);
             string sDb = Path.Combine(WorkDir, cCommons.DB_FILENAME);
-            File.WriteAllBytes(sDb, File.ReadAllBytes(Path.Combine(RepoBinDir, cCommons.DB_FILENAME)));
-            CDBInterface.ResetDBInterface(string.Format("Data Source={0};Max Database Size={1}", sDb, cCommons.DB_MAXSIZE));
+            if (!bCopied)
+            {
+                if (Directory.Exists(WorkDir))
+                    Directory.Delete(WorkDir, true);
+                Directory.CreateDirectory(WorkDir);
+                File.Copy(sBuilt, sDb);
+                CDBInterface.ResetDBInterface(string.Format("Data Source={0};Max Database Size={1}", sDb, cCommons.DB_MAXSIZE));
+                bCopied = true;
+            }
+            else
+            {
+                Query("attach database @p0 as built", sBuilt);
+                foreach (DataRow row in Query("select name from built.sqlite_master where type = 'table'").Rows)
+                {
+                    Query(string.Format("delete from main.[{0}]", row[0]));
+                    Query(string.Format("insert into main.[{0}] select * from built.[{0}]", row[0]));
+                }
+                Query("detach database built");
+            }
             string sError;
             Assert.True(cParameterWrapper.Load(out sError), sError);
+            cParameterWrapper.AntiPassback = false;
+            cParameterWrapper.ParkingSpaceNum = 0;
             cParameterWrapper.ImagePath = Path.Combine(WorkDir, "Images");
             if (Directory.Exists(cParameterWrapper.ImagePath))
                 Directory.Delete(cParameterWrapper.ImagePath, true);
@@ -70,7 +92,7 @@ namespace Tests
         {
             Query("insert into tblSpot (spt_Status, spt_Name, spt_Camera_Address, spt_CameraType, spt_Direction, spt_OpenTime, spt_PermissionsOn, spt_BlacklistOn"
                 + ", spt_Login, spt_Password, spt_TriggerHighState, spt_TriggerNO, spt_Role) values (1, @p0, @p1, @p2, @p3, 1000, @p4, 1, '', '', 1, @p5, 'ANPR')"
-                , psName, "127.0.0.1:" + piCameraPort, eCameraType.PARKIT.ToString(), piDirection, pbPermissionsOn, piTriggerPort);
+                , psName, "127.0.0.1:" + piCameraPort, eCameraType.TI.ToString(), piDirection, pbPermissionsOn, piTriggerPort);
             return cParameterWrapper.GetSpotsData().Find(s => s.Name == psName);
         }
 
