@@ -687,7 +687,8 @@ namespace AppStart
                         continue;
 
                     newRow = dtLogLines.NewRow();
-                    newRow["Level"] = line[i].Level;
+                    // A level has several names (eVC_LogLevel), so the one the filter uses is written.
+                    newRow["Level"] = new[] { "DEBUG", "INFO", "ERROR", "FATAL", "CONSOLE" }[(int)line[i].Level];
                     newRow["Time"] = line[i].Time;
                     newRow["Message"] = line[i].Msg;
                     // RowId is padded with zeros to ten digits, so sorting it as text keeps

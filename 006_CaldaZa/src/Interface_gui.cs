@@ -65,6 +65,15 @@ namespace CaldaZa
 	
 	#region DB
 	/// <summary>
+	/// A record's status column (spt_Status, per_Status): 1 is active; a deleted camera has 0.
+	/// </summary>
+	public enum eRecordState : int
+	{
+		Deleted = 0,
+		Active = 1
+	}
+
+	/// <summary>
 	/// cEventData.EDirection under the names the configuration and report screens use.
 	/// </summary>
 	public enum eDirection { OUT = (int)cEventData.EDirection.Out, IN = (int)cEventData.EDirection.In, Both = (int)cEventData.EDirection.Undefined }

@@ -119,18 +119,18 @@ namespace CaldaZa
             }
         }
 
-        public int _MaxLength
+        public uint _MaxLength
         {
             get
             {
-                return nMaxLength;
+                return (uint)nMaxLength;
             }
             set
             {
                 // Keeps the base MaxLength in step with the value used by OnKeyPress, so pasted
                 // text is cut by the base control while typed text is blocked here.
-                base.MaxLength = value;
-                nMaxLength = value;
+                base.MaxLength = (int)value;
+                nMaxLength = (int)value;
             }
         }
 

@@ -137,7 +137,6 @@ namespace BelriLin
                     e.HasValidPermission = oCurrentEvent.HasValidPermission;
                     e.BlackListID = oCurrentEvent.BlackListID;
                     e.AntiPassbackState = oCurrentEvent.AntiPassbackState;
-                    e.EventDate = oCurrentEvent.EventDate;
                 }
                 e.Permitted = true;
                 e.EventType = eventTypeByDirection(eEventType.HandOpenIn, eEventType.HandOpenOut, eEventType.HandOpen);

@@ -47,6 +47,7 @@ namespace Tests.CaldaZa
             oThread.SetApartmentState(ApartmentState.STA);
             oThread.Start();
             Assert.True(oThread.Join(120000), "the test's thread hangs");
+            File.Delete(sDb);
             if (oFailure != null)
                 throw new Exception(oFailure.Message, oFailure);
         }

@@ -210,6 +210,72 @@ namespace Tests
         }
 
         [Fact]
+        public void OpeningByHand_StoresHandOpenEventAndStay_CorrectedPlateUpdatesThem()
+        {
+            Camera oCamera;
+            cSpotData oSpotData;
+            cSpot oSpot = startLane("In", (int)cEventData.EDirection.In, true, out oCamera, out oSpotData);
+            ViewerHost oViewer = keep(new ViewerHost(oSpotData));
+            oControl = new cControl(null);
+            oControl.dicSpots.Add(oSpotData.ID, oSpot);
+            oControl.SetLaneViewer(oSpotData.ID, oViewer.Viewer, null);
+            oViewer.Viewer.OnBarrierOpenByHand += new dlgBarrierOpenByHand(oControl.BarrierOpenByHand);
+
+            oCamera.Sim("plate=XYZ999&input=1");
+            singleEvent(oSpotData.ID);
+            oViewer.Invoke(oViewer.Viewer.ClickOpenButton);
+            Assert.True(LaneHost.WaitFor(delegate { return cameraLog(oCamera).Contains("output 1"); }), "barrier not opened by hand");
+            DataTable dtHandOpen = LaneHost.Query("select evn_ID, usr_ID from tblEvent where evn_TypeCode = @p0 and evn_FrontPlate = @p1", ((int)eEventType.HandOpenIn).ToString(), "XYZ999");
+            Assert.Single(dtHandOpen.Rows);
+            long iEventID = Convert.ToInt64(dtHandOpen.Rows[0]["evn_ID"]);
+
+            oControl.GetPlateCorrected(oSpotData.ID)("XYZ990");
+            DataRow oEvent = LaneHost.Query("select evn_FrontPlate, evn_RecognizedFrontPlate from tblEvent where evn_ID = @p0", iEventID).Rows[0];
+            Assert.Equal("XYZ990", oEvent["evn_FrontPlate"]);
+            Assert.Equal("XYZ999", oEvent["evn_RecognizedFrontPlate"]);
+            Assert.Equal("XYZ990", LaneHost.Query("select evc_FrontPlate from tblEventCurrent where evn_ID = @p0", iEventID).Rows[0][0]);
+            Assert.Equal("XYZ990", LaneHost.Query("select prk_PlateNumber from tblParking where prk_EventIN = @p0", iEventID).Rows[0][0]);
+        }
+
+        [Fact]
+        public void AntiPassback_RefusesACarAlreadyIn()
+        {
+            cParameterWrapper.AntiPassback = true;
+            Camera oCamera;
+            cSpotData oSpotData;
+            startLane("In", (int)cEventData.EDirection.In, true, out oCamera, out oSpotData);
+            LaneHost.AddPermission("ABC123", oSpotData.ID);
+
+            oCamera.Sim("plate=ABC123&input=1");
+            Assert.True(LaneHost.WaitFor(delegate { return LaneHost.Query("select prk_ID from tblParking").Rows.Count == 1; }), "stay not started");
+            Assert.True(LaneHost.WaitFor(delegate { return !oCamera.BarrierOpen; }), "barrier not closed");
+            oCamera.Sim("input=0");
+            string sLog = cameraLog(oCamera);
+
+            oCamera.Sim("input=1");
+            Assert.True(LaneHost.WaitFor(delegate { return LaneHost.Query("select evn_ID from tblEvent").Rows.Count == 2; }), "second event not stored");
+            DataRow oSecond = LaneHost.Query("select evn_TypeCode, evn_APBState from tblEvent order by evn_ID desc").Rows[0];
+            Assert.Equal(((int)eEventType.Unauthorized).ToString(), oSecond["evn_TypeCode"]);
+            Assert.Equal((int)CDBInterface.EAntiPassbackState.Violated, Convert.ToInt32(oSecond["evn_APBState"]));
+            Assert.Equal(sLog.Split(new string[] { "output 1" }, StringSplitOptions.None).Length, cameraLog(oCamera).Split(new string[] { "output 1" }, StringSplitOptions.None).Length);
+            Assert.Single(LaneHost.Query("select prk_ID from tblParking").Rows);
+        }
+
+        [Fact]
+        public void Control_RunsNoLaneWithoutLicence()
+        {
+            Camera oCamera = keep(new Camera(LaneHost.FreePort()));
+            LaneHost.AddSpot("In", oCamera.Port, LaneHost.FreePort(), (int)cEventData.EDirection.In, true);
+            string sKey;
+            SWKeyManagerLight.CLicenseDescriptor oLicense = new SWKeyManagerLight.CLicenseKey().ReadLicenseKey(cCommons.LETUGOAPPID, out sKey);
+            cCommons.CameraMaxANPRBySWLic = oLicense != null ? oLicense.iLicenseNum : 0;
+            oControl = new cControl(null);
+            oControl.Start();
+            Assert.Empty(oControl.dicSpots);
+            oControl.Stop();
+        }
+
+        [Fact]
         public void SocketClient_LogsInPingsFetchesEventImage_AndIsTurnedAway()
         {
             Camera oCamera;

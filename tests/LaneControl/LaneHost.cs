@@ -210,6 +210,11 @@ namespace Tests
             return (string)oForm.Invoke(new Func<string>(delegate { return oControl.Text; }));
         }
 
+        public void Invoke(MethodInvoker pdMethod)
+        {
+            oForm.Invoke(pdMethod);
+        }
+
         public void Dispose()
         {
             Viewer.StopWorkerThread();

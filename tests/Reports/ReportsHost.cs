@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AppStart;
+using CaldaZa;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests.Reports
+{
+    /// <summary>
+    /// The program on a fresh copy of the built database in its own folder: started as Program
+    /// starts it, the administrator logged in, the main window open.
+    /// </summary>
+    public sealed class ReportsHost : IDisposable
+    {
+        public readonly string Dir;
+        public readonly frm2Main Main;
+
+        public ReportsHost()
+        {
+            Dir = Path.Combine(Path.GetTempPath(), "ReportsTests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Dir);
+            foreach (string sFile in new[] { cCommons.DB_FILENAME, "LogManagerConfig.xml" })
+                File.Copy(Path.Combine(TestHost.BinDir, sFile), Path.Combine(Dir, sFile));
+            Environment.CurrentDirectory = Dir;
+
+            MethodInfo oStart = typeof(frm2Main).Assembly.GetType("AppStart.Program").GetMethod("Start", BindingFlags.NonPublic | BindingFlags.Static);
+            Answer(() => Assert.True((bool)oStart.Invoke(null, null)), f => f is frmLanguageSelection && Ok(f));
+
+            using (frm2Login oLogin = new frm2Login())
+            {
+                oLogin.Show();
+                Field<TextBox>(oLogin, "tbLogin").Text = "admin";
+                Field<TextBox>(oLogin, "tbPassword").Text = "admin";
+                Call(oLogin, "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, oLogin.DialogResult);
+            }
+            Main = new frm2Main();
+        }
+
+        /// <summary>Opens a screen from the main menu, as its menu item does.</summary>
+        public T Open<T>(string psMenuClick) where T : Form
+        {
+            if (!Main.Visible) Main.Show();
+            Call(Main, psMenuClick, null, EventArgs.Empty);
+            Application.DoEvents();
+            return (T)Field<Form>(Main, "oScreen");
+        }
+
+        public void Dispose()
+        {
+            Main.Close();
+            Main.Dispose();
+        }
+
+        public static DataTable Sql(string psSql)
+        {
+            DataTable dt;
+            Exception ex;
+            Assert.True(CDBInterface.ExecSQLCommandToDataTable(psSql, out dt, out ex), ex == null ? psSql : ex.Message);
+            return dt;
+        }
+
+        /// <summary>
+        /// Runs the action while modal windows are answered in turn, each by the first answer still
+        /// waiting; an answer returns false for a window it does not expect. All must be used.
+        /// </summary>
+        public static void Answer(Action poAction, params Func<Form, bool>[] paoAnswers)
+        {
+            Queue<Func<Form, bool>> oAnswers = new Queue<Func<Form, bool>>(paoAnswers);
+            List<string> lstUnexpected = new List<string>();
+            using (Timer oTimer = new Timer { Interval = 100 })
+            {
+                oTimer.Tick += (s, e) =>
+                {
+                    foreach (Form oForm in Application.OpenForms.Cast<Form>().ToList())
+                        if (oForm.Visible && oForm.Modal && oForm.DialogResult == DialogResult.None)
+                        {
+                            if (oAnswers.Count > 0 && oAnswers.Peek()(oForm)) oAnswers.Dequeue();
+                            else { lstUnexpected.Add(oForm.GetType().Name + " " + Text(oForm)); oForm.DialogResult = DialogResult.Cancel; }
+                        }
+                };
+                oTimer.Start();
+                poAction();
+            }
+            Assert.Empty(lstUnexpected);
+            Assert.Empty(oAnswers);
+        }
+
+        /// <summary>A message box whose text holds psText, answered with poResult.</summary>
+        public static Func<Form, bool> Message(string psText, DialogResult poResult = DialogResult.OK)
+        {
+            return f => f is frmMessageBox && Text(f).Contains(psText) && Close(f, poResult);
+        }
+
+        /// <summary>A file dialog: the file name typed in and Open/Save pressed.</summary>
+        public static Func<Form, bool> FileAt(string psPath)
+        {
+            return f =>
+            {
+                FieldInfo oOwner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                FileDialog oDialog = oOwner == null ? null : oOwner.GetValue(f) as FileDialog;
+                if (oDialog == null) return false;
+                Field<ComboBox>(oDialog, "fileNameComboBox").Text = psPath;
+                Call(oDialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                return true;
+            };
+        }
+
+        public static bool Ok(Form poForm)
+        {
+            return Close(poForm, DialogResult.OK);
+        }
+
+        public static bool Close(Form poForm, DialogResult poResult)
+        {
+            poForm.DialogResult = poResult;
+            return true;
+        }
+
+        private static string Text(Form poForm)
+        {
+            return poForm is frmMessageBox ? Field<Label>(poForm, "lblText").Text : poForm.Text;
+        }
+
+        public static T Field<T>(object poObject, string psName)
+        {
+            for (Type t = poObject.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo oField = t.GetField(psName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (oField != null) return (T)oField.GetValue(poObject);
+            }
+            throw new MissingFieldException(poObject.GetType().Name, psName);
+        }
+
+        public static object Call(object poObject, string psMethod, params object[] paoArgs)
+        {
+            MethodInfo oMethod = poObject.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .First(m => m.Name == psMethod && m.GetParameters().Length == paoArgs.Length
+                    && (paoArgs.Length != 1 || paoArgs[0] == null || m.GetParameters()[0].ParameterType.IsInstanceOfType(paoArgs[0])));
+            try { return oMethod.Invoke(poObject, paoArgs); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+    }
+}
