@@ -101,6 +101,23 @@ namespace AppStart
             Language.GetControlText("frm2Config.DatagridCameras.DirectionIncoming", "INCOMING");
             Language.GetControlText("frm2Config.DatagridCameras.DirectionOutgoing", "OUTGOING");
             Language.GetControlText("frm2Config.DatagridCameras.DirectionUndefined", "UNDEFINED");
+            Language.GetControlText("frm2Config.DatagridCameras.RoleANPR", "ANPR");
+            Language.GetControlText("frm2Config.DatagridCameras.RoleOverview", "OVERVIEW");
+            Language.GetControlText("frm2Config.CamRole.RoleANPR", "ANPR");
+            Language.GetControlText("frm2Config.CamRole.RoleOverview", "Overview");
+            Language.GetControlText("frm2Config.btnRefresh.labCaption", "SEARCH");
+            Language.GetControlText("frm2Config.btnNew.labCaption", "NEW");
+            Language.GetControlText("frm2Config.btnModify.labCaption", "MODIFY");
+            Language.GetControlText("frm2Config.btnDelete.labCaption", "DELETE");
+            Language.GetControlText("frm2Config.btnImport.labCaption", "IMPORT");
+            Language.GetControlText("frm2Config.btnExport.labCaption", "EXPORT");
+            Language.GetControlText("frm2Config.btnCamConfig", "CAMERA PAGE");
+            Language.GetControlText("frm2Config.CamLicenseLimitReached", "The licence allows no more cameras");
+            Language.GetControlText("frm2Config.NoFreeTriggerListenerPort", "There is no free trigger listener port!");
+            Language.GetControlText("frm2Config.RunLetUgoAsAdmin", "Please run LetUgo as administrator to store the licence key!");
+            Language.GetControlText("frm2Config.NoResult", "No record found!");
+            Language.GetControlText("frm2Config.ImportCancelledNoRows", "The file holds no rows, nothing was imported!");
+            Language.GetControlText("frm2Config.ImportError", "An error occurred while importing!");
         }
 
         #endregion multilanguage stuff

@@ -216,7 +216,7 @@ namespace AppStart
                         else
                             cLog.AddToLog("Blacklist record was modified successfully. (blk_ID=" + this.dgwBlacklist.SelectedRows[0].Cells[0].Value.ToString() + ")", eVC_LogLevel.Info);
 
-                        UpdateBlacklistDatagrid(keepSelection: false);
+                        UpdateBlacklistDatagrid(false);
                     }
 
                     btnRefresh.Enabled = true;
@@ -399,7 +399,7 @@ namespace AppStart
                     bIsNew = true;
                     string sExecSQLCommand = "select count(*) from tblSpot where spt_Name='"
                         + txtSpotName.Text.Replace("'", "''") + "'"
-                        + " and spt_Status=1 and spt_Role = '" + ((((string)cmbCamRole.SelectedItem) == sCamRoleANPR) ? eCameraRole.ANPRCamera.ToString() : eCameraRole.OverviewCamera.ToString()) + "'";
+                        + " and spt_Status=1 and spt_Role = '" + ((((string)cmbCamRole.SelectedItem) == sCamRoleANPR) ? eCameraRole.ANPR.ToString() : eCameraRole.Overview.ToString()) + "'";
                     if (!CDBInterface.ExecSQLCommandToScalar(sExecSQLCommand, out object retPar, out exc))
                     {
                         cLog.AddToLog("Error occurred while executing SQL command!", eVC_LogLevel.Error);
@@ -492,7 +492,7 @@ namespace AppStart
                             break;
                     }
                     sExecSQLCommand += ", '";
-                    sExecSQLCommand += (((string)cmbCamRole.SelectedItem) == sCamRoleANPR ? eCameraRole.ANPRCamera.ToString() : eCameraRole.OverviewCamera.ToString());
+                    sExecSQLCommand += (((string)cmbCamRole.SelectedItem) == sCamRoleANPR ? eCameraRole.ANPR.ToString() : eCameraRole.Overview.ToString());
                     sExecSQLCommand += "')";
 
                     if (!CDBInterface.ExecSQLCommandToDataTable(sExecSQLCommand, out DataTable dt, out exc))
@@ -563,7 +563,7 @@ namespace AppStart
                     string sExecSQLCommand = "select count(*) from tblSpot where spt_Name='"
                         + txtSpotName.Text.Replace("'", "''") + "'"
                         + " and spt_ID!=" + oAktSpot.ID.ToString()
-                        + " and spt_Status=1 and spt_Role = '" + ((((string)cmbCamRole.SelectedItem) == sCamRoleANPR) ? eCameraRole.ANPRCamera.ToString() : eCameraRole.OverviewCamera.ToString()) + "'";
+                        + " and spt_Status=1 and spt_Role = '" + ((((string)cmbCamRole.SelectedItem) == sCamRoleANPR) ? eCameraRole.ANPR.ToString() : eCameraRole.Overview.ToString()) + "'";
                     if (!CDBInterface.ExecSQLCommandToScalar(sExecSQLCommand, out object retPar, out exc))
                     {
                         cLog.AddToLog("Error occurred while executing SQL command!", eVC_LogLevel.Error);
@@ -629,7 +629,7 @@ namespace AppStart
                     sExecSQLCommand += "spt_Login='" + txtSpotCameraLogin.Text.Replace("'", "''") + "', ";
                     sExecSQLCommand += "spt_Password='" + txtSpotCameraPassword.Text.Replace("'", "''") + "', ";
                     sExecSQLCommand += "spt_TriggerHighState=" + cmbTriggerState.SelectedIndex;
-                    sExecSQLCommand += "Where spt_ID=" + this.oAktSpot.ID;
+                    sExecSQLCommand += " Where spt_ID=" + this.oAktSpot.ID;
 
                     if (!CDBInterface.ExecSQLCommandToDataTable(sExecSQLCommand, out DataTable dt, out exc))
                     {

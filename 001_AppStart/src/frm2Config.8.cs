@@ -603,7 +603,7 @@ namespace AppStart
             if (oLicDesc == null)
             {
                 pnlLickeyDataHide.Visible = true;
-                txtLicenceKey.Text = Language.GetControlText("frm2Config.MsgNoLicKeyNo Licence key found!");
+                txtLicenceKey.Text = Language.GetControlText("frm2Config.MsgNoLicKey");
             }
             else
             {
@@ -775,6 +775,13 @@ namespace AppStart
         {
             try
             {
+                // The camera wrappers take "IP:PORT" as well: such a camera answers when its port
+                // takes a connection within the same time.
+                string[] asAddress = sServerAddr.Split(':');
+                if (asAddress.Length == 2)
+                    using (System.Net.Sockets.TcpClient oClient = new System.Net.Sockets.TcpClient())
+                        return oClient.ConnectAsync(asAddress[0], int.Parse(asAddress[1])).Wait(200);
+
                 Ping pingSender = new Ping();
 
                 PingOptions options = new PingOptions();

@@ -51,13 +51,13 @@ namespace AppStart
                 if (bAnpr)
                 {
                     // Rebuilt on every role change so entries are never added twice. Only spots
-                    // with the NoPlateReader role are offered as overview cameras.
+                    // with the Overview role are offered as overview cameras.
                     clbOverviewCameras.Items.Clear();
                     List<cSpotData> oList = cParameterWrapper.GetSpotsData();
                   
                     foreach (cSpotData oSpotData in oList)
                     {
-                        if (oSpotData.CameraRole == eCameraRole.NoPlateReader)
+                        if (oSpotData.CameraRole == eCameraRole.Overview)
                         {
                             clbOverviewCameras.Items.Add(oSpotData);
                         }

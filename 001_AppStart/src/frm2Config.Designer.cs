@@ -1236,6 +1236,7 @@ namespace AppStart {
             this.tbOwnerFilter.Name = "tbOwnerFilter";
             this.tbOwnerFilter.Size = new System.Drawing.Size(193, 25);
             this.tbOwnerFilter.TabIndex = 3;
+            this.tbOwnerFilter.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbOwnerFilter_KeyDown);
             // 
             // dtpToTime
             // 

@@ -1856,7 +1856,7 @@ namespace AppStart
               {
                  dgvParking.DataSource = dtEvents;
                  lblRowCountParking.Text = eventCount.ToString("### ### ##0");
-                 if ( eventCount == 0)
+                 if ( eventCount == 0 && ShowEmptyResultAlert)
                  {
                            this.Cursor = Cursors.Default;
                            frmMessageBox.Show(this, Language.GetControlText("frm2Reports.NoResult"));

@@ -17,6 +17,7 @@ namespace BelriLin
         event dlgGetCurrentLiveImage OnGetCurrentLiveImage;
         event dlgKeyDownReservedLaneViewer KeyDownReserved;
         event dlgOpenButtonEnabledChanged OpenButtonEnabledChanged;
+        bool Visible { get; set; }
         void SetStatusMessage(string msg, eSpotMessageType sptmsgtype);
         void SetWarnLevel(int spotID, eSpotWarnLevel level, eSpotWarnLevelAux levelaux);
         /// <summary>

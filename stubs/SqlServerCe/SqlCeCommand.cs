@@ -97,16 +97,14 @@ namespace System.Data.SqlServerCe
         private static readonly Regex _rxLiteral = new Regex(@"'(?:[^']|'')*'");
         private static readonly Regex _rxIsoDate = new Regex(@"^'(\d{4}-\d{2}-\d{2})(?:[T ](\d{2}:\d{2})(:\d{2}(?:\.\d+)?)?)?'$");
         private static readonly Regex _rxIdentity = new Regex(@"@@IDENTITY", RegexOptions.IgnoreCase);
-        private static readonly Regex _rxNumberWord = new Regex(@"(?<![\w.@\]])(\d+)(?=[A-Za-z_])");
         private static readonly Regex _rxConvert = new Regex(@"\bCONVERT\s*\(\s*([A-Za-z]+(\s*\([\d\s,]*\))?)\s*,", RegexOptions.IgnoreCase);
         private static readonly Regex _rxTop = new Regex(@"\bSELECT(\s+DISTINCT)?\s+TOP\s*(\(\s*(\d+)\s*\)|(\d+))", RegexOptions.IgnoreCase);
 
         /// <summary>
         /// The SQL Server Compact forms that SQLite lacks: SELECT TOP(n) becomes LIMIT n at the end
-        /// of its (sub)query, @@IDENTITY the row id of the last insert, CONVERT(type, x) a CAST, a
-        /// number written against the next keyword ("=0Where") is parted from it, and a date
-        /// literal ('yyyy-MM-dd', with or without a 'T' or ' ' time of minutes or seconds) takes the
-        /// full form in which dates are stored, so that it compares as the date it means.
+        /// of its (sub)query, @@IDENTITY the row id of the last insert, CONVERT(type, x) a CAST, and a
+        /// date literal ('yyyy-MM-dd', with or without a 'T' or ' ' time of minutes or seconds) takes
+        /// the full form in which dates are stored, so that it compares as the date it means.
         /// </summary>
         internal static string Translate(string sql)
         {
@@ -126,8 +124,7 @@ namespace System.Data.SqlServerCe
 
         private static string TranslateCode(string code)
         {
-            code = _rxIdentity.Replace(code, "last_insert_rowid()");
-            return _rxNumberWord.Replace(code, "$1 ");
+            return _rxIdentity.Replace(code, "last_insert_rowid()");
         }
 
         private static string TranslateFunctions(string sql)

@@ -59,6 +59,7 @@ namespace System.Data.SqlServerCe
             {
                 if (IsCount(i)) dt.Rows[i]["DataType"] = typeof(int);
                 dt.Rows[i]["ColumnName"] = GetName(i);
+                dt.Rows[i]["AllowDBNull"] = true; // a column of an outer-joined table may be NULL in the result
             }
             return dt;
         }

@@ -45,6 +45,8 @@ namespace Tests.BelriLin
                     new object[,] { { "@plate", "PLATE12" }, { "@ev", 12 }, { "@date", dtNow.AddMinutes(-48) } });
             }
             CDBInterface.ResetDBInterface("Data Source=" + sDb);
+            // As Program sets it for the display.
+            cCommons.FullHD = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width >= 1920 && System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height >= 1080;
         }
 
         private static void exec(SqlCeConnection pioCon, string pisSql, params object[][,] piaoRows)

@@ -41,7 +41,7 @@ namespace Tests.BelriLin
             }
         }
 
-        /// <summary>Runs the body on its own UI thread with a shown window, and rethrows its failure.</summary>
+        /// <summary>Runs the body on its own UI thread with a window, and rethrows its failure.</summary>
         private static void onUiThread(Action<HostForm> pidlgBody)
         {
             Exception oFailure = null;
@@ -51,7 +51,6 @@ namespace Tests.BelriLin
                 {
                     try
                     {
-                        oForm.Show();
                         pidlgBody(oForm);
                     }
                     catch (Exception ex)
@@ -103,10 +102,11 @@ namespace Tests.BelriLin
             }
         }
 
-        private static uc2LaneViewer addViewer(HostForm pioForm, uc2LaneViewer pioViewer)
+        private static uc2LaneViewer addViewer(HostForm pioForm, uc2LaneViewer pioViewer, bool pibShow = true)
         {
             pioViewer.Dock = DockStyle.Fill;
             pioForm.Controls.Add(pioViewer);
+            if (pibShow) pioForm.Show();
             return pioViewer;
         }
 
@@ -202,7 +202,9 @@ namespace Tests.BelriLin
                 };
                 tmr.Start();
                 ucDataView oEvents = find<ucDataView>(oViewer, "oucEventsCompact");
-                doubleClickRow(oEvents, 1);
+                // As a double click on the second row does.
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(oEvents.dgv, new object[] { new DataGridViewCellEventArgs(0, 1) });
                 Assert.NotNull(oOpened);
                 Assert.Equal(11L, oOpened.EventID);
             });
@@ -214,10 +216,10 @@ namespace Tests.BelriLin
             onUiThread(oForm =>
             {
                 List<cSpotData> lstSpots = new List<cSpotData> { oDb.Spot("Gate A"), oDb.Spot("Gate B") };
-                List<uc2LaneViewer> lstViewers = lstSpots.Select(s => addViewer(oForm, new uc2LaneViewer2(s, oDb.Overviews(s), delegate { }))).ToList();
+                List<uc2LaneViewer> lstViewers = lstSpots.Select(s => addViewer(oForm, new uc2LaneViewer2(s, oDb.Overviews(s), delegate { }), false)).ToList();
                 lstViewers[1].Visible = false;
-                ucMultiPreview oStrip = addStrip(oForm, lstSpots, new Point(100, 680), 874);
-                checkViewersAndStrip(lstViewers, oStrip, lstSpots);
+                Rectangle rcPlace = cCommons.FullHD ? new Rectangle(100, 680, 874, 0) : new Rectangle(72, 475, 622, 234);
+                checkViewersAndStrip(lstViewers, addStrip(oForm, lstSpots, rcPlace), rcPlace, lstSpots);
             });
         }
 
@@ -227,10 +229,10 @@ namespace Tests.BelriLin
             onUiThread(oForm =>
             {
                 List<cSpotData> lstSpots = new List<cSpotData> { oDb.Spot("Gate A"), oDb.Spot("Gate B"), oDb.Spot("Gate C") };
-                List<uc2LaneViewer> lstViewers = lstSpots.Select(s => addViewer(oForm, new uc2LaneViewer4(s, oDb.Overviews(s), delegate { }))).ToList();
+                List<uc2LaneViewer> lstViewers = lstSpots.Select(s => addViewer(oForm, new uc2LaneViewer4(s, oDb.Overviews(s), delegate { }), false)).ToList();
                 lstViewers[1].Visible = lstViewers[2].Visible = false;
-                ucMultiPreview oStrip = addStrip(oForm, lstSpots, new Point(100, 680), 0);
-                checkViewersAndStrip(lstViewers, oStrip, lstSpots);
+                Rectangle rcPlace = cCommons.FullHD ? new Rectangle(100, 680, 0, 0) : new Rectangle(72, 475, 1249, 235);
+                checkViewersAndStrip(lstViewers, addStrip(oForm, lstSpots, rcPlace), rcPlace, lstSpots);
 
                 // The details and the event list swap places.
                 uc2LaneViewer4 oViewer = (uc2LaneViewer4)lstViewers[0];
@@ -242,12 +244,14 @@ namespace Tests.BelriLin
             });
         }
 
-        private static ucMultiPreview addStrip(HostForm pioForm, List<cSpotData> pilstSpots, Point pioLocation, int piiWidth)
+        /// <summary>Placed as frm2Lane places it; a zero width or height keeps the strip's own.</summary>
+        private static ucMultiPreview addStrip(HostForm pioForm, List<cSpotData> pilstSpots, Rectangle pioPlace)
         {
             ucMultiPreview oStrip = new ucMultiPreview(pilstSpots);
             pioForm.Controls.Add(oStrip);
-            oStrip.Location = pioLocation;
-            if (piiWidth > 0) oStrip.Width = piiWidth;
+            oStrip.Location = pioPlace.Location;
+            if (pioPlace.Width > 0) oStrip.Width = pioPlace.Width;
+            if (pioPlace.Height > 0) oStrip.Height = pioPlace.Height;
             oStrip.CurrentSpotID = pilstSpots[0].ID;
             oStrip.BringToFront();
             return oStrip;
@@ -257,8 +261,20 @@ namespace Tests.BelriLin
         /// Each viewer shows its own lane's events; the strip covers none of a viewer's parts,
         /// shows each lane's live image and tells which preview was clicked.
         /// </summary>
-        private void checkViewersAndStrip(List<uc2LaneViewer> pilstViewers, ucMultiPreview pioStrip, List<cSpotData> pilstSpots)
+        private void checkViewersAndStrip(List<uc2LaneViewer> pilstViewers, ucMultiPreview pioStrip, Rectangle pioStripPlace, List<cSpotData> pilstSpots)
         {
+            // The layout as designed: the strip where frm2Lane puts it (its own designer size is
+            // 1760x331), each part of the viewer taken back from the display font's scale to the
+            // designers' 6x13.
+            Rectangle rcStrip = new Rectangle(pioStripPlace.Location, new Size(pioStripPlace.Width > 0 ? pioStripPlace.Width : 1760, pioStripPlace.Height > 0 ? pioStripPlace.Height : 331));
+            SizeF fScale = pilstViewers[0].CurrentAutoScaleDimensions;
+            foreach (string sPart in new[] { "panel2", "pnlRecognizedPlate", "btnNumberplate", "btnHandOpen", "btnToggleEvents", "pnlDetails" })
+            {
+                Rectangle rc = find<Control>(pilstViewers[0], sPart).Bounds;
+                rc = Rectangle.Round(new RectangleF(rc.X * 6F / fScale.Width, rc.Y * 13F / fScale.Height, rc.Width * 6F / fScale.Width, rc.Height * 13F / fScale.Height));
+                Assert.False(rc.IntersectsWith(rcStrip), sPart + " " + rc + " lies under the preview strip " + rcStrip);
+            }
+            pioStrip.FindForm().Show();
             for (int i = 0; i < pilstViewers.Count; i++)
             {
                 uc2LaneViewer oViewer = pilstViewers[i];
@@ -267,13 +283,6 @@ namespace Tests.BelriLin
                 Assert.Equal(i == 0 ? 10 : 1, eventsShown(oViewer).Rows.Count);
                 byte[] ay = jpeg(Color.Green);
                 pioStrip.SetGetCurrentLiveImage(pilstSpots[i].ID, () => ay);
-            }
-            Rectangle rcStrip = pioStrip.Bounds;
-            foreach (string sPart in new[] { "panel2", "pnlRecognizedPlate", "btnNumberplate", "btnHandOpen", "btnToggleEvents", "pnlDetails" })
-            {
-                Control c = find<Control>(pilstViewers[0], sPart);
-                Rectangle rc = pilstViewers[0].RectangleToClient(c.RectangleToScreen(c.ClientRectangle));
-                Assert.False(rc.IntersectsWith(rcStrip), sPart + " lies under the preview strip");
             }
             foreach (ucPreview oPreview in pioStrip.PreviewList.Values)
                 Assert.True(waitFor(() => find<PictureBox>(oPreview, "pbSpot").Image != null), "no live image on " + oPreview.SpotData.Name);

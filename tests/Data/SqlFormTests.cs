@@ -25,8 +25,8 @@ namespace Tests
                 Db.Table("insert into relPermissionRight values(1,7)");
                 Assert.Equal(7L, Db.Table("select * from relPermissionRight").Rows[0]["per_ID"]);
 
-                // update with the number written against the keyword, as the camera form sends it
-                Db.Table("Update tblSpot  set spt_Status=1,spt_TriggerHighState=1Where spt_ID=1");
+                // update, as the camera form sends it
+                Db.Table("Update tblSpot  set spt_Status=1,spt_TriggerHighState=1 Where spt_ID=1");
                 DataRow oSpot = Db.Table("Select * from tblSpot where spt_Status>0").Rows[0];
                 Assert.Equal((byte)1, oSpot["spt_TriggerHighState"]);
                 Assert.Equal(true, oSpot["spt_PermissionsOn"]);

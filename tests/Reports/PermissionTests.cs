@@ -15,7 +15,7 @@ namespace Tests.Reports
         [Fact]
         public void WeeklyPermissionWithCameraRightsIsAddedFilteredModifiedBlacklistedAndDeleted()
         {
-            using (ReportsHost oHost = new ReportsHost())
+            Run(oHost =>
             {
                 frm2Permission oForm = oHost.Open<frm2Permission>("miPermission_Click");
                 AddSpots();
@@ -95,13 +95,13 @@ namespace Tests.Reports
                 Assert.Equal(2, Convert.ToInt32(Sql("select per_Status from tblPermission where per_ID=" + lInterval).Rows[0][0]));
                 Assert.Empty(Rights(lInterval));
                 Assert.Empty(Plates(dgv));
-            }
+            });
         }
 
         [Fact]
         public void ExportedPermissionsAreImportedInPlaceOfAllOthers()
         {
-            using (ReportsHost oHost = new ReportsHost())
+            Run(oHost =>
             {
                 frm2Permission oForm = oHost.Open<frm2Permission>("miPermission_Click");
                 AddSpots();
@@ -144,7 +144,7 @@ namespace Tests.Reports
                 Assert.Equal(0, Convert.ToInt32(oInterval["per_Type"]));
                 // An empty camera list in the file gives the rights to every active camera.
                 Assert.Equal(new[] { "Gate", "Yard" }, Rights(lInterval));
-            }
+            });
         }
 
         /// <summary>One active ANPR camera and one overview camera, as the cameras page leaves them.</summary>

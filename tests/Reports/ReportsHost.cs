@@ -4,6 +4,8 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using AppStart;
 using CaldaZa;
@@ -22,12 +24,13 @@ namespace Tests.Reports
         public readonly string Dir;
         public readonly frm2Main Main;
 
-        public ReportsHost()
+        private ReportsHost()
         {
             Dir = Path.Combine(Path.GetTempPath(), "ReportsTests" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Dir);
-            foreach (string sFile in new[] { cCommons.DB_FILENAME, "LogManagerConfig.xml" })
-                File.Copy(Path.Combine(TestHost.BinDir, sFile), Path.Combine(Dir, sFile));
+            // The database the build leaves beside AppStart.exe in bin/Debug.
+            File.Copy(Path.Combine(TestHost.BinDir, "..", "..", "..", "bin", "Debug", cCommons.DB_FILENAME), Path.Combine(Dir, cCommons.DB_FILENAME));
+            File.Copy(Path.Combine(TestHost.BinDir, "LogManagerConfig.xml"), Path.Combine(Dir, "LogManagerConfig.xml"));
             Environment.CurrentDirectory = Dir;
 
             MethodInfo oStart = typeof(frm2Main).Assembly.GetType("AppStart.Program").GetMethod("Start", BindingFlags.NonPublic | BindingFlags.Static);
@@ -42,6 +45,24 @@ namespace Tests.Reports
                 Assert.Equal(DialogResult.OK, oLogin.DialogResult);
             }
             Main = new frm2Main();
+        }
+
+        /// <summary>
+        /// Runs a test on its own UI thread: the database layer keeps one connection per thread to
+        /// the file it first opened, so each test's fresh database gets a thread of its own.
+        /// </summary>
+        public static void Run(Action<ReportsHost> poTest)
+        {
+            Exception oFailure = null;
+            Thread oThread = new Thread(() =>
+            {
+                try { using (ReportsHost oHost = new ReportsHost()) poTest(oHost); }
+                catch (Exception ex) { oFailure = ex; }
+            });
+            oThread.SetApartmentState(ApartmentState.STA);
+            oThread.Start();
+            oThread.Join();
+            if (oFailure != null) ExceptionDispatchInfo.Capture(oFailure).Throw();
         }
 
         /// <summary>Opens a screen from the main menu, as its menu item does.</summary>
@@ -75,7 +96,7 @@ namespace Tests.Reports
         {
             Queue<Func<Form, bool>> oAnswers = new Queue<Func<Form, bool>>(paoAnswers);
             List<string> lstUnexpected = new List<string>();
-            using (Timer oTimer = new Timer { Interval = 100 })
+            using (System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 oTimer.Tick += (s, e) =>
                 {
@@ -131,17 +152,18 @@ namespace Tests.Reports
 
         public static T Field<T>(object poObject, string psName)
         {
-            for (Type t = poObject.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo oField = t.GetField(psName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (oField != null) return (T)oField.GetValue(poObject);
-            }
-            throw new MissingFieldException(poObject.GetType().Name, psName);
+            return (T)Types(poObject).Select(t => t.GetField(psName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+                .First(f => f != null).GetValue(poObject);
+        }
+
+        private static IEnumerable<Type> Types(object poObject)
+        {
+            for (Type t = poObject.GetType(); t != null; t = t.BaseType) yield return t;
         }
 
         public static object Call(object poObject, string psMethod, params object[] paoArgs)
         {
-            MethodInfo oMethod = poObject.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+            MethodInfo oMethod = Types(poObject).SelectMany(t => t.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
                 .First(m => m.Name == psMethod && m.GetParameters().Length == paoArgs.Length
                     && (paoArgs.Length != 1 || paoArgs[0] == null || m.GetParameters()[0].ParameterType.IsInstanceOfType(paoArgs[0])));
             try { return oMethod.Invoke(poObject, paoArgs); }

@@ -146,6 +146,13 @@ namespace AppStart.Properties {
 			}
 		}
 		
+		internal static global::System.Drawing.Bitmap frm2WeeklyPerm_hdready {
+			get {
+				object obj = ResourceManager.GetObject("frm2WeeklyPerm_hdready", resourceCulture);
+				return ((global::System.Drawing.Bitmap)(obj));
+			}
+		}
+		
 		internal static global::System.Drawing.Bitmap pnlConfigBlacklist {
 			get {
 				object obj = ResourceManager.GetObject("pnlConfigBlacklist", resourceCulture);
