@@ -115,7 +115,7 @@ namespace CaldaZa
             float fMaxFont = Font.Size;
             foreach (CDataViewColumn oColumn in lstColumns)
                 fMaxFont = Math.Max(fMaxFont, oColumn.FontSize);
-            dgv.RowTemplate.Height = new Font(Font.FontFamily, fMaxFont).Height + 2 * iRowPadding;
+            dgv.RowTemplate.Height = new Font(Font.FontFamily, fMaxFont).Height + 2 * iRowPadding + 4; // + the cell borders: Mono draws no text that does not fit
         }
 
         private void dgv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -11,16 +11,17 @@ namespace Tests.BelriLin
     /// A copy of the built database with three ANPR lanes (A in, B out, C in), an overview camera
     /// related to A, twelve events on A, one on B and C each, and two cars parked in.
     /// </summary>
-    public class LaneDb
+    public class LaneDb : IDisposable
     {
         public readonly DateTime dtNow = DateTime.Now;
+        private readonly string sDb;
 
         public LaneDb()
         {
             string sSource = Path.Combine(TestHost.BinDir, cCommons.DB_FILENAME);
             if (!File.Exists(sSource))
                 sSource = Path.GetFullPath(Path.Combine(TestHost.BinDir, "..", "..", "..", "bin", "Debug", cCommons.DB_FILENAME));
-            string sDb = Path.Combine(Path.GetTempPath(), "BelriLinTests-" + Guid.NewGuid().ToString("N") + ".sdf");
+            sDb = Path.Combine(Path.GetTempPath(), "BelriLinTests-" + Guid.NewGuid().ToString("N") + ".sdf");
             File.Copy(sSource, sDb);
             using (SqlCeConnection oCon = new SqlCeConnection("Data Source=" + sDb))
             {
@@ -47,6 +48,12 @@ namespace Tests.BelriLin
             CDBInterface.ResetDBInterface("Data Source=" + sDb);
             // As Program sets it for the display.
             cCommons.FullHD = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width >= 1920 && System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height >= 1080;
+        }
+
+        public void Dispose()
+        {
+            foreach (string sFile in new[] { sDb, sDb + "-wal", sDb + "-shm" })
+                File.Delete(sFile);
         }
 
         private static void exec(SqlCeConnection pioCon, string pisSql, params object[][,] piaoRows)

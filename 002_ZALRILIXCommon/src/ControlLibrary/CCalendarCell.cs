@@ -15,8 +15,11 @@ namespace ZALRILIX.Common.ControlLibrary
 
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // The text box cell's own setup expects a text box, so the picker is set up here.
             CCalendarEditingControl ctl = (CCalendarEditingControl)DataGridView.EditingControl;
+            ctl.EditingControlDataGridView = DataGridView;
+            ctl.EditingControlRowIndex = rowIndex;
+            ctl.ApplyCellStyleToEditingControl(dataGridViewCellStyle);
             if (Value is DateTime)
             {
                 ctl.Value = (DateTime)Value;
