@@ -23,7 +23,7 @@ RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 rc=0
 # One runner per test assembly (tests/<Area>/bin/<Area>Tests.dll); the results are summed.
 for dll in tests/*/bin/*Tests.dll; do
-  mono "$RUNNER" "$dll" -noappdomain -noshadow -nocolor -xml "${dll%.dll}.result.xml" || rc=1
+  timeout 1200 mono "$RUNNER" "$dll" -noappdomain -noshadow -nocolor -xml "${dll%.dll}.result.xml" || rc=1
 done
 python3 - <<'PY'
 import glob, xml.etree.ElementTree as ET

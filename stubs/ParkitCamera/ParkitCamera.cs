@@ -12,7 +12,7 @@
 //   /sim                                   input, output, plate, eventport, eventman
 //   /sim?input=1&plate=ABC123&eventport=8080   sets any of input, plate, eventport
 // When the input goes from 0 to 1 (a car on the loop) while the event manager runs and an event
-// port is set, the camera "reads" the plate and delivers it to 127.0.0.1:eventport (the lane's
+// port is set, the camera "reads" the plate (300 ms) and delivers it to 127.0.0.1:eventport (the lane's
 // listener port, spt_TriggerNO): key=value lines plate, time (yyyy-MM-dd HH:mm:ss.fff) and
 // imagesize, an empty line, then imagesize bytes of JPEG; then it closes the connection.
 using System;
@@ -29,6 +29,8 @@ namespace ParkitCamera
 {
     public static class Program
     {
+        /// <summary>The time a reading takes, so the lane sees its loop taken before the plate.</summary>
+        private const int READ_MS = 300;
         private static readonly object oLock = new object();
         private static bool bInput;
         private static int iOutput;
@@ -184,6 +186,7 @@ namespace ParkitCamera
         {
             try
             {
+                Thread.Sleep(READ_MS);
                 byte[] ayJpeg = makeJpeg();
                 byte[] ayHeader = Encoding.UTF8.GetBytes(string.Format("plate={0}\r\ntime={1:yyyy-MM-dd HH:mm:ss.fff}\r\nimagesize={2}\r\n\r\n"
                     , psPlate, DateTime.Now, ayJpeg.Length));
@@ -214,6 +217,7 @@ namespace ParkitCamera
         }
 
         /// <summary>The live picture: a car with the current plate, the time and the barrier state.</summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] // GDI+ draws one picture at a time
         private static byte[] makeJpeg()
         {
             string sText, sInfo;

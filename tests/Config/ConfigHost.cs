@@ -87,11 +87,12 @@ namespace Tests.Config
                 oTimer.Tick += (s, e) =>
                 {
                     foreach (Form oForm in Application.OpenForms.Cast<Form>().ToList())
+                    {   Console.WriteLine("TICK " + oForm.GetType().Name + " " + oForm.Visible + " " + oForm.Modal + " " + oForm.DialogResult);
                         if (oForm.Visible && oForm.Modal && oForm.DialogResult == DialogResult.None)
                         {
                             if (oAnswers.Count > 0 && oAnswers.Peek()(oForm)) oAnswers.Dequeue();
                             else { lstUnexpected.Add(oForm.GetType().Name + " " + Text(oForm)); oForm.DialogResult = DialogResult.Cancel; }
-                        }
+                        }}
                 };
                 oTimer.Start();
                 poAction();

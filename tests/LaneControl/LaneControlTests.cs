@@ -49,7 +49,7 @@ namespace Tests
             int iTriggerPort = LaneHost.FreePort();
             poCamera = keep(new Camera(iTriggerPort));
             poSpotData = LaneHost.AddSpot(psName, poCamera.Port, iTriggerPort, piDirection, pbPermissionsOn);
-            cSpot oSpot = new cSpot(poSpotData, null);
+            cSpot oSpot = new cSpot(poSpotData, delegate (string m, eVC_LogLevel l) { System.IO.File.AppendAllText("/tmp/lane.log", DateTime.Now.ToString("HH:mm:ss.fff ") + m + "\n"); });
             oSpot.Start();
             lstSpots.Add(oSpot);
             return oSpot;
@@ -191,7 +191,7 @@ namespace Tests
             Assert.True(LaneHost.WaitFor(delegate { return LaneHost.Query("select prk_ID from tblParking").Rows.Count == 1; }), "stay not started");
             oCameraIn.Sim("input=0");
             // The car stayed 70 minutes: two periods of the first cycle at 2, one more at 1.
-            LaneHost.Query("update tblParking set prk_TimeIN = @p0", DateTime.Now.AddMinutes(-70));
+            LaneHost.Query("update tblParking set prk_TimeIN = @p0", DateTime.Now.AddMinutes(-70.5));
 
             oCameraOut.Sim("plate=ABC123&input=1");
             DataRow oEvent = singleEvent(oSpotOut.ID);
@@ -308,6 +308,7 @@ namespace Tests
             oClient.SendRaw("<Ping><Nonsense /></Ping>");
             Assert.Equal((int)ESocketSrvRejectCode.InvalidRequest, oClient.Receive<cSocketSrv_Reject>().RejectCode);
             oClient.Send(new cSocketSrv_Ping { Key = "not the key" });
+            Assert.NotNull(oClient.Receive<cSocketSrv_Close>());
             Assert.Null(oClient.Receive());
         }
     }

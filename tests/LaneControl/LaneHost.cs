@@ -225,14 +225,19 @@ namespace Tests
     /// <summary>A client of the socket server: header and XML message, as the server frames them.</summary>
     public sealed class SrvClient : IDisposable
     {
-        private readonly TcpClient oClient = new TcpClient();
+        private TcpClient oClient;
         private readonly NetworkStream oStream;
 
+        /// <summary>The server listens a moment after it is started.</summary>
         public SrvClient(int piPort)
         {
-            oClient.Connect(IPAddress.Loopback, piPort);
+            Assert.True(LaneHost.WaitFor(delegate
+            {
+                try { oClient = new TcpClient(); oClient.Connect(IPAddress.Loopback, piPort); return true; }
+                catch (SocketException) { oClient.Close(); return false; }
+            }), "socket server not listening");
+            oClient.ReceiveTimeout = 15000;
             oStream = oClient.GetStream();
-            oStream.ReadTimeout = 15000;
         }
 
         public void Send(object poMessage)
@@ -275,7 +280,13 @@ namespace Tests
             {
                 int n;
                 try { n = oStream.Read(ayResult, iRead, piLength - iRead); }
-                catch (IOException) { return null; }
+                catch (IOException ex)
+                {
+                    SocketException sex = ex.InnerException as SocketException;
+                    if (sex != null && (sex.SocketErrorCode == SocketError.TimedOut || sex.SocketErrorCode == SocketError.WouldBlock))
+                        throw new TimeoutException("no answer from the socket server");
+                    return null;
+                }
                 if (n == 0)
                     return null;
                 iRead += n;

@@ -17,8 +17,8 @@ namespace Tests.Reports
         {
             Run(oHost =>
             {
-                frm2Permission oForm = oHost.Open<frm2Permission>("miPermission_Click");
                 AddSpots();
+                frm2Permission oForm = oHost.Open<frm2Permission>("miPermission_Click");
 
                 // A weekly permission: Monday and Wednesday 08:00-17:00, then Friday 09:00-12:00;
                 // Monday again is refused while it has its window, and the dialog asks anew.
@@ -103,8 +103,8 @@ namespace Tests.Reports
         {
             Run(oHost =>
             {
-                frm2Permission oForm = oHost.Open<frm2Permission>("miPermission_Click");
                 AddSpots();
+                frm2Permission oForm = oHost.Open<frm2Permission>("miPermission_Click");
                 Call(oForm, "btnNew_Click", null, EventArgs.Empty);
                 Field<TextBox>(oForm, "tbPlate").Text = "ABC123";
                 Field<TextBox>(oForm, "tbNote").Text = "a;b";

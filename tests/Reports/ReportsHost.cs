@@ -68,7 +68,10 @@ namespace Tests.Reports
         /// <summary>Opens a screen from the main menu, as its menu item does.</summary>
         public T Open<T>(string psMenuClick) where T : Form
         {
-            if (!Main.Visible) Main.Show();
+            // Without cameras the main window opens the configuration, which asks for one.
+            if (!Main.Visible)
+                if (Sql("select * from tblSpot").Rows.Count == 0) Answer(() => Main.Show(), Message("No camera"));
+                else Main.Show();
             Call(Main, psMenuClick, null, EventArgs.Empty);
             Application.DoEvents();
             return (T)Field<Form>(Main, "oScreen");
@@ -96,15 +99,21 @@ namespace Tests.Reports
         {
             Queue<Func<Form, bool>> oAnswers = new Queue<Func<Form, bool>>(paoAnswers);
             List<string> lstUnexpected = new List<string>();
+            // A window counts as answered until it hides; Mono keeps a window's last DialogResult.
+            HashSet<Form> setAnswered = new HashSet<Form>();
             using (System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 oTimer.Tick += (s, e) =>
                 {
                     foreach (Form oForm in Application.OpenForms.Cast<Form>().ToList())
-                        if (oForm.Visible && oForm.Modal && oForm.DialogResult == DialogResult.None)
+                        if (oForm.Visible && oForm.Modal && setAnswered.Add(oForm))
                         {
+                            Form oAnswered = oForm;
+                            EventHandler oHidden = null;
+                            oHidden = (o, a) => { if (!oAnswered.Visible) { setAnswered.Remove(oAnswered); oAnswered.VisibleChanged -= oHidden; } };
+                            oForm.VisibleChanged += oHidden;
                             if (oAnswers.Count > 0 && oAnswers.Peek()(oForm)) oAnswers.Dequeue();
-                            else { lstUnexpected.Add(oForm.GetType().Name + " " + Text(oForm)); oForm.DialogResult = DialogResult.Cancel; }
+                            else { lstUnexpected.Add(oForm.GetType().Name + " " + Text(oForm)); Close(oForm, DialogResult.Cancel); }
                         }
                 };
                 oTimer.Start();
@@ -141,6 +150,7 @@ namespace Tests.Reports
 
         public static bool Close(Form poForm, DialogResult poResult)
         {
+            poForm.DialogResult = DialogResult.None;
             poForm.DialogResult = poResult;
             return true;
         }

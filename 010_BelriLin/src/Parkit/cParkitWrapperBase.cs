@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using CaldaZa;
@@ -11,10 +13,19 @@ namespace BelriLin
     /// <summary>
     /// Parkit camera over its HTTP interface (http://address[:port]/module?command, answered by
     /// key=value lines): live image, ping, and the requests cParkitWrapperANPR builds on.
-    /// Overview cameras use it as it is.
+    /// Overview cameras use it as it is. A lane camera's event manager delivers each plate it reads
+    /// to the spot's listener port (spt_TriggerNO): key=value lines plate, time and imagesize, an
+    /// empty line, then imagesize bytes of JPEG.
     /// </summary>
     public class cParkitWrapperBase
     {
+        public delegate void dlgPlateRead(string pisPlate, DateTime pidtTime, byte[] piayImage);
+
+        /// <summary>
+        /// Raised, on the listener's thread, for each plate the camera delivers whole.
+        /// </summary>
+        public event dlgPlateRead OnPlateRead;
+
         /// <summary>
         /// Port of the camera's HTTP interface when the spot's camera address names none.
         /// </summary>
@@ -38,6 +49,7 @@ namespace BelriLin
         private volatile byte[] ayLastLiveImage = null;
         private volatile bool bRunning = false;
         private Thread thrLiveImage = null;
+        private TcpListener oPlateListener = null;
 
         #endregion
 
@@ -84,11 +96,25 @@ namespace BelriLin
                 thrLiveImage.Name = "ParkIT live image " + ipaCameraIPAddr;
                 thrLiveImage.Start();
             }
+            if (oSpotData.CameraRole == eCameraRole.ANPR && oSpotData.TriggerNO > 0 && oPlateListener == null)
+            {
+                oPlateListener = new TcpListener(IPAddress.Any, oSpotData.TriggerNO);
+                oPlateListener.Start();
+                Thread thrPlateListener = new Thread(new ParameterizedThreadStart(workerPlateListener));
+                thrPlateListener.IsBackground = true;
+                thrPlateListener.Name = "ParkIT plate listener " + oSpotData.TriggerNO;
+                thrPlateListener.Start(oPlateListener);
+            }
         }
         //-----------------------------------------------
         public virtual void Stop()
         {
             bRunning = false;
+            if (oPlateListener != null)
+            {
+                oPlateListener.Stop();
+                oPlateListener = null;
+            }
             if (thrLiveImage != null)
             {
                 thrLiveImage.Join((int)cCommons.ParkITGetResultTimeout * 2);
@@ -186,6 +212,80 @@ namespace BelriLin
                 uint iFPS = cSpotData.LiveFeedLimitFPS;
                 Thread.Sleep(iFPS > 0 ? (int)(1000 / iFPS) : cCommons.LIVEIMAGE_SLEEP_MS);
             }
+        }
+        //-----------------------------------------------
+        private void workerPlateListener(object param)
+        {
+            TcpListener oListener = (TcpListener)param;
+            while (bRunning)
+            {
+                try
+                {
+                    using (TcpClient oClient = oListener.AcceptTcpClient())
+                        receivePlate(oClient);
+                }
+                catch (Exception ex)
+                {
+                    if (bRunning)
+                        AddToLog("Failed to receive a plate! " + ex.Message, eVC_LogLevel.MsgCritical);
+                }
+            }
+        }
+        //-----------------------------------------------
+        /// <summary>
+        /// Reads one delivery up to the end of its picture, or until the camera closes the connection.
+        /// </summary>
+        private void receivePlate(TcpClient pioClient)
+        {
+            cSocketDataCaptureInfo oCapture = new cSocketDataCaptureInfo(DateTime.Now, 0);
+            Dictionary<string, string> dicHeader = new Dictionary<string, string>();
+            pioClient.ReceiveTimeout = (int)cCommons.ParkITGetResultTimeout;
+            NetworkStream oStream = pioClient.GetStream();
+            MemoryStream ms = new MemoryStream();
+            byte[] ayBuffer = new byte[65536];
+            int iHeaderLength = -1, iImageSize = -1, iRead;
+
+            while (!oCapture.bAllPacketsArrived && (iRead = oStream.Read(ayBuffer, 0, ayBuffer.Length)) > 0)
+            {
+                ms.Write(ayBuffer, 0, iRead);
+                oCapture.iBytesReceived += iRead;
+                if (iHeaderLength < 0)
+                {
+                    string sReceived = Encoding.ASCII.GetString(ms.GetBuffer(), 0, (int)ms.Length);
+                    int iEnd = sReceived.IndexOf("\r\n\r\n");
+                    if (iEnd >= 0)
+                    {
+                        iHeaderLength = iEnd + 4;
+                        foreach (string sLine in sReceived.Substring(0, iEnd).Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+                        {
+                            int iEq = sLine.IndexOf('=');
+                            if (iEq > 0)
+                                dicHeader[sLine.Substring(0, iEq)] = sLine.Substring(iEq + 1);
+                        }
+                        if (dicHeader.ContainsKey("imagesize"))
+                            iImageSize = int.Parse(dicHeader["imagesize"]);
+                    }
+                }
+                oCapture.bAllPacketsArrived = iHeaderLength >= 0 && iImageSize >= 0 && ms.Length >= iHeaderLength + iImageSize;
+            }
+
+            if (oCapture.bAllPacketsArrived && dicHeader.ContainsKey("plate"))
+            {
+                DateTime dtTime;
+                string sTime;
+                if (!dicHeader.TryGetValue("time", out sTime)
+                    || !DateTime.TryParseExact(sTime, "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtTime))
+                    dtTime = oCapture.dtArrived;
+                byte[] ayImage = new byte[iImageSize];
+                Array.Copy(ms.GetBuffer(), iHeaderLength, ayImage, 0, iImageSize);
+
+                dlgPlateRead dOnPlateRead = OnPlateRead;
+                if (dOnPlateRead != null)
+                    dOnPlateRead(dicHeader["plate"], dtTime, ayImage);
+                oCapture.bProcessed = true;
+            }
+            AddToLog(string.Format("Plate `{0}` received ({1}).", dicHeader.ContainsKey("plate") ? dicHeader["plate"] : string.Empty, oCapture.ToString(true))
+                     , oCapture.bProcessed ? eVC_LogLevel.MsgInfo : eVC_LogLevel.MsgCritical);
         }
         //-----------------------------------------------
         /// <summary>
