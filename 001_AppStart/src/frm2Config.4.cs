@@ -401,13 +401,13 @@ namespace AppStart
                         if (ld.iApplicationId != cCommons.LETUGOAPPID)
                         {
                             // Each failed attempt uses one of the remaining tries. When fewer than
-                            // one is left, the form is closed.
+                            // one is left, the form is closed after the message.
                             nTry--;
+                            frmMessageBox.Show(this,Language.GetControlText("frm2Config.MsgLicKeyWrongAppID") + nTry + Language.GetControlText("frm2Config.MsgLicKeyMoreTimes"), frmMessageBoxButtons.OK);
                             if (nTry < 1)
                             {
                                 Close();
                             }
-                            frmMessageBox.Show(this,Language.GetControlText("frm2Config.MsgLicKeyWrongAppID") + nTry + Language.GetControlText("frm2Config.MsgLicKeyMoreTimes"), frmMessageBoxButtons.OK);
                             return;
                         }
                     }
@@ -416,11 +416,11 @@ namespace AppStart
                         // A decoding exception uses up a try just like a key for another
                         // application.
                         nTry--;
+                        frmMessageBox.Show(this,Language.GetControlText("frm2Config.MsgLicKeyWrongLicKey") + txtLicenceKey.Text + Language.GetControlText("frm2Config.MsgLicKeyRetry") + nTry + Language.GetControlText("frm2Config.MsgLicKeyMoreTimes"));
                         if(nTry < 1)
                         {
                             Close();
                         }
-                        frmMessageBox.Show(this,Language.GetControlText("frm2Config.MsgLicKeyWrongLicKey") + txtLicenceKey.Text + Language.GetControlText("frm2Config.MsgLicKeyRetry") + nTry + Language.GetControlText("frm2Config.MsgLicKeyMoreTimes"));
                         return;
                     }
 
@@ -433,11 +433,11 @@ namespace AppStart
                     catch(Exception ex)
                     {
                         nTry--;
+                        frmMessageBox.Show(this,Language.GetControlText("frm2Config.MsgLicKeyWrongLicKey") + txtLicenceKey.Text + Language.GetControlText("frm2Config.MsgLicKeyRetry") + nTry + Language.GetControlText("frm2Config.MsgLicKeyMoreTimes"));
                         if(nTry < 1)
                         {
                             Close();
                         }
-                        frmMessageBox.Show(this,Language.GetControlText("frm2Config.MsgLicKeyWrongLicKey") + txtLicenceKey.Text + Language.GetControlText("frm2Config.MsgLicKeyRetry") + nTry + Language.GetControlText("frm2Config.MsgLicKeyMoreTimes"));
                         return;
                     }
                     // Success restores the full allowance of 5 tries, then shows the stored key

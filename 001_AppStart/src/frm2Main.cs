@@ -53,8 +53,14 @@ namespace AppStart
             this.Bounds = Screen.PrimaryScreen.Bounds;
             this.BackgroundImage = (Bitmap)cCommons.rmAppStart.GetObject(cCommons.FullHD ? "frm2Main" : "frm2Main_hdready");
 
-            // The items sit down the left edge, quit at the bottom; only their icons show until
-            // the pointer rests on one.
+            // The items keep their designed size (the icon 90 x 106) whatever the font they were
+            // scaled to. They sit down the left edge, quit at the bottom; only their icons show
+            // until the pointer rests on one.
+            foreach (ucMenuItem oItem in new ucMenuItem[] { miLanes, miPermission, miReports, miConfig, miQuit })
+            {
+                oItem.AutoScaleMode = AutoScaleMode.None;
+                oItem.Scale(new SizeF(335f / oItem.Width, 106f / oItem.Height));
+            }
             ucMenuItem[] aItems = { miLanes, miPermission, miReports, miConfig };
             int iTop = cCommons.FullHD ? 80 : 55;
             foreach (ucMenuItem oItem in aItems)
@@ -101,6 +107,7 @@ namespace AppStart
 
             labParkingSpaceNumLabel.Visible = labParkingSpaceNum.Visible = cParameterWrapper.ParkingSpaceNum > 0;
             ParkingCarNumChanged(null, -1);
+            foreach (Control c in new Control[] { miLanes, miPermission, miReports, miConfig, miQuit }) Console.WriteLine("DBG " + c.Name + " " + c.Bounds + " " + c.Controls[0].Bounds + " " + c.Controls[1].Bounds);
 
             // Without any camera the configuration opens on its cameras page and asks for one.
             if (cParameterWrapper.GetSpotsData().Count == 0)

@@ -15,6 +15,13 @@ namespace BelriLin
     /// </summary>
     public class cControl
     {
+        public delegate void dlgParkingCarNumChanged(object sender, int piiParkingCarNum);
+
+        /// <summary>
+        /// A lane started or ended a stay (frm2Main.ParkingCarNumChanged: -1 counts again).
+        /// </summary>
+        public event dlgParkingCarNumChanged ParkingCarNumChanged;
+
         public Dictionary<int, cSpot> dicSpots = new Dictionary<int, cSpot>();
 
         private dlgIntf_Log onLog = null;
@@ -43,6 +50,7 @@ namespace BelriLin
                     break;
 
                 cSpot oSpot = new cSpot(oSpotData, onLog);
+                oSpot.ParkingCarNumChanged += new dlgParkingCarNumChanged(spot_ParkingCarNumChanged);
                 dicSpots.Add(oSpotData.ID, oSpot);
                 try
                 {
@@ -195,6 +203,12 @@ namespace BelriLin
             return oElement != null ? oElement.Value.ValueXml.InnerText : null;
         }
         #endregion
+
+        private void spot_ParkingCarNumChanged(object sender, int piiParkingCarNum)
+        {
+            if (ParkingCarNumChanged != null)
+                ParkingCarNumChanged(sender, piiParkingCarNum);
+        }
 
         private void log(string pisMessage, eVC_LogLevel pieLevel)
         {

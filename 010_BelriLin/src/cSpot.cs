@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Threading;
 
 using CaldaZa;
 using Parkit;
@@ -21,6 +20,11 @@ namespace BelriLin
         /// Raised when the car of the last event leaves the trigger loop.
         /// </summary>
         public event dlgCarEventFinishedEventHandler CarEventFinished;
+
+        /// <summary>
+        /// Raised with -1 (count again) when a car's stay starts or ends.
+        /// </summary>
+        public event cControl.dlgParkingCarNumChanged ParkingCarNumChanged;
 
         private cSpotData oSpotDataField;
         public cSpotData oSpotData
@@ -120,7 +124,7 @@ namespace BelriLin
         }
 
         /// <summary>
-        /// Opens the barrier and stores a HandOpen event, with the plate of the last car when its
+        /// Opens the barrier and stores a HandOpen event, with the plate of the car on the loop whose
         /// barrier stayed closed.
         /// </summary>
         public void BarrierOpenByHand(int piiSpotID)
@@ -129,7 +133,7 @@ namespace BelriLin
             {
                 cEventData e = new cEventData(oSpotData.Direction);
                 e.SpotID = oSpotData.ID;
-                if (oCurrentEvent != null && !bCurrentOpened)
+                if (oCurrentEvent != null && !bCurrentOpened && !bCurrentFinished)
                 {
                     e.NumberPlate = oCurrentEvent.NumberPlate;
                     e.CorrectedNumberPlate = oCurrentEvent.CorrectedNumberPlate;
@@ -213,8 +217,8 @@ namespace BelriLin
                     {
                         bCurrentFinished = true;
                         oCurrentEvent.LeaveLoopTime = DateTime.Now;
-                        // The event is opened until the car leaves the loop: clients ask for its
-                        // pictures by that time.
+                        // evn_OpeningDate takes the leave time: socket clients ask for the event's
+                        // pictures by the CarEvent's EventFinished.
                         if (iCurrentEventID >= 0)
                             updateEvent(oCurrentEvent);
                         oFinished = oCurrentEvent;
@@ -540,6 +544,7 @@ namespace BelriLin
             DataRow oStay = findOpenStay(e.NumberPlate);
             if (oStay != null && !Convert.IsDBNull(oStay["prk_TimeIN"]))
             {
+                e.ParkingID = Convert.ToInt32(oStay["prk_ID"]);
                 e.TimeSpentIn = (int)(e.EventDate - Convert.ToDateTime(oStay["prk_TimeIN"])).TotalMinutes;
                 e.ParkingFee = GetParkingFee(e.TimeSpentIn, e.HasValidPermission);
             }
@@ -567,7 +572,11 @@ namespace BelriLin
             DataTable dt;
             Exception ex;
             if (CDBInterface.ExecStoredProcToDataTable("usp_parkingSet", dicParams, out dt, out ex))
+            {
+                if (ParkingCarNumChanged != null)
+                    ParkingCarNumChanged(this, -1);
                 return dt;
+            }
             log(string.Format("{0}: failed to store parking of {1}! {2}", oSpotData.Name, pisPlate, ex != null ? ex.Message : ""), eVC_LogLevel.ERROR);
             return null;
         }

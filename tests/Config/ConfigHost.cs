@@ -75,24 +75,29 @@ namespace Tests.Config
         }
 
         /// <summary>
-        /// Runs the action while modal windows are answered in turn; a window no answer expects
-        /// is cancelled and fails the test, as does an answer left unused.
+        /// Runs the action while modal windows are answered in turn, each showing once (the
+        /// message box is one form shown again and again); a window no answer expects is
+        /// cancelled and fails the test, as does an answer left unused.
         /// </summary>
         public static void Answer(Action poAction, params Func<Form, bool>[] paoAnswers)
         {
             Queue<Func<Form, bool>> oAnswers = new Queue<Func<Form, bool>>(paoAnswers);
             List<string> lstUnexpected = new List<string>();
+            HashSet<Form> oAnswered = new HashSet<Form>();
             using (System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 oTimer.Tick += (s, e) =>
                 {
                     foreach (Form oForm in Application.OpenForms.Cast<Form>().ToList())
-                    {   Console.WriteLine("TICK " + oForm.GetType().Name + " " + oForm.Visible + " " + oForm.Modal + " " + oForm.DialogResult);
-                        if (oForm.Visible && oForm.Modal && oForm.DialogResult == DialogResult.None)
+                        if (oForm.Visible && oForm.Modal && oAnswered.Add(oForm))
                         {
-                            if (oAnswers.Count > 0 && oAnswers.Peek()(oForm)) oAnswers.Dequeue();
-                            else { lstUnexpected.Add(oForm.GetType().Name + " " + Text(oForm)); oForm.DialogResult = DialogResult.Cancel; }
-                        }}
+                            Form f = oForm;
+                            EventHandler dlgHidden = null;
+                            dlgHidden = (s2, e2) => { if (!f.Visible) { oAnswered.Remove(f); f.VisibleChanged -= dlgHidden; } };
+                            f.VisibleChanged += dlgHidden;
+                            if (oAnswers.Count > 0 && oAnswers.Peek()(f)) oAnswers.Dequeue();
+                            else { lstUnexpected.Add(f.GetType().Name + " " + Text(f)); f.DialogResult = DialogResult.Cancel; }
+                        }
                 };
                 oTimer.Start();
                 poAction();
@@ -160,8 +165,10 @@ namespace Tests.Config
 
         public static object Call(object poObject, string psMethod, params object[] paoArgs)
         {
-            MethodInfo oMethod = poObject.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .First(m => m.Name == psMethod && m.GetParameters().Length == paoArgs.Length);
+            MethodInfo oMethod = null;
+            for (Type t = poObject.GetType(); oMethod == null; t = t.BaseType)
+                oMethod = t.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(m => m.Name == psMethod && m.GetParameters().Length == paoArgs.Length);
             try { return oMethod.Invoke(poObject, paoArgs); }
             catch (TargetInvocationException ex) { ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); return null; }
         }

@@ -139,6 +139,7 @@ namespace Tests.Config
                     Assert.Equal(new object[] { "Gate 1", (byte)0 }, Sql("select spt_Name, spt_TriggerHighState from tblSpot where spt_ID=2").Rows[0].ItemArray);
                     Assert.Empty(Sql("select * from relCamXCam").Rows);
 
+
                     Select(dgv, 0);
                     Answer(() => Click(Field<uc2Button>(oConfig, "btnDelete")), Message("delete the camera", DialogResult.Yes));
                     Assert.Equal(new[] { "Gate 1" }, Column(dgv, 0));

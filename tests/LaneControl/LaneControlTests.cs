@@ -49,7 +49,7 @@ namespace Tests
             int iTriggerPort = LaneHost.FreePort();
             poCamera = keep(new Camera(iTriggerPort));
             poSpotData = LaneHost.AddSpot(psName, poCamera.Port, iTriggerPort, piDirection, pbPermissionsOn);
-            cSpot oSpot = new cSpot(poSpotData, delegate (string m, eVC_LogLevel l) { System.IO.File.AppendAllText("/tmp/lane.log", DateTime.Now.ToString("HH:mm:ss.fff ") + m + "\n"); });
+            cSpot oSpot = new cSpot(poSpotData, null);
             oSpot.Start();
             lstSpots.Add(oSpot);
             return oSpot;
@@ -264,8 +264,7 @@ namespace Tests
         [Fact]
         public void Control_RunsNoLaneWithoutLicence()
         {
-            Camera oCamera = keep(new Camera(LaneHost.FreePort()));
-            LaneHost.AddSpot("In", oCamera.Port, LaneHost.FreePort(), (int)cEventData.EDirection.In, true);
+            LaneHost.AddSpot("In", LaneHost.FreePort(), LaneHost.FreePort(), (int)cEventData.EDirection.In, true);
             string sKey;
             SWKeyManagerLight.CLicenseDescriptor oLicense = new SWKeyManagerLight.CLicenseKey().ReadLicenseKey(cCommons.LETUGOAPPID, out sKey);
             cCommons.CameraMaxANPRBySWLic = oLicense != null ? oLicense.iLicenseNum : 0;
