@@ -1356,6 +1356,32 @@ namespace AppStart
             Language.GetControlText("frm2Permission.MsgImportDatabasePermissionDeleteFailed", "Failed to delete permissions from database!");
             Language.GetControlText("frm2Permission.MsgImportDatabasePermissionInsertFailed", "Failed to insert permission data!");
             Language.GetControlText("frm2Permission.MsgImportReady", "Permission data import finished!!");
+            Language.GetControlText("frm2Permission.ImportCancelledNoRows", "Import cancelled: the file has no rows!");
+            Language.GetControlText("frm2Permission.ImportError", "An error occured while importing!");
+            Language.GetControlText("frm2Permission.NoResult", "No permission matches the filters!");
+            Language.GetControlText("frm2Permission.WeeklyRecurring", "WEEKLY");
+            Language.GetControlText("frm2Permission.btnBlackListAdd", "BLACKLIST");
+            Language.GetControlText("frm2Permission.btnBlackListRemove", "UNBLACKLIST");
+            Language.GetControlText("frm2Permission.MsgConfirmBlacklistAdd", "Add this plate to the blacklist?");
+            Language.GetControlText("frm2Permission.MsgConfirmBlacklistRemove", "Remove this plate from the blacklist?");
+            Language.GetControlText("frm2Permission.MsgAddToBlacklistSuccess", "The plate is on the blacklist.");
+            Language.GetControlText("frm2Permission.MsgAddToBlacklistFailed", "Failed to add the plate to the blacklist!");
+            Language.GetControlText("frm2Permission.MsgRemoveFromBlacklistSuccess", "The plate is off the blacklist.");
+            Language.GetControlText("frm2Permission.MsgRemoveFromBlacklistFailed", "Failed to remove the plate from the blacklist!");
+            Language.GetControlText("frm2Permission.MsgDayHasInterval", "A chosen day already has a time window!");
+            Language.GetControlText("frm2Permission.pnlDetails.btnAdd.labCaption", "ADD");
+            Language.GetControlText("frm2Permission.pnlDetails.btnRemove.labCaption", "REMOVE");
+            Language.GetControlText("frm2Permission.pnlDetails.btnRemoveAll.labCaption", "REMOVE ALL");
+            Language.GetControlText("frm2Permission.dgvWeeklyPerm.DayOfWeekHeader", "DAY OF WEEK");
+            Language.GetControlText("frm2Permission.dgvWeeklyPerm.FromHeader", "FROM");
+            Language.GetControlText("frm2Permission.dgvWeeklyPerm.ToHeader", "TO");
+            Language.GetControlText("frm2Permission.dgvWeeklyPerm.Sunday", "SUNDAY");
+            Language.GetControlText("frm2Permission.dgvWeeklyPerm.Monday", "MONDAY");
+            Language.GetControlText("frm2Permission.dgvWeeklyPerm.Tuesday", "TUESDAY");
+            Language.GetControlText("frm2Permission.dgvWeeklyPerm.Wednesday", "WEDNESDAY");
+            Language.GetControlText("frm2Permission.dgvWeeklyPerm.Thursday", "THURSDAY");
+            Language.GetControlText("frm2Permission.dgvWeeklyPerm.Friday", "FRIDAY");
+            Language.GetControlText("frm2Permission.dgvWeeklyPerm.Saturday", "SATURDAY");
         }
 
         private void frmPermission_Load(object sender, EventArgs e)

@@ -1133,6 +1133,17 @@ namespace AppStart
             Language.GetControlText( "frm2Reports.btnExportParking", "EXPORT");
             Language.GetControlText( "frm2Reports.MsgExportError", "An error occured while exporting! ");
             Language.GetControlText("frm2Reports.TooMuchRowsFormat", "In case of the set conditions, too many events would be selected ({0} pieces). Please narrow your search criteria!");
+            Language.GetControlText("frm2Reports.btnLeadOutParking.labCaption", "LEAD OUT");
+            Language.GetControlText("frm2Reports.NoResult", "No record matches the filters!");
+            Language.GetControlText("frm2Reports.SpecifyExportMsgEvents", "Export the events shown (Current) or every event (All)?");
+            Language.GetControlText("frm2Reports.SpecifyExportMsgParking", "Export the parkings shown (Current) or every parking (All)?");
+            Language.GetControlText("frm2Reports.EventParkingUpdateFailed", "Failed to save the event or its parking!");
+            Language.GetControlText("frm2Reports.FailPrepareEvent", "Failed to prepare the event list");
+            Language.GetControlText("frm2Reports.FailPrepareParking", "Failed to prepare the parking list");
+            Language.GetControlText("frm2Reports.FailQueryEvents", "Failed to query the events");
+            Language.GetControlText("frm2Reports.FailQueryParkings", "Failed to query the parkings");
+            Language.GetControlText("frm2Reports.FailReadRecNum", "Failed to count the records");
+            Language.GetControlText("frm2Reports.FailResetCamList", "Failed to list the cameras");
             }
 
         #region Eseménylistás nézet Események fül

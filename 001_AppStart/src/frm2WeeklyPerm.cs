@@ -89,6 +89,12 @@ namespace AppStart
             }              
         }
 
+        protected override void AddLangItems()
+        {
+            Language.GetControlText("frm2WeeklyPerm.btnOk.labCaption", "OK");
+            Language.GetControlText("frm2WeeklyPerm.btnCancel.labCaption", "CANCEL");
+        }
+
         private void frm2WeeklyPerm_KeyDown(object sender, KeyEventArgs e)
         {
             // Only Escape without Ctrl, Alt or Shift cancels.

@@ -40,6 +40,32 @@ namespace CaldaZa {
 			}
 		}
 		
+		protected override void OnAutoSizeRowsModeChanged(DataGridViewAutoSizeModeEventArgs e)
+		{
+			base.OnAutoSizeRowsModeChanged(e);
+			fitRowTemplate();
+		}
+
+		protected override void OnRowsDefaultCellStyleChanged(EventArgs e)
+		{
+			base.OnRowsDefaultCellStyleChanged(e);
+			fitRowTemplate();
+		}
+
+		/// <summary>
+		/// Mono does not size the rows to their text under AutoSizeRowsMode.AllCells: they keep the
+		/// template's height, and a cell whose text line does not fit shows no text. There the
+		/// template gets the height of a line of the rows' font, with the cell padding and borders.
+		/// </summary>
+		private void fitRowTemplate()
+		{
+			if (this.AutoSizeRowsMode != DataGridViewAutoSizeRowsMode.AllCells || Type.GetType("Mono.Runtime") == null)
+				return;
+			System.Drawing.Font oFont = this.RowsDefaultCellStyle.Font ?? this.DefaultCellStyle.Font ?? this.Font;
+			Padding oPadding = this.RowsDefaultCellStyle.Padding == Padding.Empty ? this.DefaultCellStyle.Padding : this.RowsDefaultCellStyle.Padding;
+			this.RowTemplate.Height = oFont.Height + oPadding.Vertical + 4;
+		}
+
 		private void ucLetUgoDataGridView_Sorted(object sender, System.EventArgs e)
 		{
 			// Same threshold as in MouseDown, so the cursor is reset only when it was set there.
