@@ -107,7 +107,6 @@ namespace AppStart
 
             labParkingSpaceNumLabel.Visible = labParkingSpaceNum.Visible = cParameterWrapper.ParkingSpaceNum > 0;
             ParkingCarNumChanged(null, -1);
-            foreach (Control c in new Control[] { miLanes, miPermission, miReports, miConfig, miQuit }) Console.WriteLine("DBG " + c.Name + " " + c.Bounds + " " + c.Controls[0].Bounds + " " + c.Controls[1].Bounds);
 
             // Without any camera the configuration opens on its cameras page and asks for one.
             if (cParameterWrapper.GetSpotsData().Count == 0)
@@ -170,6 +169,8 @@ namespace AppStart
             oScreen = poScreen;
             EmbedScreen(poScreen);
             poScreen.Show();
+            // What the screen filled in while loading is painted anew.
+            poScreen.Invalidate(true);
             SetActiveItem(poItem);
         }
 

@@ -63,7 +63,7 @@ namespace CaldaZa {
 				return;
 			System.Drawing.Font oFont = this.RowsDefaultCellStyle.Font ?? this.DefaultCellStyle.Font ?? this.Font;
 			Padding oPadding = this.RowsDefaultCellStyle.Padding == Padding.Empty ? this.DefaultCellStyle.Padding : this.RowsDefaultCellStyle.Padding;
-			this.RowTemplate.Height = oFont.Height + oPadding.Vertical + 4;
+			this.RowTemplate.Height = TextRenderer.MeasureText("X", oFont).Height + oPadding.Vertical + 4;
 		}
 
 		private void ucLetUgoDataGridView_Sorted(object sender, System.EventArgs e)

@@ -81,6 +81,7 @@ namespace Tests.Reports
         {
             Main.Close();
             Main.Dispose();
+            Directory.Delete(Dir, true);
         }
 
         public static DataTable Sql(string psSql)

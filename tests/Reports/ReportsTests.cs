@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AppStart;
 using CaldaZa;
+using TorveDex;
 using Xunit;
 using static Tests.Reports.ReportsHost;
 
@@ -128,6 +129,42 @@ namespace Tests.Reports
                 Assert.Equal(1, dgv.Rows.Count);
                 Answer(() => Call(oForm, "btnExport_Click", null, EventArgs.Empty), FileAt(Path.Combine(oHost.Dir, "park.csv")), Message("", DialogResult.Yes), Message("(1)"));
                 Assert.Contains("NEW1", File.ReadAllText(Path.Combine(oHost.Dir, "park_1.csv")));
+            });
+        }
+
+        [Fact]
+        public void APermittedPlateLeavesFreeAnotherPaysTheTariff()
+        {
+            Run(oHost =>
+            {
+                cParameterWrapper.ParkingPeriod = 60;
+                cParameterWrapper.ParkingCycleLength1st = 60;
+                cParameterWrapper.CostOfCycle1st = 100;
+                cParameterWrapper.CostOfCycle2nd = 50;
+                Sql("insert into tblSpot (spt_Status, spt_Name, spt_Role) values (1, 'Gate', 'ANPR')");
+                DataTable dt;
+                Exception ex;
+                Assert.True(CDBInterface.ExecStoredProcToDataTable("usp_permissionSet", new Dictionary<string, object> { { "per_ID", DBNull.Value },
+                    { "usr_ID", DBNull.Value }, { "per_Status", 1 }, { "per_Plate", "OK1" }, { "per_CarColor", "" }, { "per_CarType", "" }, { "per_Owner", "" },
+                    { "per_ContactInfo", "" }, { "per_From", DateTime.Now.AddDays(-1) }, { "per_To", DateTime.Now.AddDays(1) }, { "per_Limitation", "" },
+                    { "per_CustomData", "" }, { "per_Note", "" }, { "per_Type", (int)ePermissionType.Normal },
+                    { "CalendarItemList", new List<CPermissionCalendarItem>() } }, out dt, out ex), ex == null ? "" : ex.Message);
+                Sql("insert into relPermissionRight values(1," + dt.Rows[0]["Code"] + ")");
+                foreach (string sPlate in new[] { "OK1", "NO1" })
+                    Park(new Dictionary<string, object> { { "prk_PlateNumber", sPlate }, { "prk_EventID", Event(1, sPlate, eEventType.MoveIn, 1) },
+                        { "prk_EventTime", DateTime.Today.AddHours(1) }, { "Direction", (int)eDirectionType.In }, { "prk_ParkingFee", -1 }, { "prk_ID", -1 }, { "prk_LeadOutState", -1 } });
+
+                frm2Reports oForm = oHost.Open<frm2Reports>("miReports_Click");
+                DataGridView dgv = Field<DataGridView>(oForm, "dgvParking");
+                Call(oForm, "labParking_Click", null, EventArgs.Empty);
+                foreach (string sPlate in new[] { "OK1", "NO1" })
+                {
+                    Call(oForm, "btnRefresh_Click", null, EventArgs.Empty);
+                    dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["prk_PlateNumber"].Value.ToString() == sPlate).Cells["prk_PlateNumber"];
+                    Answer(() => Call(oForm, "btnLeadOutParking_Click", null, EventArgs.Empty), f => Parking(f, null, DateTime.Today, DateTime.Today.AddMinutes(210)));
+                }
+                Assert.Equal(new[] { "NO1 200", "OK1 0" }, Sql("select prk_PlateNumber, prk_ParkingFee from tblParking order by prk_PlateNumber").Rows
+                    .Cast<DataRow>().Select(r => r[0] + " " + r[1]));
             });
         }
 
