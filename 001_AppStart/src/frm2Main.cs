@@ -54,12 +54,12 @@ namespace AppStart
             this.BackgroundImage = (Bitmap)cCommons.rmAppStart.GetObject(cCommons.FullHD ? "frm2Main" : "frm2Main_hdready");
 
             // The items keep their designed size (the icon 90 x 106) whatever the font they were
-            // scaled to. They sit down the left edge, quit at the bottom; only their icons show
-            // until the pointer rests on one.
+            // scaled to. They sit down the left edge, quit at the bottom, closed to their icons.
             foreach (ucMenuItem oItem in new ucMenuItem[] { miLanes, miPermission, miReports, miConfig, miQuit })
             {
                 oItem.AutoScaleMode = AutoScaleMode.None;
                 oItem.Scale(new SizeF(335f / oItem.Width, 106f / oItem.Height));
+                oItem.Opened = false;
             }
             ucMenuItem[] aItems = { miLanes, miPermission, miReports, miConfig };
             int iTop = cCommons.FullHD ? 80 : 55;
@@ -69,17 +69,6 @@ namespace AppStart
                 iTop += oItem.Height + (cCommons.FullHD ? 14 : 4);
             }
             miQuit.Top = this.ClientSize.Height - miQuit.Height - (cCommons.FullHD ? 40 : 10);
-            foreach (ucMenuItem oItem in new ucMenuItem[] { miLanes, miPermission, miReports, miConfig, miQuit })
-            {
-                oItem.Opened = false;
-                oItem.MouseEnter += new EventHandler(menuItem_MouseMove);
-                oItem.MouseLeave += new EventHandler(menuItem_MouseMove);
-                foreach (Control oChild in oItem.Controls)
-                {
-                    oChild.MouseEnter += new EventHandler(menuItem_MouseMove);
-                    oChild.MouseLeave += new EventHandler(menuItem_MouseMove);
-                }
-            }
             SetMenuIcons();
             cLog.LinesLogged += new dlgLogger(cLog_LinesLogged);
 
@@ -98,7 +87,6 @@ namespace AppStart
             Language.GetControlText("frm2Main.miConfig.labCaption", "CONFIGURATION");
             Language.GetControlText("frm2Main.miQuit.labCaption", "QUIT");
             Language.GetControlText("frm2Main.labParkingSpaceNumLabel", "CARS IN:");
-            Language.GetControlText("frm2Main.MsgQuit", "Do you really want to quit?");
         }
 
         private void frm2Main_Load(object sender, EventArgs e)
@@ -145,6 +133,7 @@ namespace AppStart
                 EmbedScreen(oLane);
             }
             oLane.Visible = true;
+            BringMenuToFront();
             SetActiveItem(miLanes);
         }
 
@@ -171,6 +160,7 @@ namespace AppStart
             poScreen.Show();
             // What the screen filled in while loading is painted anew.
             poScreen.Invalidate(true);
+            BringMenuToFront();
             SetActiveItem(poItem);
         }
 
@@ -183,6 +173,13 @@ namespace AppStart
             poScreen.FormBorderStyle = FormBorderStyle.None;
             poScreen.Dock = DockStyle.Fill;
             this.Controls.Add(poScreen);
+        }
+
+        /// <summary>
+        /// The menu and the counter stay above the screen, which showing it has raised.
+        /// </summary>
+        private void BringMenuToFront()
+        {
             foreach (Control oControl in new Control[] { miLanes, miPermission, miReports, miConfig, miQuit, labParkingSpaceNumLabel, labParkingSpaceNum })
                 oControl.BringToFront();
         }
@@ -261,8 +258,7 @@ namespace AppStart
 
         private void miQuit_Click(object sender, EventArgs e)
         {
-            if (frmMessageBox.Show(this, Language.GetControlText("frm2Main.MsgQuit"), frmMessageBoxButtons.YesNo) == DialogResult.Yes)
-                this.Close();
+            this.Close();
         }
 
         /// <summary>
@@ -288,20 +284,6 @@ namespace AppStart
             miReports.IconImage = oActiveItem == miReports ? CaldaZa.Properties.Resources.report_pushed : CaldaZa.Properties.Resources.report;
             miConfig.IconImage = oActiveItem == miConfig ? CaldaZa.Properties.Resources.configuration_pushed : CaldaZa.Properties.Resources.configuration;
             miQuit.IconImage = CaldaZa.Properties.Resources.quit;
-        }
-
-        /// <summary>
-        /// An item opens, showing its caption, while the pointer is over it.
-        /// </summary>
-        private void menuItem_MouseMove(object sender, EventArgs e)
-        {
-            foreach (ucMenuItem oItem in new ucMenuItem[] { miLanes, miPermission, miReports, miConfig, miQuit })
-            {
-                Point pt = oItem.PointToClient(Cursor.Position);
-                bool bOver = pt.Y >= 0 && pt.Y < oItem.Height && pt.X >= (oItem.Opened ? 0 : -oItem.Left) && pt.X < oItem.Width;
-                if (oItem.Opened != bOver)
-                    oItem.Opened = bOver;
-            }
         }
         #endregion
 

@@ -40,6 +40,15 @@ namespace CaldaZa {
 			}
 		}
 		
+		private void ucLetUgoDataGridView_Sorted(object sender, System.EventArgs e)
+		{
+			// Same threshold as in MouseDown, so the cursor is reset only when it was set there.
+			if (this.RowCount > cGridHelper.SORT_ROWNUM_WAITCURSORTHRESHOLD)
+			{
+				this.Parent.Cursor = Cursors.Default;
+			}
+		}
+
 		protected override void OnAutoSizeRowsModeChanged(DataGridViewAutoSizeModeEventArgs e)
 		{
 			base.OnAutoSizeRowsModeChanged(e);
@@ -55,7 +64,9 @@ namespace CaldaZa {
 		/// <summary>
 		/// Mono does not size the rows to their text under AutoSizeRowsMode.AllCells: they keep the
 		/// template's height, and a cell whose text line does not fit shows no text. There the
-		/// template gets the height of a line of the rows' font, with the cell padding and borders.
+		/// template gets the height of a line of the rows' font, with the cell padding, the borders
+		/// above and below (the first row has its own top border when the column headers are
+		/// hidden) and the 3 pixels Mono keeps around the text.
 		/// </summary>
 		private void fitRowTemplate()
 		{
@@ -63,16 +74,7 @@ namespace CaldaZa {
 				return;
 			System.Drawing.Font oFont = this.RowsDefaultCellStyle.Font ?? this.DefaultCellStyle.Font ?? this.Font;
 			Padding oPadding = this.RowsDefaultCellStyle.Padding == Padding.Empty ? this.DefaultCellStyle.Padding : this.RowsDefaultCellStyle.Padding;
-			this.RowTemplate.Height = TextRenderer.MeasureText("X", oFont).Height + oPadding.Vertical + 4;
-		}
-
-		private void ucLetUgoDataGridView_Sorted(object sender, System.EventArgs e)
-		{
-			// Same threshold as in MouseDown, so the cursor is reset only when it was set there.
-			if (this.RowCount > cGridHelper.SORT_ROWNUM_WAITCURSORTHRESHOLD)
-			{
-				this.Parent.Cursor = Cursors.Default;
-			}
+			this.RowTemplate.Height = TextRenderer.MeasureText("X", oFont).Height + oPadding.Vertical + 5;
 		}
 	}
 }

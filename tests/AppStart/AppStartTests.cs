@@ -98,7 +98,7 @@ namespace Tests.AppStart
         {
             // Added as the configuration's Users page adds a user.
             Dictionary<string, object> dicUser = new Dictionary<string, object>();
-            dicUser.Add("usr_ID", -1);
+            dicUser.Add("usr_ID", DBNull.Value);
             dicUser.Add("usr_Status", 1);
             dicUser.Add("usr_Name", "Operator");
             dicUser.Add("usr_Login", "operator");

@@ -28,10 +28,9 @@ namespace Tests.Config
         {
             Dir = Path.Combine(Path.GetTempPath(), "ConfigTests" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Dir);
-            // The database and log settings the build leaves beside AppStart.exe in bin/Debug.
-            string sBin = Path.Combine(TestHost.BinDir, "..", "..", "..", "bin", "Debug");
+            // The database as the build makes it from its script, and AppStart's log settings.
             foreach (string sFile in new[] { cCommons.DB_FILENAME, "LogManagerConfig.xml" })
-                File.Copy(Path.Combine(sBin, sFile), Path.Combine(Dir, sFile));
+                File.Copy(Path.Combine(TestHost.BinDir, sFile), Path.Combine(Dir, sFile));
             Environment.CurrentDirectory = Dir;
 
             MethodInfo oStart = typeof(frm2Main).Assembly.GetType("AppStart.Program").GetMethod("Start", BindingFlags.NonPublic | BindingFlags.Static);
@@ -95,7 +94,10 @@ namespace Tests.Config
                             EventHandler dlgHidden = null;
                             dlgHidden = (s2, e2) => { if (!f.Visible) { oAnswered.Remove(f); f.VisibleChanged -= dlgHidden; } };
                             f.VisibleChanged += dlgHidden;
-                            if (oAnswers.Count > 0 && oAnswers.Peek()(f)) oAnswers.Dequeue();
+                            // Mono's own message box: a file dialog that starts in a folder gone since
+                            // (it keeps the last one in ~/.mono/mwf_config) says so.
+                            if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK;
+                            else if (oAnswers.Count > 0 && oAnswers.Peek()(f)) oAnswers.Dequeue();
                             else { lstUnexpected.Add(f.GetType().Name + " " + Text(f)); f.DialogResult = DialogResult.Cancel; }
                         }
                 };
@@ -122,7 +124,7 @@ namespace Tests.Config
                 FileDialog oDialog = oOwner == null ? null : oOwner.GetValue(f) as FileDialog;
                 if (oDialog == null) return false;
                 Field<ComboBox>(oDialog, "fileNameComboBox").Text = psPath;
-                Call(oDialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                f.BeginInvoke(new Action(() => Call(oDialog, "OnClickOpenSaveButton", null, EventArgs.Empty)));
                 return true;
             };
         }

@@ -115,7 +115,8 @@ namespace Tests.Config
                 {
                     Sql("insert into tblPermission (per_ID, per_Status, per_Plate, per_Type) values (7, 1, 'ABC123', 0)");
                     Click(Field<Label>(oConfig, "labCameras"));
-                    // Without a licence no camera is added.
+                    // Without a licence no camera is added: New is off, and pressed anyway it refuses.
+                    Assert.False(Field<uc2Button>(oConfig, "btnNew").Enabled);
                     Answer(() => Call(oConfig, "btnNew_Click", null, EventArgs.Empty), Message("The licence allows no more cameras"));
 
                     // Behind the licence check: one ANPR lane allowed.
