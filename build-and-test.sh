@@ -3,11 +3,24 @@
 # then runs every test under Mono with an Xvfb display. Last line: "N passed, N failed".
 set -u
 cd "$(dirname "$0")"
-PKGS="mono-devel libgdiplus xvfb xauth libmono-sqlite4.0-cil"
+PKGS="mono-devel libgdiplus xvfb xauth libmono-sqlite4.0-cil fonts-liberation"
 missing=""
 for p in $PKGS; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
 if [ -n "$missing" ]; then
   apt-get update -q >/dev/null && DEBIAN_FRONTEND=noninteractive apt-get install -y -q $missing >/dev/null || exit 1
+fi
+# The forms are laid out for "Microsoft Sans Serif" 8.25 (AutoScaleDimensions 6x13); fontconfig
+# would hand Mono DejaVu Sans (7x14), and AutoScaleMode.Font would widen every form. Liberation
+# Sans measures 6x13.
+FONTALIAS=/etc/fonts/conf.d/99-microsoft-sans-serif.conf
+if [ ! -f "$FONTALIAS" ]; then
+  cat > "$FONTALIAS" <<'EOF' || exit 1
+<?xml version="1.0"?>
+<!DOCTYPE fontconfig SYSTEM "fonts.dtd">
+<fontconfig>
+  <alias binding="same"><family>Microsoft Sans Serif</family><prefer><family>Liberation Sans</family></prefer></alias>
+</fontconfig>
+EOF
 fi
 rm -f tests/*/bin/*.result.xml
 dotnet build Parking.slnx -nologo -v q -clp:ErrorsOnly || exit 1
