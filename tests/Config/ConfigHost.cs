@@ -26,6 +26,9 @@ namespace Tests.Config
 
         private ConfigHost()
         {
+            // Mono's file dialogs open in the folder last shown (~/.mono/mwf_config), or in the
+            // desktop folder when that is gone, and stop to say so when the desktop is missing too.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             Dir = Path.Combine(Path.GetTempPath(), "ConfigTests" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Dir);
             // The database as the build makes it from its script, and AppStart's log settings.
@@ -94,10 +97,7 @@ namespace Tests.Config
                             EventHandler dlgHidden = null;
                             dlgHidden = (s2, e2) => { if (!f.Visible) { oAnswered.Remove(f); f.VisibleChanged -= dlgHidden; } };
                             f.VisibleChanged += dlgHidden;
-                            // Mono's own message box: a file dialog that starts in a folder gone since
-                            // (it keeps the last one in ~/.mono/mwf_config) says so.
-                            if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK;
-                            else if (oAnswers.Count > 0 && oAnswers.Peek()(f)) oAnswers.Dequeue();
+                            if (oAnswers.Count > 0 && oAnswers.Peek()(f)) oAnswers.Dequeue();
                             else { lstUnexpected.Add(f.GetType().Name + " " + Text(f)); f.DialogResult = DialogResult.Cancel; }
                         }
                 };
@@ -124,7 +124,7 @@ namespace Tests.Config
                 FileDialog oDialog = oOwner == null ? null : oOwner.GetValue(f) as FileDialog;
                 if (oDialog == null) return false;
                 Field<ComboBox>(oDialog, "fileNameComboBox").Text = psPath;
-                f.BeginInvoke(new Action(() => Call(oDialog, "OnClickOpenSaveButton", null, EventArgs.Empty)));
+                Call(oDialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
                 return true;
             };
         }

@@ -308,7 +308,7 @@ namespace Tests.Config
         private static Process Camera(out string psAddress)
         {
             int iPort = FreePort();
-            ProcessStartInfo oInfo = new ProcessStartInfo("mono", "\"" + Path.Combine(TestHost.BinDir, "..", "..", "..", "bin", "Debug", "ParkitCamera.exe") + "\" " + iPort);
+            ProcessStartInfo oInfo = new ProcessStartInfo("mono", "\"" + Path.Combine(TestHost.BinDir, "ParkitCamera.exe") + "\" " + iPort);
             oInfo.UseShellExecute = false;
             oInfo.RedirectStandardOutput = true;
             Process oProcess = Process.Start(oInfo);
