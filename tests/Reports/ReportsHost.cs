@@ -60,8 +60,10 @@ namespace Tests.Reports
                 catch (Exception ex) { oFailure = ex; }
             });
             oThread.SetApartmentState(ApartmentState.STA);
+            // A test whose thread never ends fails; the thread does not keep the runner alive.
+            oThread.IsBackground = true;
             oThread.Start();
-            oThread.Join();
+            Assert.True(oThread.Join(TimeSpan.FromMinutes(3)), "The test did not end within 3 minutes.");
             if (oFailure != null) ExceptionDispatchInfo.Capture(oFailure).Throw();
         }
 
@@ -95,26 +97,41 @@ namespace Tests.Reports
         /// <summary>
         /// Runs the action while modal windows are answered in turn, each by the first answer still
         /// waiting; an answer returns false for a window it does not expect. All must be used.
+        /// Answers run outside the timer's tick, which does not fire again while it runs, so a window
+        /// opened by an answer is seen too; a window still up after 30 seconds is closed and reported.
         /// </summary>
         public static void Answer(Action poAction, params Func<Form, bool>[] paoAnswers)
         {
             Queue<Func<Form, bool>> oAnswers = new Queue<Func<Form, bool>>(paoAnswers);
             List<string> lstUnexpected = new List<string>();
             // A window counts as answered until it hides; Mono keeps a window's last DialogResult.
-            HashSet<Form> setAnswered = new HashSet<Form>();
+            Dictionary<Form, DateTime> dicAnswered = new Dictionary<Form, DateTime>();
             using (System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 oTimer.Tick += (s, e) =>
                 {
                     foreach (Form oForm in Application.OpenForms.Cast<Form>().ToList())
-                        if (oForm.Visible && oForm.Modal && setAnswered.Add(oForm))
+                        if (!oForm.Visible || !oForm.Modal) continue;
+                        else if (dicAnswered.ContainsKey(oForm))
+                        {
+                            if (DateTime.Now - dicAnswered[oForm] < TimeSpan.FromSeconds(30)) continue;
+                            lstUnexpected.Add("Still open: " + oForm.GetType().Name + " " + Text(oForm));
+                            dicAnswered[oForm] = DateTime.Now;
+                            Close(oForm, DialogResult.Cancel);
+                        }
+                        else
                         {
                             Form oAnswered = oForm;
+                            dicAnswered.Add(oForm, DateTime.Now);
                             EventHandler oHidden = null;
-                            oHidden = (o, a) => { if (!oAnswered.Visible) { setAnswered.Remove(oAnswered); oAnswered.VisibleChanged -= oHidden; } };
+                            oHidden = (o, a) => { if (!oAnswered.Visible) { dicAnswered.Remove(oAnswered); oAnswered.VisibleChanged -= oHidden; } };
                             oForm.VisibleChanged += oHidden;
-                            if (oAnswers.Count > 0 && oAnswers.Peek()(oForm)) oAnswers.Dequeue();
-                            else { lstUnexpected.Add(oForm.GetType().Name + " " + Text(oForm)); Close(oForm, DialogResult.Cancel); }
+                            oForm.BeginInvoke((Action)(() =>
+                            {
+                                if (!oAnswered.Visible) return;
+                                if (oAnswers.Count > 0 && oAnswers.Peek()(oAnswered)) oAnswers.Dequeue();
+                                else { lstUnexpected.Add(oAnswered.GetType().Name + " " + Text(oAnswered)); Close(oAnswered, DialogResult.Cancel); }
+                            }));
                         }
                 };
                 oTimer.Start();
@@ -138,6 +155,9 @@ namespace Tests.Reports
                 FieldInfo oOwner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
                 FileDialog oDialog = oOwner == null ? null : oOwner.GetValue(f) as FileDialog;
                 if (oDialog == null) return false;
+                // The dialog opens in the folder saved in ~/.mono by the last run, or on the Desktop
+                // when that is gone, and refuses to save while its folder does not exist.
+                Call(Field<object>(oDialog, "mwfFileView"), "ChangeDirectory", null, Path.GetDirectoryName(psPath));
                 Field<ComboBox>(oDialog, "fileNameComboBox").Text = psPath;
                 Call(oDialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
                 return true;
@@ -158,7 +178,10 @@ namespace Tests.Reports
 
         private static string Text(Form poForm)
         {
-            return poForm is frmMessageBox ? Field<Label>(poForm, "lblText").Text : poForm.Text;
+            if (poForm is frmMessageBox) return Field<Label>(poForm, "lblText").Text;
+            // Mono's own message box, as its file dialog shows one.
+            FieldInfo oText = poForm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return oText == null ? poForm.Text : poForm.Text + ": " + oText.GetValue(poForm);
         }
 
         public static T Field<T>(object poObject, string psName)
