@@ -26,6 +26,11 @@ namespace AppStart
         private System.ComponentModel.IContainer components = null;
 
         private frm2Lane oLane = null;
+        /// <summary>
+        /// Runs the lanes the licence allows; their viewers are joined to it while the lanes
+        /// screen exists, and the configuration stops and starts it when the cameras change.
+        /// </summary>
+        private cControl oControl = new cControl(new dlgIntf_Log(cLog.AddToLog));
         private Form oScreen = null;
         private ucMenuItem oActiveItem = null;
 
@@ -96,6 +101,10 @@ namespace AppStart
             labParkingSpaceNumLabel.Visible = labParkingSpaceNum.Visible = cParameterWrapper.ParkingSpaceNum > 0;
             ParkingCarNumChanged(null, -1);
 
+            oControl.ParkingCarNumChanged += new cControl.dlgParkingCarNumChanged(ParkingCarNumChanged);
+            oControl.Start();
+            oControl.StartSocketServer();
+
             // Without any camera the configuration opens on its cameras page and asks for one.
             if (cParameterWrapper.GetSpotsData().Count == 0)
                 ShowConfig("CAMERAS");
@@ -130,6 +139,15 @@ namespace AppStart
                 oLane = new frm2Lane(new uc2LaneViewer.dlgWarnLevelSet(LaneWarnLevelSet));
                 oLane.dSetMenuEnabled = new dlgSetMenuEnabled(SetMenuEnabled);
                 oLane.KeyDownReserved += new dlgKeyDownReserved(screen_KeyDownReserved);
+                foreach (int id in oControl.dicSpots.Keys)
+                {
+                    oLane.SetHandOpenBarrier(id, new dlgBarrierOpenByHand(oControl.BarrierOpenByHand));
+                    oLane.SetPlateCorrected(id, oControl.GetPlateCorrected(id));
+                    oLane.SetShowEventSelection(id, oControl.GetShowEventSelection(id));
+                    oLane.SetGetCurrentLiveImage(id, oControl.GetCurrentLiveImage(id));
+                    // The preview strip exists only with two or more lanes.
+                    oControl.SetLaneViewer(id, oLane.GetLaneViewer(id), oControl.dicSpots.Count > 1 ? oLane.GetOnStatusPreview(id) : null);
+                }
                 EmbedScreen(oLane);
             }
             oLane.Visible = true;
@@ -143,6 +161,10 @@ namespace AppStart
             oConfig.StartSubMenu = psStartSubMenu;
             oConfig.dSetMenuEnabled = new dlgSetMenuEnabled(SetMenuEnabled);
             oConfig.dResetGuiLanguage = new dlgStartControl(ResetGuiLanguage);
+            oConfig.dStartControl = new dlgStartControl(oControl.Start);
+            oConfig.dStopControl = new dlgStopControl(oControl.Stop);
+            oConfig.dCheckCamera = new dlgCheckCamera(oControl.CheckCamera);
+            oConfig.dSetDefault = new dlgCameraFunction(oControl.SetDefault);
             oConfig.KeyDownReserved += new dlgKeyDownReserved(screen_KeyDownReserved);
             oConfig.CameraDeleted += new dlgCameraDeleted(config_CameraDeleted);
             ShowScreen(oConfig, miConfig);
@@ -202,6 +224,8 @@ namespace AppStart
         {
             if (oLane == null)
                 return;
+            foreach (int id in oControl.dicSpots.Keys)
+                oControl.SetLaneViewer(id, null, null);
             oLane.StopWorkerThreads();
             this.Controls.Remove(oLane);
             oLane.Close();
@@ -329,6 +353,8 @@ namespace AppStart
             cLog.DebugLog("frm2Main.frm2Main_FormClosing()");
             CloseScreen();
             CloseLanes();
+            oControl.StopSocketServer();
+            oControl.Stop();
             cLog.LinesLogged -= new dlgLogger(cLog_LinesLogged);
             cLog.AddToLog("AppStart stopped.", eVC_LogLevel.INFO);
         }
