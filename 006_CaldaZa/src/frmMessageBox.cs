@@ -91,9 +91,9 @@ namespace CaldaZa
 			// once.
 			if(!frmMessageBox.oMessageBox.Visible) {
 			
-				frmMessageBox.oMessageBox.btnOk.Visible = Buttons == frmMessageBoxButtons.Ok;
-				frmMessageBox.oMessageBox.btnYes.Visible = frmMessageBox.oMessageBox.btnNo.Visible = Buttons == frmMessageBoxButtons.YesNo;
-				frmMessageBox.oMessageBox.btnCurrent.Visible = frmMessageBox.oMessageBox.btnAll.Visible = frmMessageBox.oMessageBox.btnCancel.Visible = Buttons == frmMessageBoxButtons.CurrentAllCancel;
+				// Mono's anchor layout moves only visible controls, so every button stays visible
+				// while the width is set below, and the set's buttons are chosen after it.
+				frmMessageBox.oMessageBox.btnOk.Visible = frmMessageBox.oMessageBox.btnYes.Visible = frmMessageBox.oMessageBox.btnNo.Visible = frmMessageBox.oMessageBox.btnCurrent.Visible = frmMessageBox.oMessageBox.btnAll.Visible = frmMessageBox.oMessageBox.btnCancel.Visible = true;
 
 				// Each button set decides what Enter and Escape stand for. With Ok alone, both
 				// keys mean OK.
@@ -167,6 +167,10 @@ namespace CaldaZa
 				
 				} else frmMessageBox.oMessageBox.Width = 400;
 				
+				frmMessageBox.oMessageBox.btnOk.Visible = Buttons == frmMessageBoxButtons.Ok;
+				frmMessageBox.oMessageBox.btnYes.Visible = frmMessageBox.oMessageBox.btnNo.Visible = Buttons == frmMessageBoxButtons.YesNo;
+				frmMessageBox.oMessageBox.btnCurrent.Visible = frmMessageBox.oMessageBox.btnAll.Visible = frmMessageBox.oMessageBox.btnCancel.Visible = Buttons == frmMessageBoxButtons.CurrentAllCancel;
+
 				// Centre the label horizontally in the final width; a 500-wide label in a 520-wide
 				// form sits at 10.
 				frmMessageBox.oMessageBox.lblText.Left = (frmMessageBox.oMessageBox.Width - frmMessageBox.oMessageBox.lblText.Width) / 2;

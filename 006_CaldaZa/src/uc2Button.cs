@@ -159,6 +159,9 @@ namespace CaldaZa
 				{
 					this.BackgroundImage = null;
 					this.Caption.Visible = true;
+					// Mono's anchor layout passes over a hidden caption, so a resize while disabled
+					// is caught up here.
+					this.CaptionPadding = _padding;
 				}
 				else
 				{

@@ -76,5 +76,61 @@ namespace CaldaZa {
 			Padding oPadding = this.RowsDefaultCellStyle.Padding == Padding.Empty ? this.DefaultCellStyle.Padding : this.RowsDefaultCellStyle.Padding;
 			this.RowTemplate.Height = TextRenderer.MeasureText("X", oFont).Height + oPadding.Vertical + 5;
 		}
+
+		protected override void OnColumnHeadersHeightSizeModeChanged(DataGridViewAutoSizeModeEventArgs e)
+		{
+			base.OnColumnHeadersHeightSizeModeChanged(e);
+			fitColumnHeaders();
+		}
+
+		protected override void OnColumnHeadersDefaultCellStyleChanged(EventArgs e)
+		{
+			base.OnColumnHeadersDefaultCellStyleChanged(e);
+			fitColumnHeaders();
+		}
+
+		/// <summary>
+		/// Mono does not size the column headers to their text under
+		/// ColumnHeadersHeightSizeMode.AutoSize either: they keep the default height, and a header
+		/// whose text line does not fit shows no text. There they get the height of a line of the
+		/// headers' font, as the rows do in fitRowTemplate.
+		/// </summary>
+		private void fitColumnHeaders()
+		{
+			if (this.ColumnHeadersHeightSizeMode != DataGridViewColumnHeadersHeightSizeMode.AutoSize || Type.GetType("Mono.Runtime") == null)
+				return;
+			System.Drawing.Font oFont = this.ColumnHeadersDefaultCellStyle.Font ?? this.Font;
+			this.ColumnHeadersHeight = TextRenderer.MeasureText("X", oFont).Height + this.ColumnHeadersDefaultCellStyle.Padding.Vertical + 5;
+		}
+
+		/// <summary>
+		/// Mono generates a bound grid's columns anew each time it gets new data, where .NET keeps
+		/// them: the settings the screens gave them (hidden ids, headers, widths) are lost. There a
+		/// removed data-bound column is kept by its data field, and the column generated for the
+		/// same field gets its settings back.
+		/// </summary>
+		private readonly System.Collections.Generic.Dictionary<string, DataGridViewColumn> dicRemovedColumns = new System.Collections.Generic.Dictionary<string, DataGridViewColumn>();
+
+		protected override void OnColumnRemoved(DataGridViewColumnEventArgs e)
+		{
+			if (e.Column.IsDataBound && !string.IsNullOrEmpty(e.Column.DataPropertyName) && Type.GetType("Mono.Runtime") != null)
+				dicRemovedColumns[e.Column.DataPropertyName] = e.Column;
+			base.OnColumnRemoved(e);
+		}
+
+		protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+		{
+			DataGridViewColumn oOld;
+			if (e.Column.IsDataBound && !string.IsNullOrEmpty(e.Column.DataPropertyName) && dicRemovedColumns.TryGetValue(e.Column.DataPropertyName, out oOld))
+			{
+				e.Column.Visible = oOld.Visible;
+				e.Column.HeaderText = oOld.HeaderText;
+				e.Column.MinimumWidth = oOld.MinimumWidth;
+				e.Column.Width = oOld.Width;
+				e.Column.FillWeight = oOld.FillWeight;
+				e.Column.DefaultCellStyle = oOld.DefaultCellStyle;
+			}
+			base.OnColumnAdded(e);
+		}
 	}
 }
