@@ -768,8 +768,9 @@ namespace AppStart
         }
 
         /// <summary>
-        /// Returns true only when the ping succeeds within 200 ms. It sends 32 bytes with
-        /// DontFragment set. Any exception is logged and counted as unreachable.
+        /// Returns true only when the ping succeeds within 200 ms (for an "IP:PORT" address, when
+        /// the port takes a connection in that time). The ping sends 32 bytes with DontFragment
+        /// set. Any exception is logged and counted as unreachable.
         /// </summary>
         public bool PingCamera(string sServerAddr)
         {

@@ -52,7 +52,7 @@ namespace CaldaZa
 
         public static readonly DateTime DATETIME_NOTSET = DateTime.Parse("1900-01-01", CultureInfo.InvariantCulture);
 
-        private const string LOGCONFIG_FILENAME = "LogManagerConfig.xml";
+        internal const string LOGCONFIG_FILENAME = "LogManagerConfig.xml";
 
         #endregion
         #region LANE Network Transfer-specific Commons

@@ -32,14 +32,13 @@ namespace CaldaZa
     /// </summary>
     public static class cLog
     {
-        private const string LOGCONFIG_FILENAME = "LogManagerConfig.xml";
         private static long iRowId = 0;
 
         public static event dlgLogger LinesLogged;
 
         static cLog()
         {
-            FileInfo oConfig = new FileInfo(Path.Combine(Environment.CurrentDirectory, LOGCONFIG_FILENAME));
+            FileInfo oConfig = new FileInfo(Path.Combine(Environment.CurrentDirectory, cCommons.LOGCONFIG_FILENAME));
             if (oConfig.Exists)
                 XmlConfigurator.Configure(LogManager.GetRepository(typeof(cLog).Assembly), oConfig);
         }

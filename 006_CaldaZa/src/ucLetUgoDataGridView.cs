@@ -20,6 +20,9 @@ namespace CaldaZa {
 
 		private System.ComponentModel.IContainer components = null;
 
+		/// <summary>Whether the grid runs under Mono, whose layout the overrides below make up for.</summary>
+		private static readonly bool bMono = Type.GetType("Mono.Runtime") != null;
+
 		public ucGalvoTixDataGridView()
 		{
 			InitializeComponent();
@@ -70,11 +73,16 @@ namespace CaldaZa {
 		/// </summary>
 		private void fitRowTemplate()
 		{
-			if (this.AutoSizeRowsMode != DataGridViewAutoSizeRowsMode.AllCells || Type.GetType("Mono.Runtime") == null)
+			if (this.AutoSizeRowsMode != DataGridViewAutoSizeRowsMode.AllCells || !bMono)
 				return;
 			System.Drawing.Font oFont = this.RowsDefaultCellStyle.Font ?? this.DefaultCellStyle.Font ?? this.Font;
 			Padding oPadding = this.RowsDefaultCellStyle.Padding == Padding.Empty ? this.DefaultCellStyle.Padding : this.RowsDefaultCellStyle.Padding;
-			this.RowTemplate.Height = TextRenderer.MeasureText("X", oFont).Height + oPadding.Vertical + 5;
+			this.RowTemplate.Height = lineHeight(oFont, oPadding);
+		}
+
+		private static int lineHeight(System.Drawing.Font pioFont, Padding pioPadding)
+		{
+			return TextRenderer.MeasureText("X", pioFont).Height + pioPadding.Vertical + 5;
 		}
 
 		protected override void OnColumnHeadersHeightSizeModeChanged(DataGridViewAutoSizeModeEventArgs e)
@@ -97,10 +105,9 @@ namespace CaldaZa {
 		/// </summary>
 		private void fitColumnHeaders()
 		{
-			if (this.ColumnHeadersHeightSizeMode != DataGridViewColumnHeadersHeightSizeMode.AutoSize || Type.GetType("Mono.Runtime") == null)
+			if (this.ColumnHeadersHeightSizeMode != DataGridViewColumnHeadersHeightSizeMode.AutoSize || !bMono)
 				return;
-			System.Drawing.Font oFont = this.ColumnHeadersDefaultCellStyle.Font ?? this.Font;
-			this.ColumnHeadersHeight = TextRenderer.MeasureText("X", oFont).Height + this.ColumnHeadersDefaultCellStyle.Padding.Vertical + 5;
+			this.ColumnHeadersHeight = lineHeight(this.ColumnHeadersDefaultCellStyle.Font ?? this.Font, this.ColumnHeadersDefaultCellStyle.Padding);
 		}
 
 		/// <summary>
@@ -113,7 +120,7 @@ namespace CaldaZa {
 
 		protected override void OnColumnRemoved(DataGridViewColumnEventArgs e)
 		{
-			if (e.Column.IsDataBound && !string.IsNullOrEmpty(e.Column.DataPropertyName) && Type.GetType("Mono.Runtime") != null)
+			if (e.Column.IsDataBound && !string.IsNullOrEmpty(e.Column.DataPropertyName) && bMono)
 				dicRemovedColumns[e.Column.DataPropertyName] = e.Column;
 			base.OnColumnRemoved(e);
 		}

@@ -125,7 +125,7 @@ namespace BelriLin
         {
             cSpot oSpot;
             if (dicSpots.TryGetValue(piiSpotID, out oSpot))
-                oSpot.BarrierOpenByHand(piiSpotID);
+                oSpot.BarrierOpenByHand();
         }
 
         public dlgPlateCorrected GetPlateCorrected(int piiSpotID)

@@ -127,7 +127,7 @@ namespace BelriLin
         /// Opens the barrier and stores a HandOpen event, with the plate of the car on the loop whose
         /// barrier stayed closed.
         /// </summary>
-        public void BarrierOpenByHand(int piiSpotID)
+        public void BarrierOpenByHand()
         {
             lock (oLock)
             {

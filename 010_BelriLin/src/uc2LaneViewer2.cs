@@ -163,21 +163,10 @@ namespace BelriLin
             this.btnParkingList.Size = new System.Drawing.Size(312, 36);
             this.btnParkingList.BringToFront();
 
-            for (int i = 0; i < this.lstCamSwitch.Count; i++)
-            {
-                ucCamSwitch ocs = this.lstCamSwitch[i];
-                ocs.Location = new System.Drawing.Point(this.panel2.Width - (this.lstCamSwitch.Count - i)*(ocs.Width + 10), 3);
-            }
-
             if (!cCommons.FullHD)
             {
                 this.panel2.Size = new System.Drawing.Size(622, 405);
                 this.panel2.Location = new System.Drawing.Point(72, 55);
-                for (int i = 0; i < this.lstCamSwitch.Count; i++)
-                {
-                    ucCamSwitch ocs = this.lstCamSwitch[i];
-                    ocs.Location = new System.Drawing.Point(this.panel2.Width - (this.lstCamSwitch.Count - i)*(ocs.Width + 10), 3);
-                }
                 this.pbBigImage.Size = new System.Drawing.Size(634, 405);
                 this.pbBigImage.Location = new System.Drawing.Point(-6, 0);
 
@@ -260,6 +249,13 @@ namespace BelriLin
                 this.labAPB.Size = new System.Drawing.Size(290, 44);
                 this.labParkingLotIsFull.Location = new System.Drawing.Point(297, 91);
                 this.labParkingLotIsFull.Size = new System.Drawing.Size(308, 44);
+            }
+
+            // The camera switches stand right-aligned along the top of the image, at its final width.
+            for (int i = 0; i < this.lstCamSwitch.Count; i++)
+            {
+                ucCamSwitch ocs = this.lstCamSwitch[i];
+                ocs.Location = new System.Drawing.Point(this.panel2.Width - (this.lstCamSwitch.Count - i)*(ocs.Width + 10), 3);
             }
 
             // The full event list is half as wide as uc2LaneViewer's: it keeps the plate, the date,
