@@ -14,50 +14,8 @@ using Xunit;
 
 namespace Tests.Camera
 {
-    /// <summary>The camera stand-in (ParkitCamera.exe) on a free port of 127.0.0.1.</summary>
-    public sealed class CameraStandIn : IDisposable
+    public class CameraTests
     {
-        private readonly Process oProcess;
-        public readonly int Port = FreePort();
-
-        public CameraStandIn()
-        {
-            ProcessStartInfo oInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" {1}", Path.Combine(TestHost.BinDir, "ParkitCamera.exe"), Port));
-            oInfo.UseShellExecute = false;
-            oInfo.RedirectStandardOutput = true;
-            oProcess = Process.Start(oInfo);
-            oProcess.OutputDataReceived += delegate { };
-            oProcess.BeginOutputReadLine();
-            Assert.True(WaitFor(delegate { try { Sim(""); return true; } catch { return false; } }), "camera stand-in did not start");
-        }
-
-        public string Sim(string psQuery)
-        {
-            using (WebClient oClient = new WebClient())
-                return oClient.DownloadString(string.Format("http://127.0.0.1:{0}/sim?{1}", Port, psQuery));
-        }
-
-        public static int FreePort()
-        {
-            TcpListener oListener = new TcpListener(IPAddress.Loopback, 0);
-            oListener.Start();
-            int iPort = ((IPEndPoint)oListener.LocalEndpoint).Port;
-            oListener.Stop();
-            return iPort;
-        }
-
-        public static bool WaitFor(Func<bool> pfCondition, int piTimeoutMs = 10000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!pfCondition())
-            {
-                if (sw.ElapsedMilliseconds > piTimeoutMs)
-                    return false;
-                Thread.Sleep(50);
-            }
-            return true;
-        }
-
         /// <summary>A spot as the database gives it, its camera at psAddress.</summary>
         public static cSpotData Spot(int piID, string psAddress, eCameraRole peRole, int piTriggerNO)
         {
@@ -74,15 +32,6 @@ namespace Tests.Camera
             return new cSpotData(r);
         }
 
-        public void Dispose()
-        {
-            try { oProcess.Kill(); oProcess.WaitForExit(5000); } catch { }
-            oProcess.Dispose();
-        }
-    }
-
-    public class CameraTests
-    {
         private static void noLog(string psMessage, eVC_LogLevel peLevel) { }
 
         private static bool isJpeg(byte[] payImage)
@@ -97,22 +46,22 @@ namespace Tests.Camera
             using (CameraStandIn oCam = new CameraStandIn())
             {
                 cParkitWrapperANPR oWrapper = new cParkitWrapperANPR();
-                oWrapper.Init(CameraStandIn.Spot(1, "127.0.0.1:" + oCam.Port, eCameraRole.ANPR, 0), noLog, true);
+                oWrapper.Init(Spot(1, "127.0.0.1:" + oCam.Port, eCameraRole.ANPR, 0), noLog, true);
                 List<bool> lstStates = new List<bool>();
                 oWrapper.SetOnTriggerStateChangeGUI(delegate (bool pbState) { lock (lstStates) lstStates.Add(pbState); });
                 oWrapper.Start();
                 try
                 {
                     oCam.Sim("input=1");
-                    Assert.True(CameraStandIn.WaitFor(delegate { return oWrapper.bCameraGPIOState; }), "car on the loop not seen");
+                    Assert.True(TestHost.WaitFor(delegate { return oWrapper.bCameraGPIOState; }), "car on the loop not seen");
                     oCam.Sim("input=0");
-                    Assert.True(CameraStandIn.WaitFor(delegate { return !oWrapper.bCameraGPIOState; }), "car leaving not seen");
+                    Assert.True(TestHost.WaitFor(delegate { return !oWrapper.bCameraGPIOState; }), "car leaving not seen");
                     lock (lstStates)
                         Assert.Equal(new bool[] { false, true, false }, lstStates.ToArray());
 
                     Assert.True(oWrapper.OpenBarrier(cParkitWrapperANPR.BARRIER_RETRYNUM_OPEN));
                     Assert.Contains("output=1", oCam.Sim(""));
-                    Assert.True(CameraStandIn.WaitFor(delegate { return oCam.Sim("").Contains("output=0"); }), "barrier not closed");
+                    Assert.True(TestHost.WaitFor(delegate { return oCam.Sim("").Contains("output=0"); }), "barrier not closed");
                     Assert.True(isJpeg(oWrapper.GetCopyOfLastLiveImage()));
                 }
                 finally
@@ -125,11 +74,11 @@ namespace Tests.Camera
         [Fact]
         public void LaneCameraDeliversTheReadPlateWithItsPicture()
         {
-            int iTriggerPort = CameraStandIn.FreePort();
+            int iTriggerPort = TestHost.FreePort();
             using (CameraStandIn oCam = new CameraStandIn())
             {
                 cParkitWrapperANPR oWrapper = new cParkitWrapperANPR();
-                oWrapper.Init(CameraStandIn.Spot(2, "127.0.0.1:" + oCam.Port, eCameraRole.ANPR, iTriggerPort), noLog, true);
+                oWrapper.Init(Spot(2, "127.0.0.1:" + oCam.Port, eCameraRole.ANPR, iTriggerPort), noLog, true);
                 string sPlate = null;
                 byte[] ayImage = null;
                 oWrapper.OnPlateRead += delegate (string psPlate, DateTime pdtTime, byte[] payImage) { ayImage = payImage; sPlate = psPlate; };
@@ -137,7 +86,7 @@ namespace Tests.Camera
                 try
                 {
                     oCam.Sim("plate=ABC123&eventport=" + iTriggerPort + "&input=1");
-                    Assert.True(CameraStandIn.WaitFor(delegate { return sPlate != null; }), "no plate delivered");
+                    Assert.True(TestHost.WaitFor(delegate { return sPlate != null; }), "no plate delivered");
                     Assert.Equal("ABC123", sPlate);
                     Assert.True(isJpeg(ayImage));
                 }
@@ -154,11 +103,11 @@ namespace Tests.Camera
             using (CameraStandIn oCam = new CameraStandIn())
             {
                 cParkitWrapperBase oLive = new cParkitWrapperBase();
-                oLive.Init(CameraStandIn.Spot(3, "127.0.0.1:" + oCam.Port, eCameraRole.Overview, 0), noLog, false);
+                oLive.Init(Spot(3, "127.0.0.1:" + oCam.Port, eCameraRole.Overview, 0), noLog, false);
                 Assert.True(oLive.PingCamera());
             }
             cParkitWrapperBase oDead = new cParkitWrapperBase();
-            oDead.Init(CameraStandIn.Spot(4, "127.0.0.1:" + CameraStandIn.FreePort(), eCameraRole.Overview, 0), noLog, false);
+            oDead.Init(Spot(4, "127.0.0.1:" + TestHost.FreePort(), eCameraRole.Overview, 0), noLog, false);
             Assert.False(oDead.PingCamera());
         }
 
@@ -169,7 +118,7 @@ namespace Tests.Camera
             CameraStandIn oCam = new CameraStandIn();
             try
             {
-                Assert.True(cOverviewSpotHandler.Add(10, CameraStandIn.Spot(11, "127.0.0.1:" + oCam.Port, eCameraRole.Overview, 0)));
+                Assert.True(cOverviewSpotHandler.Add(10, Spot(11, "127.0.0.1:" + oCam.Port, eCameraRole.Overview, 0)));
                 byte[] ayLive = cOverviewSpotHandler.GetCurrentLiveImages(10, true)[11].ayLiveImage;
                 Assert.True(isJpeg(ayLive));
                 using (System.Drawing.Image oImage = cCommons.ByteArrayToImage(ayLive))

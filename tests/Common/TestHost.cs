@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 
 namespace Tests
 {
@@ -27,6 +30,27 @@ namespace Tests
                 oProcess.WaitForExit(120000);
                 return oProcess.ExitCode;
             }
+        }
+
+        public static int FreePort()
+        {
+            TcpListener oListener = new TcpListener(IPAddress.Loopback, 0);
+            oListener.Start();
+            int iPort = ((IPEndPoint)oListener.LocalEndpoint).Port;
+            oListener.Stop();
+            return iPort;
+        }
+
+        public static bool WaitFor(Func<bool> pfCondition, int piTimeoutMs = 10000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!pfCondition())
+            {
+                if (sw.ElapsedMilliseconds > piTimeoutMs)
+                    return false;
+                Thread.Sleep(50);
+            }
+            return true;
         }
     }
 }

@@ -10,6 +10,7 @@ using AppStart;
 using CaldaZa;
 using SWKeyManagerLight;
 using Xunit;
+using static Tests.AppHost;
 using static Tests.Config.ConfigHost;
 
 namespace Tests.Config
@@ -107,8 +108,8 @@ namespace Tests.Config
         [Fact]
         public void CamerasAreAddedBehindTheLicencePingedRelatedModifiedAndDeleted()
         {
-            string sCam1, sCam2;
-            Process oCam1 = Camera(out sCam1), oCam2 = Camera(out sCam2);
+            CameraStandIn oCam1 = new CameraStandIn(), oCam2 = new CameraStandIn();
+            string sCam1 = oCam1.Address, sCam2 = oCam2.Address;
             try
             {
                 Run((oHost, oConfig) =>
@@ -133,7 +134,7 @@ namespace Tests.Config
                     // A dead address is refused; the camera stays as it was.
                     DataGridView dgv = Field<DataGridView>(oConfig, "dgvCameras");
                     Select(dgv, 1);
-                    Answer(() => EditCamera(oConfig, "btnModify", -1, "Gate 1", "127.0.0.1:" + FreePort(), true), Message("not accessible"));
+                    Answer(() => EditCamera(oConfig, "btnModify", -1, "Gate 1", "127.0.0.1:" + TestHost.FreePort(), true), Message("not accessible"));
                     Click(Field<uc2Button>(oConfig, "btnExport"));
                     Select(dgv, 1);
                     EditCamera(oConfig, "btnModify", -1, "Gate 1", sCam2, false, 0);
@@ -149,8 +150,8 @@ namespace Tests.Config
             }
             finally
             {
-                oCam1.Kill();
-                oCam2.Kill();
+                oCam1.Dispose();
+                oCam2.Dispose();
             }
         }
 
@@ -302,28 +303,6 @@ namespace Tests.Config
         private static void Key(Control poControl, Keys peKey)
         {
             typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(poControl, new object[] { new KeyEventArgs(peKey) });
-        }
-
-        /// <summary>The camera stand-in, answering on a free port of 127.0.0.1.</summary>
-        private static Process Camera(out string psAddress)
-        {
-            int iPort = FreePort();
-            ProcessStartInfo oInfo = new ProcessStartInfo("mono", "\"" + Path.Combine(TestHost.BinDir, "ParkitCamera.exe") + "\" " + iPort);
-            oInfo.UseShellExecute = false;
-            oInfo.RedirectStandardOutput = true;
-            Process oProcess = Process.Start(oInfo);
-            oProcess.StandardOutput.ReadLine();
-            psAddress = "127.0.0.1:" + iPort;
-            return oProcess;
-        }
-
-        private static int FreePort()
-        {
-            TcpListener oListener = new TcpListener(IPAddress.Loopback, 0);
-            oListener.Start();
-            int iPort = ((IPEndPoint)oListener.LocalEndpoint).Port;
-            oListener.Stop();
-            return iPort;
         }
     }
 }

@@ -44,10 +44,10 @@ namespace Tests
         }
 
         /// <summary>A lane of the database, its camera the stand-in, run by a cSpot.</summary>
-        private cSpot startLane(string psName, int piDirection, bool pbPermissionsOn, out Camera poCamera, out cSpotData poSpotData)
+        private cSpot startLane(string psName, int piDirection, bool pbPermissionsOn, out CameraStandIn poCamera, out cSpotData poSpotData)
         {
-            int iTriggerPort = LaneHost.FreePort();
-            poCamera = keep(new Camera(iTriggerPort));
+            int iTriggerPort = TestHost.FreePort();
+            poCamera = keep(new CameraStandIn(iTriggerPort));
             poSpotData = LaneHost.AddSpot(psName, poCamera.Port, iTriggerPort, piDirection, pbPermissionsOn);
             cSpot oSpot = new cSpot(poSpotData, null);
             oSpot.Start();
@@ -62,7 +62,7 @@ namespace Tests
             oControl.dicSpots.Add(poSpot.oSpotData.ID, poSpot);
             cCommons.RSOSRVOn = true;
             cCommons.RSOSRVListenerIPAddress = IPAddress.Loopback;
-            cCommons.RSOSRVListenerPort = piPort = LaneHost.FreePort();
+            cCommons.RSOSRVListenerPort = piPort = TestHost.FreePort();
             oControl.StartSocketServer();
             SrvClient oClient = keep(new SrvClient(piPort));
             oClient.Send(new cSocketSrv_Connect { LoginName = "admin", Password = "admin", EventSubscribe = "CarEvent", Origin = "test" });
@@ -83,7 +83,7 @@ namespace Tests
             return dt.Rows[0];
         }
 
-        private static string cameraLog(Camera poCamera)
+        private static string cameraLog(CameraStandIn poCamera)
         {
             using (WebClient oClient = new WebClient())
                 return oClient.DownloadString(string.Format("http://127.0.0.1:{0}/logging/logstream?getlog", poCamera.Port));
@@ -92,7 +92,7 @@ namespace Tests
         [Fact]
         public void PermittedCarOnInLane_OpensBarrier_StoresEventAndStay_ShowsAndSendsIt()
         {
-            Camera oCamera;
+            CameraStandIn oCamera;
             cSpotData oSpotData;
             cSpot oSpot = startLane("In", (int)cEventData.EDirection.In, true, out oCamera, out oSpotData);
             long iPerID = LaneHost.AddPermission("ABC123", oSpotData.ID);
@@ -133,7 +133,7 @@ namespace Tests
         [Fact]
         public void UnknownAndBlacklistedPlates_KeepBarrierClosed_StoredAsSuch()
         {
-            Camera oCamera;
+            CameraStandIn oCamera;
             cSpotData oSpotData;
             cSpot oSpot = startLane("In", (int)cEventData.EDirection.In, true, out oCamera, out oSpotData);
             ViewerHost oViewer = keep(new ViewerHost(oSpotData));
@@ -179,7 +179,7 @@ namespace Tests
             cParameterWrapper.ParkingCycleLength1st = 60;
             cParameterWrapper.CostOfCycle1st = 2;
             cParameterWrapper.CostOfCycle2nd = 1;
-            Camera oCameraIn, oCameraOut;
+            CameraStandIn oCameraIn, oCameraOut;
             cSpotData oSpotIn, oSpotOut;
             startLane("In", (int)cEventData.EDirection.In, true, out oCameraIn, out oSpotIn);
             cSpot oOut = startLane("Out", (int)cEventData.EDirection.Out, false, out oCameraOut, out oSpotOut);
@@ -212,7 +212,7 @@ namespace Tests
         [Fact]
         public void OpeningByHand_StoresHandOpenEventAndStay_CorrectedPlateUpdatesThem()
         {
-            Camera oCamera;
+            CameraStandIn oCamera;
             cSpotData oSpotData;
             cSpot oSpot = startLane("In", (int)cEventData.EDirection.In, true, out oCamera, out oSpotData);
             ViewerHost oViewer = keep(new ViewerHost(oSpotData));
@@ -241,7 +241,7 @@ namespace Tests
         public void AntiPassback_RefusesACarAlreadyIn()
         {
             cParameterWrapper.AntiPassback = true;
-            Camera oCamera;
+            CameraStandIn oCamera;
             cSpotData oSpotData;
             startLane("In", (int)cEventData.EDirection.In, true, out oCamera, out oSpotData);
             LaneHost.AddPermission("ABC123", oSpotData.ID);
@@ -264,7 +264,7 @@ namespace Tests
         [Fact]
         public void Control_RunsNoLaneWithoutLicence()
         {
-            LaneHost.AddSpot("In", LaneHost.FreePort(), LaneHost.FreePort(), (int)cEventData.EDirection.In, true);
+            LaneHost.AddSpot("In", TestHost.FreePort(), TestHost.FreePort(), (int)cEventData.EDirection.In, true);
             string sKey;
             SWKeyManagerLight.CLicenseDescriptor oLicense = new SWKeyManagerLight.CLicenseKey().ReadLicenseKey(cCommons.LETUGOAPPID, out sKey);
             cCommons.CameraMaxANPRBySWLic = oLicense != null ? oLicense.iLicenseNum : 0;
@@ -277,7 +277,7 @@ namespace Tests
         [Fact]
         public void SocketClient_LogsInPingsFetchesEventImage_AndIsTurnedAway()
         {
-            Camera oCamera;
+            CameraStandIn oCamera;
             cSpotData oSpotData;
             cSpot oSpot = startLane("In", (int)cEventData.EDirection.In, true, out oCamera, out oSpotData);
             LaneHost.AddPermission("ABC123", oSpotData.ID);

@@ -118,62 +118,9 @@ namespace Tests
             return iPerID;
         }
 
-        public static int FreePort()
+        public static bool WaitFor(Func<bool> pfCondition)
         {
-            TcpListener oListener = new TcpListener(IPAddress.Loopback, 0);
-            oListener.Start();
-            int iPort = ((IPEndPoint)oListener.LocalEndpoint).Port;
-            oListener.Stop();
-            return iPort;
-        }
-
-        public static bool WaitFor(Func<bool> pfCondition, int piTimeoutMs = 15000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!pfCondition())
-            {
-                if (sw.ElapsedMilliseconds > piTimeoutMs)
-                    return false;
-                Thread.Sleep(100);
-            }
-            return true;
-        }
-    }
-
-    /// <summary>The camera stand-in (stubs/ParkitCamera) on 127.0.0.1, delivering plates to a lane's port.</summary>
-    public sealed class Camera : IDisposable
-    {
-        private readonly Process oProcess;
-        public readonly int Port;
-
-        public Camera(int piEventPort)
-        {
-            Port = LaneHost.FreePort();
-            ProcessStartInfo oInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} {2}", Path.Combine(LaneHost.RepoBinDir, "ParkitCamera.exe"), Port, piEventPort));
-            oInfo.UseShellExecute = false;
-            oInfo.RedirectStandardOutput = true;
-            oProcess = Process.Start(oInfo);
-            oProcess.OutputDataReceived += delegate { };
-            oProcess.BeginOutputReadLine();
-            Assert.True(LaneHost.WaitFor(delegate { try { Sim(""); return true; } catch { return false; } }), "camera stand-in did not start");
-        }
-
-        public string Sim(string psQuery)
-        {
-            using (WebClient oClient = new WebClient())
-                return oClient.DownloadString(string.Format("http://127.0.0.1:{0}/sim?{1}", Port, psQuery));
-        }
-
-        /// <summary>The barrier output.</summary>
-        public bool BarrierOpen
-        {
-            get { return Sim("").Contains("output=1"); }
-        }
-
-        public void Dispose()
-        {
-            try { oProcess.Kill(); } catch { }
-            oProcess.Dispose();
+            return TestHost.WaitFor(pfCondition, 15000);
         }
     }
 

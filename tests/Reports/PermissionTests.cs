@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using AppStart;
 using CaldaZa;
 using Xunit;
+using static Tests.AppHost;
 using static Tests.Reports.ReportsHost;
 
 namespace Tests.Reports

@@ -1,70 +1,19 @@
 using System;
-using System.Collections.Generic;
-using System.Data;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
-using AppStart;
-using CaldaZa;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests.Reports
 {
-    /// <summary>
-    /// The program on a fresh copy of the built database in its own folder: started as Program
-    /// starts it, the administrator logged in, the main window open.
-    /// </summary>
-    public sealed class ReportsHost : IDisposable
+    /// <summary>The program as <see cref="AppHost"/> starts it, its screens opened from the menu.</summary>
+    public sealed class ReportsHost : AppHost
     {
-        public readonly string Dir;
-        public readonly frm2Main Main;
+        private ReportsHost() : base("ReportsTests") { }
 
-        private ReportsHost()
-        {
-            Dir = Path.Combine(Path.GetTempPath(), "ReportsTests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Dir);
-            // The database the build leaves beside AppStart.exe in bin/Debug.
-            File.Copy(Path.Combine(TestHost.BinDir, "..", "..", "..", "bin", "Debug", cCommons.DB_FILENAME), Path.Combine(Dir, cCommons.DB_FILENAME));
-            File.Copy(Path.Combine(TestHost.BinDir, "LogManagerConfig.xml"), Path.Combine(Dir, "LogManagerConfig.xml"));
-            Environment.CurrentDirectory = Dir;
-
-            MethodInfo oStart = typeof(frm2Main).Assembly.GetType("AppStart.Program").GetMethod("Start", BindingFlags.NonPublic | BindingFlags.Static);
-            Answer(() => Assert.True((bool)oStart.Invoke(null, null)), f => f is frmLanguageSelection && Ok(f));
-
-            using (frm2Login oLogin = new frm2Login())
-            {
-                oLogin.Show();
-                Field<TextBox>(oLogin, "tbLogin").Text = "admin";
-                Field<TextBox>(oLogin, "tbPassword").Text = "admin";
-                Call(oLogin, "btnOK_Click", null, EventArgs.Empty);
-                Assert.Equal(DialogResult.OK, oLogin.DialogResult);
-            }
-            Main = new frm2Main();
-        }
-
-        /// <summary>
-        /// Runs a test on its own UI thread: the database layer keeps one connection per thread to
-        /// the file it first opened, so each test's fresh database gets a thread of its own.
-        /// </summary>
         public static void Run(Action<ReportsHost> poTest)
         {
-            Exception oFailure = null;
-            Thread oThread = new Thread(() =>
-            {
-                try { using (ReportsHost oHost = new ReportsHost()) poTest(oHost); }
-                catch (Exception ex) { oFailure = ex; }
-            });
-            oThread.SetApartmentState(ApartmentState.STA);
-            // A test whose thread never ends fails; the thread does not keep the runner alive.
-            oThread.IsBackground = true;
-            oThread.Start();
-            Assert.True(oThread.Join(TimeSpan.FromMinutes(3)), "The test did not end within 3 minutes.");
-            if (oFailure != null) ExceptionDispatchInfo.Capture(oFailure).Throw();
+            RunOnThread(() => { using (ReportsHost oHost = new ReportsHost()) poTest(oHost); });
         }
 
         /// <summary>Opens a screen from the main menu, as its menu item does.</summary>
@@ -77,131 +26,6 @@ namespace Tests.Reports
             Call(Main, psMenuClick, null, EventArgs.Empty);
             Application.DoEvents();
             return (T)Field<Form>(Main, "oScreen");
-        }
-
-        public void Dispose()
-        {
-            Main.Close();
-            Main.Dispose();
-            Directory.Delete(Dir, true);
-        }
-
-        public static DataTable Sql(string psSql)
-        {
-            DataTable dt;
-            Exception ex;
-            Assert.True(CDBInterface.ExecSQLCommandToDataTable(psSql, out dt, out ex), ex == null ? psSql : ex.Message);
-            return dt;
-        }
-
-        /// <summary>
-        /// Runs the action while modal windows are answered in turn, each by the first answer still
-        /// waiting; an answer returns false for a window it does not expect. All must be used.
-        /// Answers run outside the timer's tick, which does not fire again while it runs, so a window
-        /// opened by an answer is seen too; a window still up after 30 seconds is closed and reported.
-        /// </summary>
-        public static void Answer(Action poAction, params Func<Form, bool>[] paoAnswers)
-        {
-            Queue<Func<Form, bool>> oAnswers = new Queue<Func<Form, bool>>(paoAnswers);
-            List<string> lstUnexpected = new List<string>();
-            // A window counts as answered until it hides; Mono keeps a window's last DialogResult.
-            Dictionary<Form, DateTime> dicAnswered = new Dictionary<Form, DateTime>();
-            using (System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                oTimer.Tick += (s, e) =>
-                {
-                    foreach (Form oForm in Application.OpenForms.Cast<Form>().ToList())
-                        if (!oForm.Visible || !oForm.Modal) continue;
-                        else if (dicAnswered.ContainsKey(oForm))
-                        {
-                            if (DateTime.Now - dicAnswered[oForm] < TimeSpan.FromSeconds(30)) continue;
-                            lstUnexpected.Add("Still open: " + oForm.GetType().Name + " " + Text(oForm));
-                            dicAnswered[oForm] = DateTime.Now;
-                            Close(oForm, DialogResult.Cancel);
-                        }
-                        else
-                        {
-                            Form oAnswered = oForm;
-                            dicAnswered.Add(oForm, DateTime.Now);
-                            EventHandler oHidden = null;
-                            oHidden = (o, a) => { if (!oAnswered.Visible) { dicAnswered.Remove(oAnswered); oAnswered.VisibleChanged -= oHidden; } };
-                            oForm.VisibleChanged += oHidden;
-                            oForm.BeginInvoke((Action)(() =>
-                            {
-                                if (!oAnswered.Visible) return;
-                                if (oAnswers.Count > 0 && oAnswers.Peek()(oAnswered)) oAnswers.Dequeue();
-                                else { lstUnexpected.Add(oAnswered.GetType().Name + " " + Text(oAnswered)); Close(oAnswered, DialogResult.Cancel); }
-                            }));
-                        }
-                };
-                oTimer.Start();
-                poAction();
-            }
-            Assert.Empty(lstUnexpected);
-            Assert.Empty(oAnswers);
-        }
-
-        /// <summary>A message box whose text holds psText, answered with poResult.</summary>
-        public static Func<Form, bool> Message(string psText, DialogResult poResult = DialogResult.OK)
-        {
-            return f => f is frmMessageBox && Text(f).Contains(psText) && Close(f, poResult);
-        }
-
-        /// <summary>A file dialog: the file name typed in and Open/Save pressed.</summary>
-        public static Func<Form, bool> FileAt(string psPath)
-        {
-            return f =>
-            {
-                FieldInfo oOwner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
-                FileDialog oDialog = oOwner == null ? null : oOwner.GetValue(f) as FileDialog;
-                if (oDialog == null) return false;
-                // The dialog opens in the folder saved in ~/.mono by the last run, or on the Desktop
-                // when that is gone, and refuses to save while its folder does not exist.
-                Call(Field<object>(oDialog, "mwfFileView"), "ChangeDirectory", null, Path.GetDirectoryName(psPath));
-                Field<ComboBox>(oDialog, "fileNameComboBox").Text = psPath;
-                Call(oDialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
-                return true;
-            };
-        }
-
-        public static bool Ok(Form poForm)
-        {
-            return Close(poForm, DialogResult.OK);
-        }
-
-        public static bool Close(Form poForm, DialogResult poResult)
-        {
-            poForm.DialogResult = DialogResult.None;
-            poForm.DialogResult = poResult;
-            return true;
-        }
-
-        private static string Text(Form poForm)
-        {
-            if (poForm is frmMessageBox) return Field<Label>(poForm, "lblText").Text;
-            // Mono's own message box, as its file dialog shows one.
-            FieldInfo oText = poForm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            return oText == null ? poForm.Text : poForm.Text + ": " + oText.GetValue(poForm);
-        }
-
-        public static T Field<T>(object poObject, string psName)
-        {
-            return (T)Types(poObject).Select(t => t.GetField(psName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
-                .First(f => f != null).GetValue(poObject);
-        }
-
-        private static IEnumerable<Type> Types(object poObject)
-        {
-            for (Type t = poObject.GetType(); t != null; t = t.BaseType) yield return t;
-        }
-
-        public static object Call(object poObject, string psMethod, params object[] paoArgs)
-        {
-            MethodInfo oMethod = Types(poObject).SelectMany(t => t.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
-                .First(m => m.Name == psMethod && m.GetParameters().Length == paoArgs.Length
-                    && (paoArgs.Length != 1 || paoArgs[0] == null || m.GetParameters()[0].ParameterType.IsInstanceOfType(paoArgs[0])));
-            try { return oMethod.Invoke(poObject, paoArgs); }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
     }
 }

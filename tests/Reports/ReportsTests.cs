@@ -9,6 +9,7 @@ using AppStart;
 using CaldaZa;
 using TorveDex;
 using Xunit;
+using static Tests.AppHost;
 using static Tests.Reports.ReportsHost;
 
 namespace Tests.Reports
