@@ -70,8 +70,9 @@ namespace CaldaZa
 		NONE = 0,
 		AXISP1344 = 1,
 		FXCAM = 2,
-		TI = 3,
-		Videologix = 4,
+		PARKIT = 3,
+		TI = PARKIT,
+		Videologix = PARKIT,
 		BOSSmartpass = 5,
 		Modbus = 6,
 	}

@@ -346,7 +346,9 @@ namespace BelriLin
                     oViewer.SetStatusMessage(e.ParkingID == cCommons.ID_NOTSET ? pisPlate : string.Empty, eSpotMessageType.ParkingCarList);
                 }
             }
-            setGuiStatus(bTriggerState ? cSpotGuiStateDesc.EProgressNumber.OpenGate_4 : cSpotGuiStateDesc.EProgressNumber.WaitEventStart_0);
+            // A refused car still on the loop shows the gate shut: authenticated, not opened.
+            setGuiStatus(!bTriggerState ? cSpotGuiStateDesc.EProgressNumber.WaitEventStart_0
+                : bOpen ? cSpotGuiStateDesc.EProgressNumber.OpenGate_4 : cSpotGuiStateDesc.EProgressNumber.Authenticate_3);
         }
 
         private void openBarrier()

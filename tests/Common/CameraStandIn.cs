@@ -8,17 +8,16 @@ namespace Tests
 {
     /// <summary>
     /// The camera stand-in (stubs/ParkitCamera, ParkitCamera.exe beside the tests) on a free port of
-    /// 127.0.0.1; given a lane's listener port, it delivers the plates it reads there.
+    /// 127.0.0.1; given a lane's listener port (/sim?eventport=), it delivers the plates it reads there.
     /// </summary>
     public sealed class CameraStandIn : IDisposable
     {
         private readonly Process oProcess;
         public readonly int Port = TestHost.FreePort();
 
-        public CameraStandIn(int piEventPort = 0)
+        public CameraStandIn()
         {
-            string sArgs = piEventPort > 0 ? Port + " " + piEventPort : Port.ToString();
-            ProcessStartInfo oInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" {1}", Path.Combine(TestHost.BinDir, "ParkitCamera.exe"), sArgs));
+            ProcessStartInfo oInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" {1}", Path.Combine(TestHost.BinDir, "ParkitCamera.exe"), Port));
             oInfo.UseShellExecute = false;
             oInfo.RedirectStandardOutput = true;
             oProcess = Process.Start(oInfo);

@@ -123,11 +123,13 @@ namespace Tests.Config
                     // Behind the licence check: one ANPR lane allowed.
                     cCommons.CameraMaxANPRBySWLic = 1;
                     typeof(frm2Config).GetField("oLicDesc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(oConfig, new CLicenseDescriptor());
-                    EditCamera(oConfig, "btnNew", 1, "Overview 1", sCam1, false);
-                    EditCamera(oConfig, "btnNew", 0, "Gate", sCam2, true);
-                    DataTable dt = Sql("select spt_ID, spt_Name, spt_Role, spt_Direction, spt_PermissionsOn from tblSpot order by spt_ID");
-                    Assert.Equal(new object[] { 1L, "Overview 1", "Overview", 2, false }, dt.Rows[0].ItemArray);
-                    Assert.Equal(new object[] { 2L, "Gate", "ANPR", 1, true }, dt.Rows[1].ItemArray);
+                    string sPort1 = EditCamera(oConfig, "btnNew", 1, "Overview 1", sCam1, false);
+                    string sPort2 = EditCamera(oConfig, "btnNew", 0, "Gate", sCam2, true);
+                    // Each camera keeps the listener port its PORT box showed; the next gets the next free one.
+                    Assert.NotEqual(sPort1, sPort2);
+                    DataTable dt = Sql("select spt_ID, spt_Name, spt_Role, spt_Direction, spt_PermissionsOn, spt_Camera_Address, spt_TriggerNO from tblSpot order by spt_ID");
+                    Assert.Equal(new object[] { 1L, "Overview 1", "Overview", 2, false, sCam1, int.Parse(sPort1) }, dt.Rows[0].ItemArray);
+                    Assert.Equal(new object[] { 2L, "Gate", "ANPR", 1, true, sCam2, int.Parse(sPort2) }, dt.Rows[1].ItemArray);
                     Assert.Equal(new object[] { 2L, 1L }, Sql("select * from relCamXCam").Rows[0].ItemArray);
                     Assert.Equal(new object[] { 2L, 7L }, Sql("select * from relPermissionRight").Rows[0].ItemArray);
 
@@ -271,17 +273,29 @@ namespace Tests.Config
             Click(Field<uc2Button>(poConfig, "btnImport"));
         }
 
-        /// <summary>The camera form filled in; a role of -1 keeps the camera's own.</summary>
-        private static void EditCamera(frm2Config poConfig, string psButton, int piRole, string psName, string psAddress, bool pbOverviewChecked, int piTrigger = 1)
+        /// <summary>
+        /// The camera form filled in, the address typed key by key; a role of -1 keeps the
+        /// camera's own. Returns the listener port that its PORT box showed.
+        /// </summary>
+        private static string EditCamera(frm2Config poConfig, string psButton, int piRole, string psName, string psAddress, bool pbOverviewChecked, int piTrigger = 1)
         {
             Click(Field<uc2Button>(poConfig, psButton));
             if (piRole >= 0) Field<ComboBox>(poConfig, "cmbCamRole").SelectedIndex = piRole;
             Field<TextBox>(poConfig, "txtSpotName").Text = psName;
-            Field<TextBox>(poConfig, "txtSpotCameraAddress").Text = psAddress;
+            TextBox oAddress = Field<TextBox>(poConfig, "txtSpotCameraAddress");
+            oAddress.Text = "";
+            foreach (char c in psAddress)
+            {
+                KeyPressEventArgs e = new KeyPressEventArgs(c);
+                Call(oAddress, "OnKeyPress", e);
+                if (!e.Handled) oAddress.AppendText(c.ToString());
+            }
             Field<ComboBox>(poConfig, "cmbTriggerState").SelectedIndex = piTrigger;
             CheckedListBox clb = Field<CheckedListBox>(poConfig, "clbOverviewCameras");
             for (int i = 0; i < clb.Items.Count; i++) clb.SetItemChecked(i, pbOverviewChecked);
+            string sPort = Field<TextBox>(poConfig, "txtSpotCameraPort").Text;
             Click(Field<uc2Button>(poConfig, "btnImport"));
+            return sPort;
         }
 
         private static void Select(DataGridView dgv, int piRow)

@@ -46,9 +46,10 @@ namespace Tests
         /// <summary>A lane of the database, its camera the stand-in, run by a cSpot.</summary>
         private cSpot startLane(string psName, int piDirection, bool pbPermissionsOn, out CameraStandIn poCamera, out cSpotData poSpotData)
         {
-            int iTriggerPort = TestHost.FreePort();
-            poCamera = keep(new CameraStandIn(iTriggerPort));
-            poSpotData = LaneHost.AddSpot(psName, poCamera.Port, iTriggerPort, piDirection, pbPermissionsOn);
+            poCamera = keep(new CameraStandIn());
+            poSpotData = LaneHost.AddSpot(psName, poCamera.Port, piDirection, pbPermissionsOn);
+            // The camera delivers its plates to the listener port that the form gave the lane.
+            poCamera.Sim("eventport=" + poSpotData.TriggerNO);
             cSpot oSpot = new cSpot(poSpotData, null);
             oSpot.Start();
             lstSpots.Add(oSpot);
@@ -144,6 +145,7 @@ namespace Tests
             Assert.Equal(((int)eEventType.Unauthorized).ToString(), oEvent["evn_TypeCode"]);
             Assert.True(Convert.IsDBNull(oEvent["blk_ID"]));
             Assert.True(LaneHost.WaitFor(delegate { return oViewer.Text("lblPermission") == "UNAUTHORIZED"; }), "unauthorized not shown");
+            Assert.True(LaneHost.WaitFor(delegate { return oViewer.Progress() == (uint)cSpotGuiStateDesc.EProgressNumber.Authenticate_3; }), "gate not shown shut");
             oCamera.Sim("input=0");
 
             Dictionary<string, object> dicParams = new Dictionary<string, object>();
@@ -264,7 +266,7 @@ namespace Tests
         [Fact]
         public void Control_RunsNoLaneWithoutLicence()
         {
-            LaneHost.AddSpot("In", TestHost.FreePort(), TestHost.FreePort(), (int)cEventData.EDirection.In, true);
+            LaneHost.AddSpot("In", TestHost.FreePort(), (int)cEventData.EDirection.In, true);
             string sKey;
             SWKeyManagerLight.CLicenseDescriptor oLicense = new SWKeyManagerLight.CLicenseKey().ReadLicenseKey(cCommons.LETUGOAPPID, out sKey);
             cCommons.CameraMaxANPRBySWLic = oLicense != null ? oLicense.iLicenseNum : 0;

@@ -87,12 +87,16 @@ namespace Tests
             }
         }
 
-        /// <summary>An ANPR spot as the camera form stores it; returns it as the program reads it.</summary>
-        public static cSpotData AddSpot(string psName, int piCameraPort, int piTriggerPort, int piDirection, bool pbPermissionsOn)
+        /// <summary>
+        /// An ANPR spot as Configuration → Cameras stores a new one: the form's camera type, its
+        /// defaults and the listener port its PORT box shows. Returns it as the program reads it.
+        /// </summary>
+        public static cSpotData AddSpot(string psName, int piCameraPort, int piDirection, bool pbPermissionsOn)
         {
+            cParameterWrapper.GetSpotsData();
             Query("insert into tblSpot (spt_Status, spt_Name, spt_Camera_Address, spt_CameraType, spt_Direction, spt_OpenTime, spt_PermissionsOn, spt_BlacklistOn"
                 + ", spt_Login, spt_Password, spt_TriggerHighState, spt_TriggerNO, spt_Role) values (1, @p0, @p1, @p2, @p3, 1000, @p4, 1, '', '', 1, @p5, 'ANPR')"
-                , psName, "127.0.0.1:" + piCameraPort, eCameraType.TI.ToString(), piDirection, pbPermissionsOn, piTriggerPort);
+                , psName, "127.0.0.1:" + piCameraPort, eCameraType.Videologix.ToString(), piDirection, pbPermissionsOn, cCommons.oParkITHelper.GetFirstFreePort());
             return cParameterWrapper.GetSpotsData().Find(s => s.Name == psName);
         }
 
@@ -155,6 +159,13 @@ namespace Tests
         {
             Control oControl = (Control)typeof(uc2LaneViewer).GetField(psControl, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Viewer);
             return (string)oForm.Invoke(new Func<string>(delegate { return oControl.Text; }));
+        }
+
+        /// <summary>The progress lights of the opening button (4: gate open).</summary>
+        public uint Progress()
+        {
+            ucManualOpen oButton = (ucManualOpen)typeof(uc2LaneViewer).GetField("btnHandOpen", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Viewer);
+            return (uint)oForm.Invoke(new Func<uint>(delegate { return oButton.ProgressNumber; }));
         }
 
         public void Invoke(MethodInvoker pdMethod)
