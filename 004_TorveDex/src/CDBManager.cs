@@ -77,6 +77,31 @@ namespace TorveDex
         }
 
         /// <summary>
+        /// Runs a query whose values @p0, @p1... are handed in as parameters; a failure is thrown.
+        /// </summary>
+        public static DataTable QueryTable(string psSql, params object[] paValues)
+        {
+            lock (_lock)
+            {
+                using (IDbCommand cmd = getConnection().CreateCommand())
+                {
+                    cmd.CommandText = psSql;
+                    for (int i = 0; i < paValues.Length; i++)
+                    {
+                        IDbDataParameter p = cmd.CreateParameter();
+                        p.ParameterName = "@p" + i;
+                        p.Value = paValues[i];
+                        cmd.Parameters.Add(p);
+                    }
+                    DataTable dt = new DataTable();
+                    using (IDataReader reader = cmd.ExecuteReader())
+                        dt.Load(reader);
+                    return dt;
+                }
+            }
+        }
+
+        /// <summary>
         /// Adatbázis kapcsolat hívása
         /// </summary>
         /// <returns>IdbConnection</returns>

@@ -374,7 +374,7 @@ namespace BelriLin
 
         private long findBlacklist(string pisPlate)
         {
-            DataTable dt = queryTable("select blk_ID from tblBlackList where blk_PlateNumber = @p0", pisPlate);
+            DataTable dt = TorveDex.CDBManager.QueryTable("select blk_ID from tblBlackList where blk_PlateNumber = @p0", pisPlate);
             return dt.Rows.Count > 0 ? Convert.ToInt64(dt.Rows[0]["blk_ID"]) : cEventData.BLACKLIST_ID_NOTSET;
         }
 
@@ -384,7 +384,7 @@ namespace BelriLin
         /// </summary>
         private long findPermission(string pisPlate)
         {
-            DataTable dt = queryTable("select p.per_ID, p.per_From, p.per_To, p.per_Type from tblPermission p join relPermissionRight r on r.per_ID = p.per_ID"
+            DataTable dt = TorveDex.CDBManager.QueryTable("select p.per_ID, p.per_From, p.per_To, p.per_Type from tblPermission p join relPermissionRight r on r.per_ID = p.per_ID"
                 + " where p.per_Status = 1 and p.per_Plate = @p0 and r.spt_ID = @p1", pisPlate, (long)oSpotData.ID);
             DateTime dtNow = DateTime.Now;
             foreach (DataRow row in dt.Rows)
@@ -392,7 +392,7 @@ namespace BelriLin
                 long iPerID = Convert.ToInt64(row["per_ID"]);
                 if (!Convert.IsDBNull(row["per_Type"]) && Convert.ToInt32(row["per_Type"]) == (int)ePermissionType.Calendar)
                 {
-                    DataTable dtCal = queryTable("select pec_FromHour, pec_FromMinute, pec_ToHour, pec_ToMinute from tblPermissionCalendar where per_ID = @p0 and pec_DayOfWeek = @p1"
+                    DataTable dtCal = TorveDex.CDBManager.QueryTable("select pec_FromHour, pec_FromMinute, pec_ToHour, pec_ToMinute from tblPermissionCalendar where per_ID = @p0 and pec_DayOfWeek = @p1"
                         , iPerID, (int)dtNow.DayOfWeek);
                     foreach (DataRow cal in dtCal.Rows)
                     {
@@ -416,7 +416,7 @@ namespace BelriLin
         /// </summary>
         private DataRow findOpenStay(string pisPlate)
         {
-            DataTable dt = queryTable("select prk_ID, prk_TimeIN from tblParking where prk_PlateNumber = @p0 and prk_EventOUT is null and prk_TimeOUT is null order by prk_TimeIN desc", pisPlate);
+            DataTable dt = TorveDex.CDBManager.QueryTable("select prk_ID, prk_TimeIN from tblParking where prk_PlateNumber = @p0 and prk_EventOUT is null and prk_TimeOUT is null order by prk_TimeIN desc", pisPlate);
             return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
 
@@ -606,36 +606,11 @@ namespace BelriLin
                 onLog(pisMessage, pieLevel);
         }
 
-        /// <summary>
-        /// Runs a query whose values @p0, @p1... are handed in as parameters.
-        /// </summary>
-        private static DataTable queryTable(string pisSql, params object[] piaValues)
-        {
-            lock (TorveDex.CDBManager._lock)
-            {
-                using (IDbCommand cmd = TorveDex.CDBManager.getConnection().CreateCommand())
-                {
-                    cmd.CommandText = pisSql;
-                    for (int i = 0; i < piaValues.Length; i++)
-                    {
-                        IDbDataParameter p = cmd.CreateParameter();
-                        p.ParameterName = "@p" + i;
-                        p.Value = piaValues[i];
-                        cmd.Parameters.Add(p);
-                    }
-                    DataTable dt = new DataTable();
-                    using (IDataReader reader = cmd.ExecuteReader())
-                        dt.Load(reader);
-                    return dt;
-                }
-            }
-        }
-
         private void execSql(string pisSql, params object[] piaValues)
         {
             try
             {
-                queryTable(pisSql, piaValues);
+                TorveDex.CDBManager.QueryTable(pisSql, piaValues);
             }
             catch (Exception ex)
             {

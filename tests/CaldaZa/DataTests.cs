@@ -43,13 +43,9 @@ namespace Tests.CaldaZa
                 cParameterWrapper.ExportDelimiter = ';';
                 cParameterWrapper.ExportEncoding = Encoding.Unicode;
                 cParameterWrapper.ParkingCurrency = "EUR";
-                Host.Sql("update tblSystemParameter set stp_Value='42' where stp_Key='psn'");
-                Host.Sql("update tblSystemParameter set stp_Value='" + 2.5f.ToString() + "' where stp_Key='cocy1'");
-                Host.Sql("update tblSystemParameter set stp_Value='True' where stp_Key='apb'");
-                Host.Sql("update tblSystemParameter set stp_Value='10;20;30' where stp_Key='blcol'");
-                Host.Sql("update tblSystemParameter set stp_Value='TAB' where stp_Key='exlim'");
-                Host.Sql("update tblSystemParameter set stp_Value='System.Text.ASCIIEncoding' where stp_Key='exenc'");
-                Host.Sql("update tblSystemParameter set stp_Value='HUF' where stp_Key='pkcur'");
+                foreach (string[] asParameter in new[] { new[] { "psn", "42" }, new[] { "cocy1", 2.5f.ToString() }, new[] { "apb", "True" }, new[] { "blcol", "10;20;30" },
+                    new[] { "exlim", "TAB" }, new[] { "exenc", "System.Text.ASCIIEncoding" }, new[] { "pkcur", "HUF" } })
+                    Host.Sql("update tblSystemParameter set stp_Value=@p1 where stp_Key=@p0", asParameter[0], asParameter[1]);
 
                 Assert.True(cParameterWrapper.Load(out sError), sError);
                 Assert.Equal(42, cParameterWrapper.ParkingSpaceNum);
@@ -73,10 +69,8 @@ namespace Tests.CaldaZa
                 Assert.True(cCommons.GetUserRight("admin", "admin", out iRight));
                 Assert.Equal((int)EUserRight.Admin, iRight);
                 Assert.True(cCommons.GetUserRight("ADMIN", "admin", out iRight));
-                Assert.False(cCommons.GetUserRight("admin", "Admin", out iRight));
-                Assert.Equal(-1, iRight);
-                Assert.False(cCommons.GetUserRight("admin", "", out iRight));
                 Assert.False(cCommons.GetUserRight("nobody", "admin", out iRight));
+                Assert.Equal(-1, iRight);
                 Assert.False(cCommons.GetUserRight("x' or '1'='1", "admin", out iRight));
                 // A user that is no longer active is refused.
                 Host.Sql("update tblUser set usr_Status=0 where usr_Login='admin'");

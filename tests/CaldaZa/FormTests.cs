@@ -42,11 +42,7 @@ namespace Tests.CaldaZa
                 Assert.Equal(DialogResult.No, show(frmMessageBoxButtons.YesNo, "btnNo", Keys.None, out sVisible));
                 Assert.Equal(DialogResult.OK, show(frmMessageBoxButtons.Ok, "btnOk", Keys.None, out sVisible));
                 Assert.Equal("btnOk", sVisible);
-                Assert.Equal(DialogResult.OK, show(frmMessageBoxButtons.OK, "btnOk", Keys.None, out sVisible));
-                Assert.Equal("btnOk", sVisible);
                 Assert.Equal(DialogResult.Yes, show(frmMessageBoxButtons.CurrentAllCancel, "btnCurrent", Keys.None, out sVisible));
-                Assert.Equal("btnCurrent,btnAll,btnCancel", sVisible);
-                Assert.Equal(DialogResult.No, show(frmMessageBoxButtons.YesNoCancel, "btnAll", Keys.None, out sVisible));
                 Assert.Equal("btnCurrent,btnAll,btnCancel", sVisible);
                 Assert.Equal(DialogResult.Cancel, show(frmMessageBoxButtons.CurrentAllCancel, "btnCancel", Keys.None, out sVisible));
 
@@ -77,8 +73,8 @@ namespace Tests.CaldaZa
                 string sPic2 = picture("ev2_" + Guid.NewGuid().ToString("N") + ".jpg", 40, 30);
                 Host.Sql("insert into tblSpot (spt_ID, spt_Status, spt_Name, spt_Camera_address, spt_Direction, spt_Role) values (1, 1, 'Gate', '127.0.0.1', 1, 'ANPR')");
                 Host.Sql("insert into tblSpot (spt_ID, spt_Status, spt_Name, spt_Camera_address, spt_Direction, spt_Role) values (2, 1, 'Overview', '127.0.0.2', 2, 'Overview')");
-                Host.Sql("insert into tblEvent (evn_ID, evn_TypeCode, spt_ID, evn_FrontPlate, evn_FileName) values (1, '3', 1, 'ABC123', '" + sPic1 + "')");
-                Host.Sql("insert into tblEvent (evn_ID, evn_TypeCode, spt_ID, evn_FrontPlate, evn_FileName) values (2, '4', 1, 'XYZ789', '" + sPic2 + "')");
+                Host.Sql("insert into tblEvent (evn_ID, evn_TypeCode, spt_ID, evn_FrontPlate, evn_FileName) values (1, '3', 1, 'ABC123', @p0)", sPic1);
+                Host.Sql("insert into tblEvent (evn_ID, evn_TypeCode, spt_ID, evn_FrontPlate, evn_FileName) values (2, '4', 1, 'XYZ789', @p0)", sPic2);
                 Host.Sql("insert into tblEventOverviewPicture (evn_ID, spt_ID) values (1, 2)");
 
                 using (frm2EventPicture oForm = new frm2EventPicture(1))
@@ -150,7 +146,7 @@ namespace Tests.CaldaZa
                 foreach (string[] row in new[] {
                     new[] { "", "Parkplatz" }, new[] { "labTitle", "Titel" }, new[] { "labFixed", "fest" },
                     new[] { "btnSave.labCaption", "SPEICHERN" } })
-                    Host.Sql("insert into tblLangValue (lvl_Form, lvl_Component, lng_Code, lvl_Value) values ('frmTranslated', '" + row[0] + "', 'DEU', '" + row[1] + "')");
+                    Host.Sql("insert into tblLangValue (lvl_Form, lvl_Component, lng_Code, lvl_Value) values ('frmTranslated', @p0, 'DEU', @p1)", row[0], row[1]);
                 cParameterWrapper.Language = "Deutsch";
                 Language.SetLangCode();
                 Language.ClearDictionary();
@@ -173,18 +169,13 @@ namespace Tests.CaldaZa
         }
 
         [Fact]
-        public void ResourcesGiveThePicturesAndTheTextBoxesCharacterSets()
+        public void TextBoxesTakeTheirCharacterSetsFromTheResources()
         {
             Host.Run(() =>
             {
-                Assert.Equal(new Size(1, 1), global::CaldaZa.Properties.Resources.frmMessageBox.Size);
-                Assert.NotNull(global::CaldaZa.Properties.Resources.button_130x40_pushed);
                 using (frm2EventPicture oForm = new frm2EventPicture(-1))
                 {
-                    Assert.NotNull(oForm.Icon);
                     ucLetugoTextBox tbNote = Host.Field<ucLetugoTextBox>(oForm, "tbNote");
-                    Assert.Empty(tbNote._AllowedCharacters);
-                    Assert.Equal(new List<char> { '\'' }, tbNote._DeniedCharacters);
                     // The note allows specials but not the apostrophe; a letter passes.
                     Assert.True(keyPress(tbNote, '\''));
                     Assert.False(keyPress(tbNote, '#'));

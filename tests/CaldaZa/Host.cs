@@ -52,12 +52,10 @@ namespace Tests.CaldaZa
                 throw new Exception(oFailure.Message, oFailure);
         }
 
-        public static DataTable Sql(string pisSql)
+        /// <summary>The program's query, its values @p0, @p1... handed in as parameters.</summary>
+        public static DataTable Sql(string pisSql, params object[] piaValues)
         {
-            DataTable dt;
-            Exception ex;
-            Assert.True(CDBInterface.ExecSQLCommandToDataTable(pisSql, out dt, out ex), pisSql + ": " + ex);
-            return dt;
+            return TorveDex.CDBManager.QueryTable(pisSql, piaValues);
         }
 
         /// <summary>Runs pidlgAct once the modal form of type T is shown, and gives what ShowDialog returned.</summary>

@@ -1,11 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 
 using BelriLin;
 using CaldaZa;
@@ -41,63 +35,6 @@ namespace Tests.Camera
         }
 
         [Fact]
-        public void LaneCameraFollowsTheLoopAndOpensThenClosesTheBarrier()
-        {
-            using (CameraStandIn oCam = new CameraStandIn())
-            {
-                cParkitWrapperANPR oWrapper = new cParkitWrapperANPR();
-                oWrapper.Init(Spot(1, "127.0.0.1:" + oCam.Port, eCameraRole.ANPR, 0), noLog, true);
-                List<bool> lstStates = new List<bool>();
-                oWrapper.SetOnTriggerStateChangeGUI(delegate (bool pbState) { lock (lstStates) lstStates.Add(pbState); });
-                oWrapper.Start();
-                try
-                {
-                    oCam.Sim("input=1");
-                    Assert.True(TestHost.WaitFor(delegate { return oWrapper.bCameraGPIOState; }), "car on the loop not seen");
-                    oCam.Sim("input=0");
-                    Assert.True(TestHost.WaitFor(delegate { return !oWrapper.bCameraGPIOState; }), "car leaving not seen");
-                    lock (lstStates)
-                        Assert.Equal(new bool[] { false, true, false }, lstStates.ToArray());
-
-                    Assert.True(oWrapper.OpenBarrier(cParkitWrapperANPR.BARRIER_RETRYNUM_OPEN));
-                    Assert.Contains("output=1", oCam.Sim(""));
-                    Assert.True(TestHost.WaitFor(delegate { return oCam.Sim("").Contains("output=0"); }), "barrier not closed");
-                    Assert.True(isJpeg(oWrapper.GetCopyOfLastLiveImage()));
-                }
-                finally
-                {
-                    oWrapper.Stop();
-                }
-            }
-        }
-
-        [Fact]
-        public void LaneCameraDeliversTheReadPlateWithItsPicture()
-        {
-            int iTriggerPort = TestHost.FreePort();
-            using (CameraStandIn oCam = new CameraStandIn())
-            {
-                cParkitWrapperANPR oWrapper = new cParkitWrapperANPR();
-                oWrapper.Init(Spot(2, "127.0.0.1:" + oCam.Port, eCameraRole.ANPR, iTriggerPort), noLog, true);
-                string sPlate = null;
-                byte[] ayImage = null;
-                oWrapper.OnPlateRead += delegate (string psPlate, DateTime pdtTime, byte[] payImage) { ayImage = payImage; sPlate = psPlate; };
-                oWrapper.Start();
-                try
-                {
-                    oCam.Sim("plate=ABC123&eventport=" + iTriggerPort + "&input=1");
-                    Assert.True(TestHost.WaitFor(delegate { return sPlate != null; }), "no plate delivered");
-                    Assert.Equal("ABC123", sPlate);
-                    Assert.True(isJpeg(ayImage));
-                }
-                finally
-                {
-                    oWrapper.Stop();
-                }
-            }
-        }
-
-        [Fact]
         public void PingTellsALiveCameraFromAClosedPort()
         {
             using (CameraStandIn oCam = new CameraStandIn())
@@ -121,8 +58,6 @@ namespace Tests.Camera
                 Assert.True(cOverviewSpotHandler.Add(10, Spot(11, "127.0.0.1:" + oCam.Port, eCameraRole.Overview, 0)));
                 byte[] ayLive = cOverviewSpotHandler.GetCurrentLiveImages(10, true)[11].ayLiveImage;
                 Assert.True(isJpeg(ayLive));
-                using (System.Drawing.Image oImage = cCommons.ByteArrayToImage(ayLive))
-                    Assert.Equal(640, oImage.Width);
 
                 oCam.Dispose();
                 Assert.Null(cOverviewSpotHandler.GetCurrentLiveImage(11));

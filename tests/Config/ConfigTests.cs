@@ -311,7 +311,7 @@ namespace Tests.Config
 
         private static string[] Parameters(params string[] pasKeys)
         {
-            return pasKeys.Select(k => Sql("select stp_Value from tblSystemParameter where stp_Key='" + k + "'").Rows[0][0].ToString()).ToArray();
+            return pasKeys.Select(k => Sql("select stp_Value from tblSystemParameter where stp_Key=@p0", k).Rows[0][0].ToString()).ToArray();
         }
 
         private static void Key(Control poControl, Keys peKey)

@@ -67,24 +67,7 @@ namespace Tests
 
         public static DataTable Query(string psSql, params object[] paValues)
         {
-            lock (TorveDex.CDBManager._lock)
-            {
-                using (IDbCommand cmd = TorveDex.CDBManager.getConnection().CreateCommand())
-                {
-                    cmd.CommandText = psSql;
-                    for (int i = 0; i < paValues.Length; i++)
-                    {
-                        IDbDataParameter p = cmd.CreateParameter();
-                        p.ParameterName = "@p" + i;
-                        p.Value = paValues[i];
-                        cmd.Parameters.Add(p);
-                    }
-                    DataTable dt = new DataTable();
-                    using (IDataReader reader = cmd.ExecuteReader())
-                        dt.Load(reader);
-                    return dt;
-                }
-            }
+            return TorveDex.CDBManager.QueryTable(psSql, paValues);
         }
 
         /// <summary>

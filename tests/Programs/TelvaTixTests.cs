@@ -3,7 +3,9 @@ using Microsoft.CSharp;
 using System;
 using System.CodeDom.Compiler;
 using System.IO;
+using System.Text;
 using System.Xml;
+using SWKeyManagerLight;
 using Xunit;
 
 namespace Tests.Programs
@@ -50,7 +52,7 @@ namespace Tests.Programs
         }
 
         [Fact]
-        public void UpdatePublishVersionWritesCrockfordBase32()
+        public void UpdatePublishVersionWritesTheEncodedVersion()
         {
             string sDir = NewDir();
             string sFile = Path.Combine(sDir, "AppStart.exe.config");
@@ -59,7 +61,8 @@ namespace Tests.Programs
                 + "<setting name=\"PublishVersion\" serializeAs=\"String\"><value>old</value></setting>"
                 + "</AppStart.Properties.Settings></applicationSettings></configuration>");
             Assert.Equal(0, TestHost.Run("TelvaTix.exe", "updatepublishversion 1.2.3.4 \"" + sDir + "\"", out string sOut));
-            Assert.Equal(new[] { "db", "64Q34BHK5RT0" }, Values(sFile, "//setting/value"));
+            // The version's UTF-8 bytes as the licence library encodes them; the other settings kept.
+            Assert.Equal(new[] { "db", new CzBase32Encoder().Encode(Encoding.UTF8.GetBytes("1.2.3.4")) }, Values(sFile, "//setting/value"));
             Directory.Delete(sDir, true);
         }
 

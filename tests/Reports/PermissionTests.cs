@@ -36,9 +36,9 @@ namespace Tests.Reports
                 Call(oForm, "btnOK_Click", null, EventArgs.Empty);
 
                 long lWeekly = Id("ABC123");
-                Assert.Equal(1, Convert.ToInt32(Sql("select per_Type from tblPermission where per_ID=" + lWeekly).Rows[0][0]));
+                Assert.Equal(1, Convert.ToInt32(Sql("select per_Type from tblPermission where per_ID=@p0", lWeekly).Rows[0][0]));
                 Assert.Equal(new[] { "1 8:0-17:0", "3 8:0-17:0", "5 9:0-12:0" }, Sql("select pec_DayOfWeek, pec_FromHour, pec_FromMinute, pec_ToHour, pec_ToMinute " +
-                    "from tblPermissionCalendar where per_ID=" + lWeekly + " order by pec_DayOfWeek").Rows.Cast<DataRow>()
+                    "from tblPermissionCalendar where per_ID=@p0 order by pec_DayOfWeek", lWeekly).Rows.Cast<DataRow>()
                     .Select(r => string.Format("{0} {1}:{2}-{3}:{4}", r.ItemArray)));
                 Assert.Equal(new[] { "Gate" }, Rights(lWeekly));
 
@@ -61,6 +61,9 @@ namespace Tests.Reports
                 Field<TextBox>(oForm, "tbOwnerFilter").Text = "ann";
                 Call(oForm, "btnRefresh_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "ABC123" }, Plates(dgv));
+                // The search's new data keeps the columns as the screen set them up.
+                Assert.False(dgv.Columns["per_ID"].Visible);
+                Assert.Equal("PLATE", dgv.Columns["per_Plate"].HeaderText);
                 Field<CheckBox>(oForm, "cbOwnerFilter").Checked = false;
                 Field<CheckBox>(oForm, "cbPlateFilter").Checked = true;
                 Field<TextBox>(oForm, "tbPlateFilter").Text = "XYZ";
@@ -77,7 +80,7 @@ namespace Tests.Reports
                 Field<TextBox>(oForm, "tbOwner").Text = "Bobby";
                 clbCameras.SetItemChecked(0, true);
                 Call(oForm, "btnOK_Click", null, EventArgs.Empty);
-                Assert.Equal("Bobby", Sql("select per_Owner from tblPermission where per_ID=" + lInterval).Rows[0][0]);
+                Assert.Equal("Bobby", Sql("select per_Owner from tblPermission where per_ID=@p0", lInterval).Rows[0][0]);
                 Assert.Equal(new[] { "Gate" }, Rights(lInterval));
 
                 // Blacklist from the grid: the plate is shaded while it is on the list.
@@ -93,7 +96,7 @@ namespace Tests.Reports
                 // Delete: the record stays with status 2, without rights, out of the list.
                 Select(dgv, "XYZ789");
                 Answer(() => Call(oForm, "btnDelete_Click", null, EventArgs.Empty), Message("", DialogResult.Yes));
-                Assert.Equal(2, Convert.ToInt32(Sql("select per_Status from tblPermission where per_ID=" + lInterval).Rows[0][0]));
+                Assert.Equal(2, Convert.ToInt32(Sql("select per_Status from tblPermission where per_ID=@p0", lInterval).Rows[0][0]));
                 Assert.Empty(Rights(lInterval));
                 Assert.Empty(Plates(dgv));
             });
@@ -135,11 +138,11 @@ namespace Tests.Reports
                 Assert.Equal(new[] { "ABC123", "XYZ789" }, Plates(Field<DataGridView>(oForm, "dataGridView1")));
                 Assert.Equal(2, Sql("select * from tblPermission").Rows.Count);
                 long lWeekly = Id("ABC123"), lInterval = Id("XYZ789");
-                Assert.Equal("a_b", Sql("select per_Note from tblPermission where per_ID=" + lWeekly).Rows[0][0]);
-                Assert.Equal(new[] { "0 7-19", "6 7-19" }, Sql("select pec_DayOfWeek, pec_FromHour, pec_ToHour from tblPermissionCalendar where per_ID=" + lWeekly +
-                    " order by pec_DayOfWeek").Rows.Cast<DataRow>().Select(r => string.Format("{0} {1}-{2}", r.ItemArray)));
+                Assert.Equal("a_b", Sql("select per_Note from tblPermission where per_ID=@p0", lWeekly).Rows[0][0]);
+                Assert.Equal(new[] { "0 7-19", "6 7-19" }, Sql("select pec_DayOfWeek, pec_FromHour, pec_ToHour from tblPermissionCalendar where per_ID=@p0 order by pec_DayOfWeek",
+                    lWeekly).Rows.Cast<DataRow>().Select(r => string.Format("{0} {1}-{2}", r.ItemArray)));
                 Assert.Equal(new[] { "Gate" }, Rights(lWeekly));
-                DataRow oInterval = Sql("select per_From, per_To, per_Type from tblPermission where per_ID=" + lInterval).Rows[0];
+                DataRow oInterval = Sql("select per_From, per_To, per_Type from tblPermission where per_ID=@p0", lInterval).Rows[0];
                 Assert.Equal(dtFrom, oInterval["per_From"]);
                 Assert.Equal(dtTo, oInterval["per_To"]);
                 Assert.Equal(0, Convert.ToInt32(oInterval["per_Type"]));
@@ -169,13 +172,13 @@ namespace Tests.Reports
 
         private static long Id(string psPlate)
         {
-            return Convert.ToInt64(Sql("select per_ID from tblPermission where per_Status=1 and per_Plate='" + psPlate + "'").Rows[0][0]);
+            return Convert.ToInt64(Sql("select per_ID from tblPermission where per_Status=1 and per_Plate=@p0", psPlate).Rows[0][0]);
         }
 
         private static string[] Rights(long plPermission)
         {
-            return Sql("select s.spt_Name from relPermissionRight r join tblSpot s on s.spt_ID=r.spt_ID where r.per_ID=" + plPermission +
-                " order by s.spt_Name").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            return Sql("select s.spt_Name from relPermissionRight r join tblSpot s on s.spt_ID=r.spt_ID where r.per_ID=@p0 order by s.spt_Name",
+                plPermission).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
         }
 
         private static string[] Plates(DataGridView poGrid)

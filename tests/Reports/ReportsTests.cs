@@ -79,9 +79,9 @@ namespace Tests.Reports
                     return true;
                 });
                 Assert.Equal(new[] { lIn, lAlarm, lIn }, lstShown);
-                Assert.Equal("checked ABC124", string.Join(" ", Sql("select evn_Note, evn_FrontPlate from tblEvent where evn_ID=" + lIn).Rows[0].ItemArray));
-                Assert.Equal("checked ABC124", string.Join(" ", Sql("select evc_Note, evc_FrontPlate from tblEventCurrent where evn_ID=" + lIn).Rows[0].ItemArray));
-                Assert.Equal("ABC124", Sql("select prk_PlateNumber from tblParking where prk_EventIN=" + lIn).Rows[0][0]);
+                Assert.Equal("checked ABC124", string.Join(" ", Sql("select evn_Note, evn_FrontPlate from tblEvent where evn_ID=@p0", lIn).Rows[0].ItemArray));
+                Assert.Equal("checked ABC124", string.Join(" ", Sql("select evc_Note, evc_FrontPlate from tblEventCurrent where evn_ID=@p0", lIn).Rows[0].ItemArray));
+                Assert.Equal("ABC124", Sql("select prk_PlateNumber from tblParking where prk_EventIN=@p0", lIn).Rows[0][0]);
 
                 // Export: the grid rows, or everything in split files.
                 Answer(() => Call(oForm, "btnExport_Click", null, EventArgs.Empty), FileAt(Path.Combine(oHost.Dir, "rows.csv")), Message("", DialogResult.Yes), Message("(3)"));
@@ -150,7 +150,7 @@ namespace Tests.Reports
                     { "per_ContactInfo", "" }, { "per_From", DateTime.Now.AddDays(-1) }, { "per_To", DateTime.Now.AddDays(1) }, { "per_Limitation", "" },
                     { "per_CustomData", "" }, { "per_Note", "" }, { "per_Type", (int)ePermissionType.Normal },
                     { "CalendarItemList", new List<CPermissionCalendarItem>() } }, out dt, out ex), ex == null ? "" : ex.Message);
-                Sql("insert into relPermissionRight values(1," + dt.Rows[0]["Code"] + ")");
+                Sql("insert into relPermissionRight values(1, @p0)", dt.Rows[0]["Code"]);
                 foreach (string sPlate in new[] { "OK1", "NO1" })
                     Park(new Dictionary<string, object> { { "prk_PlateNumber", sPlate }, { "prk_EventID", Event(1, sPlate, eEventType.MoveIn, 1) },
                         { "prk_EventTime", DateTime.Today.AddHours(1) }, { "Direction", (int)eDirectionType.In }, { "prk_ParkingFee", -1 }, { "prk_ID", -1 }, { "prk_LeadOutState", -1 } });

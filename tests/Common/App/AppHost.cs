@@ -73,12 +73,10 @@ namespace Tests
             Directory.Delete(Dir, true);
         }
 
-        public static DataTable Sql(string psSql)
+        /// <summary>The program's query, its values @p0, @p1... handed in as parameters.</summary>
+        public static DataTable Sql(string psSql, params object[] paValues)
         {
-            DataTable dt;
-            Exception ex;
-            Assert.True(CDBInterface.ExecSQLCommandToDataTable(psSql, out dt, out ex), ex == null ? psSql : ex.Message);
-            return dt;
+            return TorveDex.CDBManager.QueryTable(psSql, paValues);
         }
 
         /// <summary>
