@@ -3,7 +3,7 @@
 # then runs every test under Mono with an Xvfb display. Last line: "N passed, N failed".
 set -u
 cd "$(dirname "$0")"
-PKGS="mono-devel libgdiplus xvfb xauth libmono-sqlite4.0-cil fonts-liberation"
+PKGS="mono-devel libgdiplus xvfb xauth libmono-sqlite4.0-cil fonts-liberation fonts-urw-base35 xdg-utils"
 missing=""
 for p in $PKGS; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
 if [ -n "$missing" ]; then
@@ -11,17 +11,19 @@ if [ -n "$missing" ]; then
 fi
 # The forms are laid out for "Microsoft Sans Serif" 8.25 (AutoScaleDimensions 6x13); fontconfig
 # would hand Mono DejaVu Sans (7x14), and AutoScaleMode.Font would widen every form. Liberation
-# Sans measures 6x13.
-FONTALIAS=/etc/fonts/conf.d/99-microsoft-sans-serif.conf
-if [ ! -f "$FONTALIAS" ]; then
-  cat > "$FONTALIAS" <<'EOF' || exit 1
+# Sans measures 6x13. "Century Gothic" captions (15 pt in 22 px labels) would get DejaVu Sans,
+# whose 24 px line Mono doesn't draw in them; URW Gothic's line fits.
+for FONT in "microsoft-sans-serif:Microsoft Sans Serif:Liberation Sans" "century-gothic:Century Gothic:URW Gothic"; do
+  IFS=: read -r NAME FAMILY PREFER <<< "$FONT"
+  FONTALIAS=/etc/fonts/conf.d/99-$NAME.conf
+  [ -f "$FONTALIAS" ] || cat > "$FONTALIAS" <<EOF || exit 1
 <?xml version="1.0"?>
 <!DOCTYPE fontconfig SYSTEM "fonts.dtd">
 <fontconfig>
-  <alias binding="same"><family>Microsoft Sans Serif</family><prefer><family>Liberation Sans</family></prefer></alias>
+  <alias binding="same"><family>$FAMILY</family><prefer><family>$PREFER</family></prefer></alias>
 </fontconfig>
 EOF
-fi
+done
 rm -f tests/*/bin/*.result.xml
 dotnet build Parking.slnx -nologo -v q -clp:ErrorsOnly || exit 1
 if [ -z "${DISPLAY:-}" ]; then

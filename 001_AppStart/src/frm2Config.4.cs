@@ -93,6 +93,7 @@ namespace AppStart
             Language.GetControlText("frm2Config.DatagridCameras.HeaderType", "CAMERA TYPE");
             Language.GetControlText("frm2Config.DatagridCameras.HeaderPermissions", "PERMISSION CHECK");
             Language.GetControlText("frm2Config.DatagridCameras.HeaderBlacklist", "BLACKLIST CHECK");
+            Language.GetControlText("frm2Config.DatagridCameras.HeaderRole", "ROLE");
             Language.GetControlText("frm2Config.btnOK.labCaption", "OK");
             Language.GetControlText("frm2Config.btnCancel.labCaption", "CANCEL");
             Language.GetControlText("frm2Config.btnRestore.labCaption", "RESTORE");
@@ -257,7 +258,14 @@ namespace AppStart
             if (_currentPanel == pnlBlacklist)
                 UpdateBlacklistDatagrid(true);
             else if (_currentPanel == pnlCameras)
-                System.Diagnostics.Process.Start("http://" + oAktSpot.LaneCameraAddress + "/");
+            {
+                string sUrl = "http://" + oAktSpot.LaneCameraAddress + "/";
+                // Mono can't start a URL itself; there the desktop's opener (xdg-open) is handed it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", sUrl);
+                else
+                    System.Diagnostics.Process.Start(sUrl);
+            }
         }
 
         private void btnNew_Click(object sender, EventArgs e)

@@ -382,7 +382,7 @@ namespace AppStart
         #region AddLangItems
         /// <summary>
         /// Registers captions and their English defaults in the translation table; the return
-        /// values are ignored. frm2Lane_Load reads some keys that are not registered here.
+        /// values are ignored.
         /// </summary>
         protected override void AddLangItems()
         {
@@ -396,6 +396,14 @@ namespace AppStart
             Language.GetControlText("frm2Lane.uc2LaneViewer.UndefinedCaption", "UNDEFINED");
             Language.GetControlText("frm2Lane.uc2LaneViewer.DetailsCaption", "DETAILS");
             Language.GetControlText("frm2Lane.uc2LaneViewer.pnlDetails.panel1.btnParkingList", "PARKING CAR LIST");
+            Language.GetControlText("frm2Lane.uc2LaneViewer.pnlDetails.panel1.btnParkingListClose", "CLOSE");
+            Language.GetControlText("frm2Lane.uc2LaneViewer.CamRoleANPRCaption", "ANPR");
+            Language.GetControlText("frm2Lane.uc2LaneViewer.CamRoleOverviewCaption", "OVERVIEW");
+            Language.GetControlText("frm2Lane.uc2LaneViewer.btnNumberplate.AntiPassBackInCaption", "ANTI-PASSBACK: ALREADY IN");
+            Language.GetControlText("frm2Lane.uc2LaneViewer.btnNumberplate.AntiPassBackNotInCaption", "ANTI-PASSBACK: NOT IN");
+            Language.GetControlText("frm2Lane.uc2LaneViewer.btnNumberplate.ParkingLotIsFullCaption", "PARKING LOT IS FULL");
+            Language.GetControlText("frm2Lane.uc2LaneViewer.btnToggleEvents.labCaption", "EVENTS");
+            Language.GetControlText("frm2Lane.EventParkingUpdateFailed", "Failed to save the event or its parking!");
         }
         #endregion
 

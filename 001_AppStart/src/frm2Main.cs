@@ -92,6 +92,7 @@ namespace AppStart
             Language.GetControlText("frm2Main.miConfig.labCaption", "CONFIGURATION");
             Language.GetControlText("frm2Main.miQuit.labCaption", "QUIT");
             Language.GetControlText("frm2Main.labParkingSpaceNumLabel", "CARS IN:");
+            Language.GetControlText("cSpot.StartupFailed", "failed to start");
         }
 
         private void frm2Main_Load(object sender, EventArgs e)

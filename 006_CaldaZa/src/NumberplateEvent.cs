@@ -57,9 +57,10 @@ namespace CaldaZa
 		public string sBaseDir { get { return this.sBaseDirField; } set { this.sBaseDirField = value; } }
 		/// <summary>
 		/// Both parts start as empty strings, so with nothing set this gives an empty path, not an
-		/// exception.
+		/// exception. Backslashes become the system's separator: under Mono, File.Exists (unlike
+		/// writing, with MONO_IOMAP) takes them as part of the name.
 		/// </summary>
-		public string sFullPath { get { return System.IO.Path.Combine(this.sBaseDir, this.sRelativePath); } }
+		public string sFullPath { get { return System.IO.Path.Combine(this.sBaseDir, this.sRelativePath).Replace('\\', System.IO.Path.DirectorySeparatorChar); } }
 		
 		/// <summary>
 		/// A camera ID of -1 marks a descriptor not yet bound to a camera; it counts as ANPR by
