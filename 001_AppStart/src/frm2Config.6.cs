@@ -301,6 +301,12 @@ namespace AppStart
                                 prbImport.Visible = false;
                                 return;
                             }
+                            else if (sCols.Length == 8 && !DateTime.TryParse(sCols[5], out DateTime _))
+                            {
+                                frmMessageBox.Show(this, Language.GetControlText("frm2Config.MsgImportWrongFormat") + "(" + nTotalRecord + ")");
+                                prbImport.Visible = false;
+                                return;
+                            }
                             else
                             {
                                 if (sData.Length > 0)
