@@ -656,7 +656,7 @@ namespace AppStart
 
             for (int i = 0; i < 200; i++)
             {
-                dtLogLines.Rows[i].Delete();
+                dtLogLines.Rows.RemoveAt(0);
             }
 
             dtLogLines.AcceptChanges();
