@@ -89,15 +89,24 @@ namespace AppStart
         }
 
         /// <summary>
-        /// Rounds the first cycle to a whole number of periods. Both fields must hold integer text
-        /// or Convert throws. Math.Round rounds halves to even: 50/15 = 3.33 gives 45, and 75/30 =
+        /// Rounds the first cycle to a whole number of periods. Nothing changes unless both fields
+        /// hold integer text and the period is not zero. Math.Round rounds halves to even: 50/15 = 3.33 gives 45, and 75/30 =
         /// 2.5 gives 60.
         /// </summary>
         private void calculate1stParkingTime()
         {            
-            float fPeriods = Convert.ToInt32(this.txtParkingCycleLength1st.Text) / Convert.ToSingle(this.txtParkingPeriod.Text);
-            int iPeriodsInt = Convert.ToInt32(Math.Round(fPeriods));
-            this.txtParkingCycleLength1st.Text = (Convert.ToInt32(this.txtParkingPeriod.Text) * iPeriodsInt).ToString();
+            try
+            {
+                float fPeriods = Convert.ToInt32(this.txtParkingCycleLength1st.Text) / Convert.ToSingle(this.txtParkingPeriod.Text);
+                int iPeriodsInt = Convert.ToInt32(Math.Round(fPeriods));
+                this.txtParkingCycleLength1st.Text = (Convert.ToInt32(this.txtParkingPeriod.Text) * iPeriodsInt).ToString();
+            }
+            catch (FormatException)
+            {
+            }
+            catch (OverflowException)
+            {
+            }
         }
 
         /// <summary>
