@@ -2102,10 +2102,12 @@ namespace AppStart
                     {
                         // Dátumellenörzés, idő ellenörzés
 
-                        DateTime oDateFrom = DateTime.Parse(dtbl.Rows[0]["per_From"].ToString());
+                        DateTime oDateFrom;
+                        if (!DateTime.TryParse(dtbl.Rows[0]["per_From"].ToString(), out oDateFrom)) oDateFrom = DateTime.MaxValue;
                         // Other permission types must be within their per_From and per_To dates
-                        // right now.
-                        DateTime oDateTo = DateTime.Parse(dtbl.Rows[0]["per_To"].ToString());
+                        // right now. An empty date gives no permission.
+                        DateTime oDateTo;
+                        if (!DateTime.TryParse(dtbl.Rows[0]["per_To"].ToString(), out oDateTo)) oDateTo = DateTime.MinValue;
 
                         if (DateTime.Now < oDateFrom || oDateTo < DateTime.Now)
                         {
