@@ -30,6 +30,12 @@ namespace AppStart
             out oDataTable,
             out eException);
 
+            if (eException != null || oDataTable == null)
+            {
+                cLog.DebugLog("frmLanguageSelection: reading tblLanguage failed: " + eException);
+                throw new InvalidOperationException("Could not read tblLanguage.", eException);
+            }
+
             this.cmbLanguage.DataSource = oDataTable;
             this.cmbLanguage.DisplayMember = "lng_Name";
             this.cmbLanguage.ValueMember = "lng_Name";
