@@ -44,7 +44,7 @@ namespace AppStart
                 // Setting None keeps the previous level in warnLevel and only clears bIsBlink. The
                 // running animation then winds down in that level's colour, and the tick sets
                 // warnLevel to None once it stops.
-                if (warnLevel != value)
+                if (warnLevel != value || (value != CaldaZa.eSpotWarnLevel.None && !bIsBlink))
                 {
                     if (value != CaldaZa.eSpotWarnLevel.None)
                         warnLevel = value;
