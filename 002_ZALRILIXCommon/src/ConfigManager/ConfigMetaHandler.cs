@@ -98,7 +98,7 @@ namespace ZALRILIX.Common.ConfigManager
                 oCmd.Parameters.Add(oParam);
                 oParam = new SqlParameter("@XsdPropName", m_sXsdPropName);
                 oCmd.Parameters.Add(oParam);
-                SqlDataReader dr = oCmd.ExecuteReader();
+                using (SqlDataReader dr = oCmd.ExecuteReader())
 
                 // Relies on row order: the first row is the XML and the second the XSD, both in
                 // the column named Xml. With no rows both streams stay as passed in.
