@@ -26,6 +26,10 @@ namespace ZALRILIX.Common.LanguageManager
         /// Receives all edits and the final UpdateChanges.
         /// </summary>
         private ILanguageManager m_oTargetLangManager;
+        /// <summary>
+        /// Target managers that received edits, persisted together on OK.
+        /// </summary>
+        private List<ILanguageManager> m_colEditedLangManagers = new List<ILanguageManager>();
         private ILogger m_oLogger;
         /// <summary>
         /// Row whose texts are currently in the edit boxes.
@@ -185,6 +189,10 @@ namespace ZALRILIX.Common.LanguageManager
                     ILanguageManager coLangManager = (ILanguageManager)m_liLastSelItem.Tag;
                     m_oTargetLangManager.setLanguageString(m_liLastSelItem.Text, m_liLastSelItem.SubItems[1].Text, this.txtTargetText.Text);
                     m_oTargetLangManager.setStringStatus(m_liLastSelItem.Text, m_liLastSelItem.SubItems[1].Text, "Translated");
+                    if (!m_colEditedLangManagers.Contains(m_oTargetLangManager))
+                    {
+                        m_colEditedLangManagers.Add(m_oTargetLangManager);
+                    }
                     // -1 removes the untranslated marker from the row.
                     m_liLastSelItem.ImageIndex = -1; 
                 }
@@ -224,6 +232,7 @@ namespace ZALRILIX.Common.LanguageManager
         {
             try
             {
+                this.SaveChanges();
                 this.FillList();
                 lstTranslated.Focus();
                 if (lstTranslated.Items.Count > 0)
@@ -243,14 +252,22 @@ namespace ZALRILIX.Common.LanguageManager
             try
             {
                 this.SaveChanges();
-                // btnOK has DialogResult.OK, so the form closes after this handler returns.
-                // UpdateChanges is the only place where edits are persisted.
+                // btnOK has DialogResult.OK, so the form closes after this handler returns
+                // unless saving fails. UpdateChanges is the only place where edits are persisted.
+                foreach (ILanguageManager oEdited in m_colEditedLangManagers)
+                {
+                    if (oEdited != this.m_oTargetLangManager)
+                    {
+                        oEdited.UpdateChanges();
+                    }
+                }
                 this.m_oTargetLangManager.UpdateChanges();
                 List<ILanguageManager> colOrigLangStore = new List<ILanguageManager>();
             }
             catch (Exception ex)
             {
                 this.m_oLogger.Error(ex.Message, ex);
+                this.DialogResult = DialogResult.None;
             }
         } 
         #endregion
