@@ -104,9 +104,9 @@ internal class Module	// module
 
       str = new System.String[nitems];
 
-      // A null entry is read with length zero instead of calling wcslen on it.
+      // A null entry yields an empty string instead of calling wcslen on it.
       for (i = 0; i < nitems; i++)
-	 str[i] = Marshal.PtrToStringUni(new IntPtr(_array[i]), (int)((_array[i] != null) ? wcslen(_array[i]) : 0));
+	 str[i] = (_array[i] != null) ? Marshal.PtrToStringUni(new IntPtr(_array[i]), (int)wcslen(_array[i])) : String.Empty;
 
       // Only the pointer array itself is released here, and only when free is set.
       if (free && (_array != null))
