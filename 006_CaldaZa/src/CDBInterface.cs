@@ -324,10 +324,11 @@ namespace CaldaZa
         /// <returns></returns>
         public static bool ExecStoredProcToDataReader(string spName, Dictionary<string, object> dicParams, out SqlDataReader sqldatareader, out Exception errorEx)
         {
+            SqlConnection conn = null;
             try
             {
                 errorEx = null;
-                SqlConnection conn = createConnection();
+                conn = createConnection();
                 // Null means both master and slave failed to open. The thrown exception is caught
                 // below and returned through errorEx.
                 if (conn == null)
@@ -343,13 +344,17 @@ namespace CaldaZa
                     // value, as opposed to DBNull.Value, leaves the parameter without a value.
                     cmd.Parameters.Add(sqlParam);
                 }
-                // The reader is returned while its connection is still open, so the caller owns
-                // both and must dispose them.
-                sqldatareader = cmd.ExecuteReader();
+                // The reader is returned while its connection is still open; closing or disposing
+                // the reader also closes the connection.
+                sqldatareader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 return true;
             }
             catch (Exception ex)
             {
+                if (conn != null)
+                {
+                    conn.Close();
+                }
                 errorEx = ex;
                 sqldatareader = null;
                 return false;
