@@ -547,9 +547,17 @@ namespace CaldaZa
 
                 pddData.Add("stp_Name", pi.Name);
 
-                // This uses plain ToString, so a Color or a tab delimiter is written in a form
-                // that Load's Color and Char branches do not parse back.
-                pddData.Add("stp_Value", pi.GetValue(null, null).ToString());
+                // A tab is stored as "TAB" and a Color as "R;G;B", so that Load's Char and Color
+                // branches can read them back.
+                if ((pi.Name == "ExportDelimiter") && (Convert.ToChar(pi.GetValue(null, null)) == '\t'))
+                    pddData.Add("stp_Value", "TAB");
+                else if (pi.PropertyType.ToString().EndsWith("Color"))
+                {
+                    Color color = (Color)pi.GetValue(null, null);
+                    pddData.Add("stp_Value", color.R + ";" + color.G + ";" + color.B);
+                }
+                else
+                    pddData.Add("stp_Value", pi.GetValue(null, null).ToString());
 
                 pddData.Add("stp_UserEditable", 0);
 
