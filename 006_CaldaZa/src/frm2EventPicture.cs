@@ -213,21 +213,20 @@ namespace CaldaZa
                 {
                     if (dataTable.Rows.Count > 0)
                     {
-                        if (!(dataTable.Rows[0]["evn_FileName"] == DBNull.Value))
-                            if (File.Exists(dataTable.Rows[0]["evn_FileName"].ToString()))
-                            {
-                                this.pictureBox1.Image = Image.FromFile(dataTable.Rows[0]["evn_FileName"].ToString());
-                                this.pictureBox1.BringToFront();
-                            }
-                            else
-                            {
-                                this.pictureBox1.Image = null;
-                                // The designer adds labNoPicture ahead of pictureBox1, which puts
-                                // the label on top. A previous event may have raised the picture
-                                // box, so the label has to be raised again when the file is
-                                // missing.
-                                this.labNoPicture.BringToFront();
-                            }
+                        if (!(dataTable.Rows[0]["evn_FileName"] == DBNull.Value) && File.Exists(dataTable.Rows[0]["evn_FileName"].ToString()))
+                        {
+                            this.pictureBox1.Image = Image.FromFile(dataTable.Rows[0]["evn_FileName"].ToString());
+                            this.pictureBox1.BringToFront();
+                        }
+                        else
+                        {
+                            this.pictureBox1.Image = null;
+                            // The designer adds labNoPicture ahead of pictureBox1, which puts
+                            // the label on top. A previous event may have raised the picture
+                            // box, so the label has to be raised again when the file is
+                            // missing.
+                            this.labNoPicture.BringToFront();
+                        }
                         // The query selects evn_frontPlate but this reads evn_FrontPlate.
                         // DataTable column lookup by name falls back to a case-insensitive match,
                         // so both spellings reach the same column.
@@ -247,6 +246,13 @@ namespace CaldaZa
                 {
                     // Thumbnails of the previously shown event are removed first, so the stacking
                     // offset restarts at y=0.
+                    for (int i = this.pnlCameras.Controls.Count - 1; i >= 0; i--)
+                    {
+                        PictureBox oldBox = (PictureBox)this.pnlCameras.Controls[i];
+                        if (oldBox.Image != null && oldBox.Image != this.pictureBox1.Image)
+                            oldBox.Image.Dispose();
+                        oldBox.Dispose();
+                    }
                     this.pnlCameras.Controls.Clear();
                     List<CSaveCamImageDescEx> eventPictures = CDBInterface.GetEventPictures(value, Convert.ToInt64(dataTable.Rows[0]["spt_ID"]), dataTable.Rows[0]["evn_FileName"].ToString());
                     int num = 0;
