@@ -31,13 +31,16 @@ namespace CaldaZa {
 		}
 
 		/// <summary>
-		/// A click outside the rows (RowIndex -1, such as a column header) on a large grid may
+		/// A left click on a sortable column header on a large grid may
 		/// start a sort, so the wait cursor is set on the parent beforehand. Parent must not be
 		/// null.
 		/// </summary>
 		private void ucLetUgoDataGridView_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			if (this.RowCount > cGridHelper.SORT_ROWNUM_WAITCURSORTHRESHOLD && HitTest(e.X, e.Y).RowIndex == -1)
+			DataGridView.HitTestInfo hit = HitTest(e.X, e.Y);
+			if (this.RowCount > cGridHelper.SORT_ROWNUM_WAITCURSORTHRESHOLD && e.Button == MouseButtons.Left
+				&& hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex >= 0
+				&& this.Columns[hit.ColumnIndex].SortMode != DataGridViewColumnSortMode.NotSortable)
 			{
 				this.Parent.Cursor = Cursors.WaitCursor;
 			}
