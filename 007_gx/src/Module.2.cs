@@ -371,8 +371,8 @@ internal unsafe partial class Module {
     	for (i = 0; i < nitems; i++)
     	{
     		uint length;
-    		// A null entry gets length 0. PtrToStringUni is then asked for zero characters, so the
-    		// entry is an empty string.
+    		// A null entry gets length 0 and is not passed to PtrToStringUni, so the entry is an
+    		// empty string.
     		if (array[i] != null)
     		{
     			length = Module.wcslen(array[i]);
@@ -384,7 +384,7 @@ internal unsafe partial class Module {
     		var len = (int)length;
     		System.IntPtr ptr;
     		ptr = new System.IntPtr(array[i]);
-    		pStr[i] = System.Runtime.InteropServices.Marshal.PtrToStringUni(ptr, len);
+    		pStr[i] = (array[i] != null) ? System.Runtime.InteropServices.Marshal.PtrToStringUni(ptr, len) : string.Empty;
     	}
     	// The free must come last, since array[i] is read for every item above. Only the outer
     	// pointer is passed to ae; the entries themselves are not passed to it here.
