@@ -11,7 +11,7 @@ namespace nspLogManager
     {
         private const string DEFAULT_SUBDIR_LOGARCHIVE = "LogArchive";
         private const string EXTENSION_LOGFILE = "log";
-        private const string EXTENSION_ARCHIVEDLOGFILE = "zip";
+        private const string EXTENSION_ARCHIVEDLOGFILE = "gz";
         private const string PREFIX_LOGFILE_DEFAULT = "Log_";
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace nspLogManager
 
                     // The archive keeps the full log name plus ".gz". File.Create overwrites an
                     // existing archive with the same name.
-                    string sArchiveFileName = this.sMArchiveDir + Path.GetFileName(sF) + ".gz";
+                    string sArchiveFileName = this.sMArchiveDir + Path.GetFileName(sF) + "." + EXTENSION_ARCHIVEDLOGFILE;
 
                     FileInfo fiToDeflate = new FileInfo(sF);
 
@@ -271,7 +271,7 @@ namespace nspLogManager
 
         private void archiveDeleterThread(object pioData)
         {
-            if (!string.IsNullOrEmpty(this.sMArchiveDir))
+            if (string.IsNullOrEmpty(this.sMArchiveDir))
             {
                 return;
             }
@@ -285,11 +285,12 @@ namespace nspLogManager
 
             try
             {
-                string[] sFilesToDelete = Directory.GetFiles(this.sMArchiveDir, "*." + EXTENSION_ARCHIVEDLOGFILE, SearchOption.TopDirectoryOnly);
+                DateTime dtCutOff = (DateTime)pioData;
+                string[] sFilesToDelete = Directory.GetFiles(this.sMArchiveDir, "*." + EXTENSION_LOGFILE + "." + EXTENSION_ARCHIVEDLOGFILE, SearchOption.TopDirectoryOnly);
 
                 foreach (string sF in sFilesToDelete)
                 {
-                    if (File.Exists(sF))
+                    if (File.Exists(sF) && (File.GetLastWriteTime(sF) < dtCutOff))
                     {
                         try
                         {
