@@ -358,7 +358,14 @@ namespace Parkit
                         ( this.onTriggerStatechangeGui != null && bIsPrevOnTriggerStatechangeGuiNull == true)
                     )
                     {
-                        this.onTriggerStatechangeGui(obVal);
+                        try
+                        {
+                            this.onTriggerStatechangeGui(obVal);
+                        }
+                        catch (Exception ex)
+                        {
+                            AddToLog("An error occured in ParkIT trigger state change handler! Exception: " + ex.ToString(), eVC_LogLevel.MsgCritical);
+                        }
                     }
 
                     bCameraGPIOState = obVal;
