@@ -152,6 +152,8 @@ namespace BelriLin
 
         //fields
         private int iFileIndexPadding;
+        // Part files already started in the current export; the first open of each overwrites it.
+        private HashSet<string> hsetStartedFiles = new HashSet<string>();
 
 
         /// <summary>
@@ -200,6 +202,7 @@ namespace BelriLin
                 // index width and the names sort in order.
                 this.iFileIndexPadding = this.getFileIndexPadding( this.iAllRowNum );
 
+                this.hsetStartedFiles.Clear();
                 this.writeHeader( pilstColumnsToBeExported );
 
                 // Starting the file row counter at 0 makes the first part file index 1.
@@ -269,7 +272,8 @@ namespace BelriLin
             }
             else
             {
-                sCleanedQuerySelect += " and ";
+                int iWhereEnd = sCleanedQuerySelect.IndexOf(" where ", StringComparison.InvariantCultureIgnoreCase) + " where ".Length;
+                sCleanedQuerySelect = sCleanedQuerySelect.Insert(iWhereEnd, "(") + ") and ";
             }
 
             try
@@ -285,6 +289,7 @@ namespace BelriLin
                     this.iAllRowNum = Convert.ToInt32( oAllRowCount );
                     this.iFileIndexPadding = this.getFileIndexPadding( this.iAllRowNum );
 
+                    this.hsetStartedFiles.Clear();
                     this.writeHeader( pilstColumnsToBeExported );
                 }
                 else
@@ -299,9 +304,9 @@ namespace BelriLin
                     // loop.
                     Application.DoEvents();
                     // Keyset paging. With split 500, key id and clean part "a from t where ", the
-                    // query is "select top(500) a from t where  (id > 0)". Keys must be numeric,
+                    // query is "select top(500) a from t where  (id > 0) order by id". Keys must be numeric,
                     // and because the start value is 0, only keys above 0 are ever fetched.
-                    sQuerySelect = string.Format( "select top({0}) {1} ({2} > {3})"
+                    sQuerySelect = string.Format( "select top({0}) {1} ({2} > {3}) order by {2}"
                                                 , piiQuerySplitRowNum
                                                 , sCleanedQuerySelect
                                                 , pisPrimaryKeyName
@@ -331,9 +336,8 @@ namespace BelriLin
                         }
                         if( dtResult.Rows.Count > 0 )
                         {
-                            // The next chunk starts after the key of the last row, so each chunk
-                            // must come back in ascending key order. Otherwise rows are skipped or
-                            // written twice.
+                            // The next chunk starts after the key of the last row; the query orders
+                            // each chunk by ascending key, so no row is skipped or written twice.
                             lLastId = Convert.ToInt64( dtResult.Rows[dtResult.Rows.Count - 1][pisPrimaryKeyName] );
                         }
                     }
@@ -403,7 +407,7 @@ namespace BelriLin
             {
                 StringBuilder sbRow = new StringBuilder();
                 // For c:\temp\alma.csv this gives c:\temp\alma_header.csv. The file is overwritten
-                // on each export, while part files are appended to.
+                // on each export, as is each part file when first opened in an export.
                 string sFileHeader = string.Format( "{0}_{1}{2}", this.sBaseFileNameWithoutExtension, HEADER_POSTFIX, this.sBaseFileExtension );
 
                 using( StreamWriter svwHeader = new StreamWriter( sFileHeader, false, encExport ) )
@@ -453,8 +457,8 @@ namespace BelriLin
                 {
                     lstValuesInRow.Clear();
                     // A new file starts at every multiple of the split size, and also at the first
-                    // row of each call. Files are opened in append mode, so a later chunk that
-                    // belongs to the same file index continues that file.
+                    // row of each call. A file already started in this export is opened in append
+                    // mode, so a later chunk that belongs to the same file index continues that file.
                     if( pirActRowNumFullProcess % this.iFileSplitRowNum == 0 ||
                         svwExporter == null )
                     {
@@ -467,7 +471,7 @@ namespace BelriLin
 
                         // With split 1000, overall row 2500 goes to index 2500/1000+1 = 3.
                         sExportFileName = this.getExportFileName( pirActRowNumFullProcess / this.iFileSplitRowNum + 1 );
-                        svwExporter = new StreamWriter( sExportFileName, true, encExport );
+                        svwExporter = new StreamWriter( sExportFileName, !this.hsetStartedFiles.Add( sExportFileName ), encExport );
                     }
 
                     foreach( cColumnInfo ciColumn in pilstColumnsToBeExported )
