@@ -214,7 +214,18 @@ namespace BelriLin
             byte[] ayImage;
             cParkitWrapperBase oCamWrapper;
 
-            if (dictOverviewCamWrappers.TryGetValue(piiSptIdOverview, out oCamWrapper))
+            bool bFound;
+            try
+            {
+                rwlockBindings.EnterReadLock();
+                bFound = dictOverviewCamWrappers.TryGetValue(piiSptIdOverview, out oCamWrapper);
+            }
+            finally
+            {
+                rwlockBindings.ExitReadLock();
+            }
+
+            if (bFound)
                 ayImage = oCamWrapper.GetCopyOfLastLiveImage();
             else
                 ayImage = null;
@@ -252,7 +263,18 @@ namespace BelriLin
         {
             bool ok = false;
             cParkitWrapperBase oCamera;
-            if (dictOverviewCamWrappers.TryGetValue(piiSptIdOverview, out oCamera))
+            bool bFound;
+            try
+            {
+                rwlockBindings.EnterReadLock();
+                bFound = dictOverviewCamWrappers.TryGetValue(piiSptIdOverview, out oCamera);
+            }
+            finally
+            {
+                rwlockBindings.ExitReadLock();
+            }
+
+            if (bFound)
                 ok = oCamera.PingCamera();
             return ok;
         }
