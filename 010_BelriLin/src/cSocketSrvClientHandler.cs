@@ -415,6 +415,10 @@ namespace BelriLin
 								ayXmlPayLoad = lstReceivedDataWithHeader.ToArray();
 								try {
 									oHeaderReceived = cSocketSrvHeader.Parse(ayXmlPayLoad);
+									if (!bAuthenticated && oHeaderReceived != null && oHeaderReceived.GetDataLength(true) > ayCommBuffer.Length) {
+										bToDisconnect = true;
+										log(string.Format("RSOSRV header: data length exceeds the buffer size for unauthenticated client. Client: {0}.", GetClientEndpointStr()), eVC_LogLevel.SZR_Error);
+									}
 								} catch (Exception ex) {
 									bToDisconnect = true;
 									log(string.Format("Failed to parse RSOSRV header due to the following error: {0} Header data: `{1}`.", ex.Message, BitConverter.ToString(ayXmlPayLoad)), eVC_LogLevel.SZR_Error);
