@@ -1566,11 +1566,11 @@ namespace BelriLin
             {
                 DataTable dt;
                 Exception exc = null;
-                if (CDBInterface.ExecSQLCommandToDataTable(sql, out dt, out exc) && exc == null)
+                if (CDBInterface.ExecSQLCommandToDataTable(sql, out dt, out exc) && exc == null && dt.Rows.Count > 0)
                 {
-                    lblType.Text = (string)dt.Rows[0]["per_CarType"];
-                    lblCarColor.Text = (string)dt.Rows[0]["per_CarColor"];
-                    lblOwnerName.Text = (string)dt.Rows[0]["per_Owner"];
+                    lblType.Text = dt.Rows[0]["per_CarType"].ToString();
+                    lblCarColor.Text = dt.Rows[0]["per_CarColor"].ToString();
+                    lblOwnerName.Text = dt.Rows[0]["per_Owner"].ToString();
                     // per_Type 1 uses the weekly calendar row for today; any other or null type
                     // shows the per_From/per_To dates.
                     if (!System.Convert.IsDBNull(dt.Rows[0]["per_Type"]) && (int)dt.Rows[0]["per_Type"] == 1)
@@ -1894,6 +1894,7 @@ namespace BelriLin
         {
             if (e.KeyCode == Keys.Return)
             {
+                e.SuppressKeyPress = true;
                 btnNumberplate_Click(this, EventArgs.Empty);
             }
             else if (e.KeyCode == Keys.Escape)
