@@ -65,9 +65,13 @@ namespace BelriLin
                     this.previewList.Add(this.oucPreview3.SpotData.ID, this.oucPreview3);
                 if (lstSpots.Count > 3)
                     this.previewList.Add(this.oucPreview4.SpotData.ID, this.oucPreview4);
-                // Only the fourth panel is hidden when fewer than four spots are given.
+                // Panels from the second on that get no spot are hidden.
                 if (lstSpots.Count < 4)
                     this.oucPreview4.Visible = false;
+                if (lstSpots.Count < 3)
+                    this.oucPreview3.Visible = false;
+                if (lstSpots.Count < 2)
+                    this.oucPreview2.Visible = false;
 
                 // Full HD keeps the designer size of 427x305 and moves the two panels to x = 5 and
                 // 442. Lower resolution shrinks them to 304x217 at x = 4 and 314, which is 4 + 304
