@@ -87,7 +87,11 @@ namespace BelriLin
                     BeginInvoke(d, new object[] { pb, img });
                 }
                 else
+                {
+                    Image old = pb.Image;
                     pb.Image = img;
+                    if (old != null && old != img) old.Dispose();
+                }
             }
             catch
             {
