@@ -2545,9 +2545,10 @@ namespace AppStart
                     }
                     else
                     {
-                        // Any data line with fewer than 14 fields aborts the import before the
-                        // database is touched.
-                        if (items.Length < 14 && items.Length > 0)
+                        // Any data line with fewer than 14 fields, or with a From or To date that
+                        // does not parse, aborts the import before the database is touched.
+                        if ((items.Length < 14 && items.Length > 0)
+                            || (items.Length >= 14 && (!DateTime.TryParse(items[7], out DateTime _) || !DateTime.TryParse(items[8], out DateTime _))))
                         {
                             cLog.AddToLog("The file has invalid lines! (" + nLines + ")", eVC_LogLevel.Error);
                             frmMessageBox.Show(this, Language.GetControlText("frm2Permission.MsgImportWrongFormat") + "(" + nLines + ")");
@@ -2697,9 +2698,8 @@ namespace AppStart
                         parameters.Add("per_Note", rowItems[12]);
                         parameters.Add("per_Limitation", string.Empty);
                         parameters.Add("per_Type", (int)permType);
-                        // From/To are parsed with DateTime.Parse under the current culture. A
-                        // parse failure jumps to the outer catch, and rows inserted before it
-                        // stay.
+                        // From/To are parsed with DateTime.Parse under the current culture, as
+                        // they were checked before the old permissions were deleted.
                         parameters.Add("per_From", DateTime.Parse(rowItems[7]));
                         parameters.Add("per_To", DateTime.Parse(rowItems[8]));
 
