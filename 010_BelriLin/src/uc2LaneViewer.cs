@@ -1812,7 +1812,9 @@ namespace BelriLin
                 }
                 else
                 {
+                    Image old = pb.Image;
                     pb.Image = img;
+                    if (old != null && old != img) old.Dispose();
                 }
             }
             catch (Exception)
