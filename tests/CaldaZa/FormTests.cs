@@ -107,6 +107,10 @@ namespace Tests.CaldaZa
                     Assert.Equal(DialogResult.OK, eResult);
                     Assert.Equal("ABC124", oForm.NumberPlate);
                     Assert.Equal("plate corrected", oForm.EventNote);
+                    // An event without a picture file shows no picture.
+                    Host.Sql("insert into tblEvent (evn_ID, evn_TypeCode, spt_ID, evn_FrontPlate) values (3, '4', 1, 'NOPIC1')");
+                    oForm.EventID = 3;
+                    Assert.Null(pbPicture.Image);
                 }
             });
         }

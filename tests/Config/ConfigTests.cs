@@ -102,6 +102,13 @@ namespace Tests.Config
                 Answer(() => Click(Field<uc2Button>(oConfig, "btnImport")), FileAt(sFile), Message("import finished"));
                 Assert.Equal(new[] { "ABC123", "XYZ789" }, Column(dgw, 1));
                 Assert.Equal(new object[] { "Anna", "Robert" }, Sql("select blk_Name from tblBlackList order by blk_PlateNumber").Rows.Cast<DataRow>().Select(r => r[0]));
+
+                // A file with a date that does not parse is refused before any row is deleted.
+                string[] asCols = File.ReadAllLines(sFile)[0].Split(';');
+                asCols[5] = "no date";
+                File.WriteAllText(sFile, string.Join(";", asCols));
+                Answer(() => Click(Field<uc2Button>(oConfig, "btnImport")), FileAt(sFile), Message("invalid lines"));
+                Assert.Equal(2, Sql("select * from tblBlackList").Rows.Count);
             });
         }
 
@@ -206,6 +213,9 @@ namespace Tests.Config
                 Field<TextBox>(oConfig, "txtParkingCurrency").Text = "HUF";
                 Click(Field<uc2Button>(oConfig, "btnModify"));
                 Assert.Equal(new[] { "30", "90", "2.5", "1.25", "HUF" }, Parameters("pkper", "pkcl1", "cocy1", "cocy2", "pkcur"));
+                // An emptied period box is left without harm.
+                Field<TextBox>(oConfig, "txtParkingPeriod").Text = "";
+                Call(Field<TextBox>(oConfig, "txtParkingPeriod"), "OnLeave", EventArgs.Empty);
 
                 Answer(() => Click(Field<uc2Button>(oConfig, "btnNew")), Message("restore default parameters", DialogResult.Yes));
                 Assert.Equal(new[] { "60", "60", "EUR" }, Parameters("pkper", "pkcl1", "pkcur"));

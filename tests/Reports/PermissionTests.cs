@@ -148,6 +148,13 @@ namespace Tests.Reports
                 Assert.Equal(0, Convert.ToInt32(oInterval["per_Type"]));
                 // An empty camera list in the file gives the rights to every active camera.
                 Assert.Equal(new[] { "Gate", "Yard" }, Rights(lInterval));
+
+                // A file with a date that does not parse is refused before any permission is deleted.
+                string[] asCols = File.ReadAllLines(sFile)[0].Split(';');
+                asCols[7] = "no date";
+                File.WriteAllText(sFile, string.Join(";", asCols));
+                Answer(() => Call(oForm, "btnImport_Click", null, EventArgs.Empty), FileAt(sFile), Message("invalid lines"));
+                Assert.Equal(2, Sql("select * from tblPermission").Rows.Count);
             });
         }
 

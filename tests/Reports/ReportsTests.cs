@@ -93,6 +93,9 @@ namespace Tests.Reports
                 Assert.Equal(2, File.ReadAllLines(Path.Combine(oHost.Dir, "all_1.csv")).Length);
                 Assert.Contains("BAD1", File.ReadAllText(Path.Combine(oHost.Dir, "all_1.csv")));
                 Assert.Equal(1, File.ReadAllLines(Path.Combine(oHost.Dir, "all_2.csv")).Length);
+                // Exported again under the same name, the part files are written anew.
+                Answer(() => Call(oForm, "btnExport_Click", null, EventArgs.Empty), FileAt(Path.Combine(oHost.Dir, "all.csv")), Message("", DialogResult.No), Message("(3)"));
+                Assert.Equal(2, File.ReadAllLines(Path.Combine(oHost.Dir, "all_1.csv")).Length);
             });
         }
 
