@@ -111,7 +111,7 @@ namespace ZALRILIX.Common.LanguageManager
             try
             {
                 lstTranslated.Items.Clear();
-                ILanguageManager coTargetLangManager = null;
+                ILanguageManager oSourceLangManager = null;
 
                 string sTargetLang = (string)this.cmbTargetLangs.SelectedItem;
                 // Reuse the caller's manager for whichever side already matches its current
@@ -119,31 +119,31 @@ namespace ZALRILIX.Common.LanguageManager
                 // If neither side matches, load both.
                 if (this.m_oLangManager.CurrentLanguage == c_DefaultLang)
                 {
-                    coTargetLangManager = m_oLangManager;
+                    oSourceLangManager = m_oLangManager;
                     m_oTargetLangManager = LanguageFactory.getInstance(sTargetLang, m_oLangManager.CurrentClass);
                 }
                 else if (m_oLangManager.CurrentLanguage == sTargetLang)
                 {
                     m_oTargetLangManager = m_oLangManager;
-                    coTargetLangManager = LanguageFactory.getInstance(c_DefaultLang, m_oLangManager.CurrentClass);
+                    oSourceLangManager = LanguageFactory.getInstance(c_DefaultLang, m_oLangManager.CurrentClass);
                 }
                 else
                 {
                     m_oTargetLangManager =  LanguageFactory.getInstance(sTargetLang,m_oLangManager.CurrentClass);
-                    coTargetLangManager = LanguageFactory.getInstance(c_DefaultLang, m_oLangManager.CurrentClass);
+                    oSourceLangManager = LanguageFactory.getInstance(c_DefaultLang, m_oLangManager.CurrentClass);
                 }
 
                 // Rows come only from the default-language keys. Target texts are looked up per
                 // key, so keys that exist only in the target language are never listed.
-                Dictionary<string, Dictionary<string, string>> dictAllLanguageString = coTargetLangManager.getAllLanguageString();
+                Dictionary<string, Dictionary<string, string>> dictAllLanguageString = oSourceLangManager.getAllLanguageString();
                 foreach (string coKey in dictAllLanguageString.Keys)
                 {
                     foreach (string coPropKey in dictAllLanguageString[coKey].Keys)
                     {
-                        KeyValuePair<string, string> kvpAll = this.m_oTargetLangManager.getLanguageStringWithStatus(coKey, coPropKey);
+                        KeyValuePair<string, string> kvpTarget = this.m_oTargetLangManager.getLanguageStringWithStatus(coKey, coPropKey);
                         // The pair from getLanguageStringWithStatus is (text, status): its Value
                         // goes in as the status and its Key as the translated text.
-                        ListViewItem lviItem = this.getListItem(coKey, coPropKey, kvpAll.Value, dictAllLanguageString[coKey][coPropKey], kvpAll.Key);
+                        ListViewItem lviItem = this.getListItem(coKey, coPropKey, kvpTarget.Value, dictAllLanguageString[coKey][coPropKey], kvpTarget.Key);
                         lstTranslated.Items.Add(lviItem);
                     }
                 }
@@ -154,14 +154,14 @@ namespace ZALRILIX.Common.LanguageManager
             }
         }
 
-        private ListViewItem getListItem(string sElemName, string sPropName, string sTranslated, string sDefValue, string sTranValue)
+        private ListViewItem getListItem(string sElemName, string sPropName, string sStatus, string sDefValue, string sTranValue)
         {
             ListViewItem objChildItem = new ListViewItem();
             try
             {
                 // Only the exact status "NotTranslated" gets the marker icon, index 0 in
                 // ilTranStatusImages. Any other status shows no icon.
-                if (sTranslated == "NotTranslated")
+                if (sStatus == "NotTranslated")
                 {
                     objChildItem.ImageIndex = 0;
                 }
