@@ -88,10 +88,10 @@ namespace ZALRILIX.Common.ConfigManager
             try
             {
                 string sSelect = c_sSelect;
-                string formatedString = string.Format(sSelect, m_sValColName, m_sTableName,
+                string formattedString = string.Format(sSelect, m_sValColName, m_sTableName,
                                                                 m_sIDColName, EscapeSqlLiteral(m_sXMLIDValue), EscapeSqlLiteral(m_sXSDIDValue));
 
-                m_oUtil.SelectStr = formatedString;
+                m_oUtil.SelectStr = formattedString;
                 m_oUtil.FillTable();
                 if (m_oUtil.Table.Rows.Count > 0)
                 {
