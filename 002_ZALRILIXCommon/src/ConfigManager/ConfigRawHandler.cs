@@ -87,8 +87,7 @@ namespace ZALRILIX.Common.ConfigManager
         {
             try
             {
-                string sSelect = c_sSelect;
-                string formattedString = string.Format(sSelect, m_sValColName, m_sTableName,
+                string formattedString = string.Format(c_sSelect, m_sValColName, m_sTableName,
                                                                 m_sIDColName, EscapeSqlLiteral(m_sXMLIDValue), EscapeSqlLiteral(m_sXSDIDValue));
 
                 m_oUtil.SelectStr = formattedString;

@@ -186,7 +186,6 @@ namespace ZALRILIX.Common.LanguageManager
                 if (m_liLastSelItem != null && m_oTargetLangManager != null && m_liLastSelItem.SubItems[3].Text != this.txtTargetText.Text)
                 {
                     m_liLastSelItem.SubItems[3].Text = this.txtTargetText.Text;
-                    ILanguageManager coLangManager = (ILanguageManager)m_liLastSelItem.Tag;
                     m_oTargetLangManager.setLanguageString(m_liLastSelItem.Text, m_liLastSelItem.SubItems[1].Text, this.txtTargetText.Text);
                     m_oTargetLangManager.setStringStatus(m_liLastSelItem.Text, m_liLastSelItem.SubItems[1].Text, "Translated");
                     if (!m_colEditedLangManagers.Contains(m_oTargetLangManager))
@@ -217,7 +216,7 @@ namespace ZALRILIX.Common.LanguageManager
                 this.SaveChanges();
                 if (lstTranslated.SelectedItems.Count > 0)
                 {
-                    m_liLastSelItem = lstTranslated.SelectedItems[0] as ListViewItem;
+                    m_liLastSelItem = lstTranslated.SelectedItems[0];
                 }
                 txtSourceText.Text = m_liLastSelItem.SubItems[2].Text;
                 txtTargetText.Text = m_liLastSelItem.SubItems[3].Text;
@@ -262,7 +261,6 @@ namespace ZALRILIX.Common.LanguageManager
                     }
                 }
                 this.m_oTargetLangManager.UpdateChanges();
-                List<ILanguageManager> colOrigLangStore = new List<ILanguageManager>();
             }
             catch (Exception ex)
             {
