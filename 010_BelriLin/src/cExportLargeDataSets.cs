@@ -98,14 +98,14 @@ namespace BelriLin
         {
             // The handler list is copied to a local first, so a remove on another thread between
             // the null check and Invoke cannot leave a null delegate to call.
-            ProgressDelegate teh = progressDelegate;
-            if( teh != null )
+            ProgressDelegate dProgress = progressDelegate;
+            if( dProgress != null )
             {
                 ProgressEventArgs ar = new ProgressEventArgs( piiMinimum
                                                             , piiMaximum
                                                             , piiValue
                                                             );
-                teh.Invoke( this, ar );
+                dProgress.Invoke( this, ar );
             }
         }
 

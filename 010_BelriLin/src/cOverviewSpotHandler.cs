@@ -293,9 +293,9 @@ namespace BelriLin
         }
 
         /// <summary>
-        /// Returns every binding that uses the given overview camera, not just the first.
+        /// Returns every binding that uses the given overview camera.
         /// </summary>
-        private static List<CBindItem> getFirstBindingsItem(long piiSptIdOverview)
+        private static List<CBindItem> getBindingsOfOverviewCam(long piiSptIdOverview)
         {
             	List<CBindItem> oOverviewBindingItems = new List<CBindItem>();
 try
@@ -362,21 +362,21 @@ return oOverviewBindingItems;
         private static bool safeStopOverviewCam(long piiSptIdOverview)
         {
             	bool bSuccess = false;
-cParkitWrapperBase oLaneCamera;
-if (dictOverviewCamWrappers.TryGetValue(piiSptIdOverview, out oLaneCamera))
+cParkitWrapperBase oOverviewCam;
+if (dictOverviewCamWrappers.TryGetValue(piiSptIdOverview, out oOverviewCam))
 {
 	// Runs while Remove still holds the binding, so a count of 1 means the binding being removed
 	// is the last one using this camera; with 2 or more the camera keeps running and false is
 	// returned.
-	if (getFirstBindingsItem(piiSptIdOverview).Count <= 1)
+	if (getBindingsOfOverviewCam(piiSptIdOverview).Count <= 1)
 	{
 		try
 		{
 			// Set before Stop so that a Stop which throws is still reported as success and the
 			// wrapper is dropped from the dictionary by Remove.
 			bSuccess = true;
-			if (oLaneCamera != null)
-				oLaneCamera.Stop();
+			if (oOverviewCam != null)
+				oOverviewCam.Stop();
 		}
 		catch (Exception oEx)
 		{

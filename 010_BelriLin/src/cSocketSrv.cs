@@ -21,7 +21,7 @@ namespace BelriLin
         private const int SENDDATATOCLIENT_QUEUE_MAXITEMS = 50;
         private const int LISTENER_CLOSETIMEOUT = 5000;
         private const int SENDDATATOCLIENT_CLOSETIMEOUT = 2000;
-        private const int MAX_PENDIG_CONNECTION_COUNT = 10;
+        private const int MAX_PENDING_CONNECTION_COUNT = 10;
         private const int MAX_CONCURRENT_CONNECTION_COUNT = 10;
         private const int DATABUFFER_SIZE = 8192;
 
@@ -434,7 +434,7 @@ namespace BelriLin
                 listenerSocket.Bind(localEndPoint);
                 
                 // Up to 10 connections may wait in the OS backlog before being accepted.
-                listenerSocket.Listen(MAX_PENDIG_CONNECTION_COUNT);
+                listenerSocket.Listen(MAX_PENDING_CONNECTION_COUNT);
 
                 log(string.Format("RSOSRV listener started on {0}:{1}.", localEndPoint.Address, localEndPoint.Port), eVC_LogLevel.Level1);
 

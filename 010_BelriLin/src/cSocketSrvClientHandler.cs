@@ -407,21 +407,21 @@ namespace BelriLin
 
 						lstReceivedDataWithHeader.AddRange(ayCommBuffer.Take(iBytesRead));
 
-						byte[] ayXmlPayLoad = null;
+						byte[] ayHeaderData = null;
 
 						// Header
 						if (oHeaderReceived == null) {
 							if (lstReceivedDataWithHeader.Count >= cSocketSrvHeader.HEADER_SIZE) {
-								ayXmlPayLoad = lstReceivedDataWithHeader.ToArray();
+								ayHeaderData = lstReceivedDataWithHeader.ToArray();
 								try {
-									oHeaderReceived = cSocketSrvHeader.Parse(ayXmlPayLoad);
+									oHeaderReceived = cSocketSrvHeader.Parse(ayHeaderData);
 									if (!bAuthenticated && oHeaderReceived != null && oHeaderReceived.GetDataLength(true) > ayCommBuffer.Length) {
 										bToDisconnect = true;
 										log(string.Format("RSOSRV header: data length exceeds the buffer size for unauthenticated client. Client: {0}.", GetClientEndpointStr()), eVC_LogLevel.SZR_Error);
 									}
 								} catch (Exception ex) {
 									bToDisconnect = true;
-									log(string.Format("Failed to parse RSOSRV header due to the following error: {0} Header data: `{1}`.", ex.Message, BitConverter.ToString(ayXmlPayLoad)), eVC_LogLevel.SZR_Error);
+									log(string.Format("Failed to parse RSOSRV header due to the following error: {0} Header data: `{1}`.", ex.Message, BitConverter.ToString(ayHeaderData)), eVC_LogLevel.SZR_Error);
 								}
 							}
 						}
@@ -440,8 +440,8 @@ namespace BelriLin
 										object ooRequest;
 										oXmlHelper.ParseXmlToObject(sRequestXML, eRequestType, out ooRequest);
 
-										bool bDisconnectNeToEnyedCode = false;
-										bool bClientAuthenricationFail = false;
+										bool bInvalidKey = false;
+										bool bClientAuthenticationFail = false;
 										string sSubscribeEvent;
 										switch (eRequestType) {
 											case ESocketSrvXmlType.Connect:
@@ -468,16 +468,16 @@ namespace BelriLin
 												log(string.Format("RSOSRV: Close request arrived from client {0}.", GetClientEndpointStr()), eVC_LogLevel.SZR_Info);
 												break;
 											case ESocketSrvXmlType.Ping:
-												bClientAuthenricationFail = !bAuthenticated;
-												bDisconnectNeToEnyedCode = sCommunicationKey != ((cSocketSrv_Ping)ooRequest).Key;
-												if (!bClientAuthenricationFail && !bDisconnectNeToEnyedCode) {
+												bClientAuthenticationFail = !bAuthenticated;
+												bInvalidKey = sCommunicationKey != ((cSocketSrv_Ping)ooRequest).Key;
+												if (!bClientAuthenticationFail && !bInvalidKey) {
 													sendPong();
 												}
 												break;
 											case ESocketSrvXmlType.GetCarEventImage:
-												bClientAuthenricationFail = !bAuthenticated;
-												bDisconnectNeToEnyedCode = sCommunicationKey != ((cSocketSrv_GetCarEventImage)ooRequest).Key;
-												if (!bClientAuthenricationFail && !bDisconnectNeToEnyedCode) {
+												bClientAuthenticationFail = !bAuthenticated;
+												bInvalidKey = sCommunicationKey != ((cSocketSrv_GetCarEventImage)ooRequest).Key;
+												if (!bClientAuthenticationFail && !bInvalidKey) {
 													cSocketSrv_CarEventImage oEventImage;
 													cSocketSrv_Reject oReject;
 													if (findCarEventImage((cSocketSrv_GetCarEventImage)ooRequest, out oEventImage, out oReject)) {
@@ -488,17 +488,17 @@ namespace BelriLin
 												}
 												break;
 											default:
-												bClientAuthenricationFail = !bAuthenticated;
-												if (!bClientAuthenricationFail) {
+												bClientAuthenticationFail = !bAuthenticated;
+												if (!bClientAuthenticationFail) {
 													sendReject(ESocketSrvRejectCode.UnknownRequest, string.Empty);
 												}
 												break;
 										}
-										if (bClientAuthenricationFail) {
+										if (bClientAuthenticationFail) {
 											bToDisconnect = true;
 											log(string.Format("RSOSRV: Authentication required! Request: {0}. Client: {1}.", eRequestType, GetClientEndpointStr()), eVC_LogLevel.SZR_Error);
 										}
-										if (bDisconnectNeToEnyedCode) {
+										if (bInvalidKey) {
 											bToDisconnect = true;
 											log(string.Format("RSOSRV: Invalid key! Request: {0}. Client: {1}.", eRequestType, GetClientEndpointStr()), eVC_LogLevel.SZR_Error);
 										}
@@ -519,7 +519,7 @@ namespace BelriLin
 									}
 								}
 							} else {
-								log(string.Format("RSOSRV header: invalid data length. Header data: `{0}`. Client: {1}.", BitConverter.ToString(ayXmlPayLoad), GetClientEndpointStr()), eVC_LogLevel.SZR_Error);
+								log(string.Format("RSOSRV header: invalid data length. Header data: `{0}`. Client: {1}.", BitConverter.ToString(ayHeaderData), GetClientEndpointStr()), eVC_LogLevel.SZR_Error);
 								if (bAuthenticated) {
 									sendReject(ESocketSrvRejectCode.InvalidRequest, "Invalid data length: 0");
 								} else {

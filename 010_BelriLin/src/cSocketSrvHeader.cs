@@ -79,16 +79,16 @@ namespace BelriLin
     {
       // BitConverter uses the machine's byte order, so the wire format matches only peers with the
       // same endianness; Parse reads it back the same way.
-      byte[] inthData = System.BitConverter.GetBytes((UInt16)iHeaderSignature);
-      byte[] lgthData = System.BitConverter.GetBytes((UInt32)iDataLength);
+      byte[] signatureData = System.BitConverter.GetBytes((UInt16)iHeaderSignature);
+      byte[] lengthData = System.BitConverter.GetBytes((UInt32)iDataLength);
       byte[] header = new byte[HEADER_SIZE];
 
       // Fill header.
-      System.Buffer.BlockCopy(inthData, 0, header, STARTPOS_HEADERSIGNATURE, 2);
+      System.Buffer.BlockCopy(signatureData, 0, header, STARTPOS_HEADERSIGNATURE, 2);
       header[STARTPOS_PROTOCOLID] = yProtocolId;
       header[STARTPOS_PROTOCOLVERMAJOR] = yProtocolVersionMajor;
       header[STARTPOS_PROTOCOLVERMINOR] = yProtocolVersionMinor;
-      System.Buffer.BlockCopy(lgthData, 0, header, STARTPOS_DATALENGTH, 4);
+      System.Buffer.BlockCopy(lengthData, 0, header, STARTPOS_DATALENGTH, 4);
 
       return header;
     }

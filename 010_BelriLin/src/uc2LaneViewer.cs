@@ -1934,7 +1934,7 @@ namespace BelriLin
             {
                 if (e.KeyChar == '\r')
                 {
-                    sendCorrentedPlate();
+                    sendCorrectedPlate();
                 }
                 else e.KeyChar = char.ToUpper(e.KeyChar);
             }
@@ -1972,11 +1972,11 @@ namespace BelriLin
                 if (dOpenButtonEnabledChanged != null) dOpenButtonEnabledChanged.Invoke(this.SpotID, true);
                 txtRecognizedPlate.ForeColor = Color.White;
                 btnNumberplate.Caption.Text = EditCaption;
-				sendCorrentedPlate();
+				sendCorrectedPlate();
 			}
 		}
 
-		private void sendCorrentedPlate() {
+		private void sendCorrectedPlate() {
 			setNpFontSize();
 			if (dPlateCorrected == null) {
 				return;
@@ -2112,8 +2112,8 @@ namespace BelriLin
                     }
                     else
                     {
-                        long nPermisionID = (long)dtEventForm.Rows[RowIndex]["per_ID"];
-                        string sql = "Select * from tblPermissionCalendar where per_ID='" + nPermisionID + "' and pec_DayOfWeek = " + ((byte)(int)((DateTime)dtEventForm.Rows[RowIndex]["evc_OpeningDate"]).DayOfWeek).ToString();
+                        long nPermissionID = (long)dtEventForm.Rows[RowIndex]["per_ID"];
+                        string sql = "Select * from tblPermissionCalendar where per_ID='" + nPermissionID + "' and pec_DayOfWeek = " + ((byte)(int)((DateTime)dtEventForm.Rows[RowIndex]["evc_OpeningDate"]).DayOfWeek).ToString();
                         DataTable dt;
                         Exception exc = null;
                         if (CDBInterface.ExecSQLCommandToDataTable(sql, out dt, out exc) && exc == null)
@@ -2146,7 +2146,7 @@ namespace BelriLin
             {
                 Exception exc = null;
                 DataTable dt;
-                bool bUpdateOK = false;
+                bool bUpdateFailed = false;
                 // The note and plate are written to tblEventCurrent, tblEvent and tblParking in
                 // turn. A failure on tblEventCurrent is only logged.
                 string sql = "Update tblEventCurrent set evc_Note='" + escapeSql(frmEventPic.EventNote) + "', evc_FrontPlate='" + escapeSql(frmEventPic.NumberPlate) + "' where evn_ID=" + frmEventPic.EventID;
@@ -2160,17 +2160,17 @@ namespace BelriLin
                     if (exc == null)
                     {
                         sql = "Update tblParking set prk_PlateNumber='" + escapeSql(frmEventPic.NumberPlate) + "' where prk_EventIn=" + (long)dtEventForm.Rows[iRowIndex]["evn_ID"];
-                        bUpdateOK = !CDBInterface.ExecSQLCommandToDataTable(sql, out dt, out exc);
+                        bUpdateFailed = !CDBInterface.ExecSQLCommandToDataTable(sql, out dt, out exc);
                     }
                 }
                 else
                 {
-                    bUpdateOK = true;
+                    bUpdateFailed = true;
                 }
 
-                // bUpdateOK is true only when the tblEvent or tblParking update failed, and that
+                // bUpdateFailed is true only when the tblEvent or tblParking update failed, and that
                 // shows the warning.
-                if (bUpdateOK)
+                if (bUpdateFailed)
                 {
                     cLog.AddToLog("Event / traffic update failed (laneviewer)!" + (exc != null ? exc.Message : ""),eVC_LogLevel.Warning);
                     frmMessageBox.Show(this, Language.GetControlText("frm2Lane.EventParkingUpdateFailed"));
@@ -2247,8 +2247,8 @@ namespace BelriLin
                     }
                     else
                     {
-                        long nPermisionID = (long)dtEventForm.Rows[iRowIndex]["per_ID"];
-                        string sql = "Select * from tblPermissionCalendar where per_ID='" + nPermisionID + "' and pec_DayOfWeek = " + ((byte)(int)((DateTime)dtEventForm.Rows[iRowIndex]["evc_OpeningDate"]).DayOfWeek).ToString();
+                        long nPermissionID = (long)dtEventForm.Rows[iRowIndex]["per_ID"];
+                        string sql = "Select * from tblPermissionCalendar where per_ID='" + nPermissionID + "' and pec_DayOfWeek = " + ((byte)(int)((DateTime)dtEventForm.Rows[iRowIndex]["evc_OpeningDate"]).DayOfWeek).ToString();
                         DataTable dt;
                         Exception exc = null;
                         if (CDBInterface.ExecSQLCommandToDataTable(sql, out dt, out exc) && exc == null)
