@@ -78,7 +78,7 @@ namespace BelriLin
                 // Encoded once as JPEG; if the resource cannot be loaded an empty array is used,
                 // so GetCurrentLiveImages never returns null for a camera when the no-signal image
                 // is requested.
-                ayNoSignalPic = cCommons.ImageToByteArray((Image)Resources.no_connect, ImageFormat.Jpeg);
+                ayNoSignalPic = cCommons.ImageToByteArray(Resources.no_connect, ImageFormat.Jpeg);
             }
             catch
             {

@@ -79,8 +79,8 @@ namespace BelriLin
     {
       // BitConverter uses the machine's byte order, so the wire format matches only peers with the
       // same endianness; Parse reads it back the same way.
-      byte[] signatureData = System.BitConverter.GetBytes((UInt16)iHeaderSignature);
-      byte[] lengthData = System.BitConverter.GetBytes((UInt32)iDataLength);
+      byte[] signatureData = System.BitConverter.GetBytes(iHeaderSignature);
+      byte[] lengthData = System.BitConverter.GetBytes(iDataLength);
       byte[] header = new byte[HEADER_SIZE];
 
       // Fill header.

@@ -2113,7 +2113,7 @@ namespace BelriLin
                     else
                     {
                         long nPermissionID = (long)dtEventForm.Rows[RowIndex]["per_ID"];
-                        string sql = "Select * from tblPermissionCalendar where per_ID='" + nPermissionID + "' and pec_DayOfWeek = " + ((byte)(int)((DateTime)dtEventForm.Rows[RowIndex]["evc_OpeningDate"]).DayOfWeek).ToString();
+                        string sql = "Select * from tblPermissionCalendar where per_ID='" + nPermissionID + "' and pec_DayOfWeek = " + ((int)((DateTime)dtEventForm.Rows[RowIndex]["evc_OpeningDate"]).DayOfWeek).ToString();
                         DataTable dt;
                         Exception exc = null;
                         if (CDBInterface.ExecSQLCommandToDataTable(sql, out dt, out exc) && exc == null)
@@ -2248,7 +2248,7 @@ namespace BelriLin
                     else
                     {
                         long nPermissionID = (long)dtEventForm.Rows[iRowIndex]["per_ID"];
-                        string sql = "Select * from tblPermissionCalendar where per_ID='" + nPermissionID + "' and pec_DayOfWeek = " + ((byte)(int)((DateTime)dtEventForm.Rows[iRowIndex]["evc_OpeningDate"]).DayOfWeek).ToString();
+                        string sql = "Select * from tblPermissionCalendar where per_ID='" + nPermissionID + "' and pec_DayOfWeek = " + ((int)((DateTime)dtEventForm.Rows[iRowIndex]["evc_OpeningDate"]).DayOfWeek).ToString();
                         DataTable dt;
                         Exception exc = null;
                         if (CDBInterface.ExecSQLCommandToDataTable(sql, out dt, out exc) && exc == null)

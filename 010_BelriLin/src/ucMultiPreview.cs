@@ -200,11 +200,11 @@ namespace BelriLin
             this.oucPreview1.TabIndex = 0;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackgroundImage = (Image)Properties.Resources.ucMultiPreview;
-            this.Controls.Add((Control)this.oucPreview4);
-            this.Controls.Add((Control)this.oucPreview3);
-            this.Controls.Add((Control)this.oucPreview2);
-            this.Controls.Add((Control)this.oucPreview1);
+            this.BackgroundImage = Properties.Resources.ucMultiPreview;
+            this.Controls.Add(this.oucPreview4);
+            this.Controls.Add(this.oucPreview3);
+            this.Controls.Add(this.oucPreview2);
+            this.Controls.Add(this.oucPreview1);
             this.Name = "ucMultiPreview4";
             this.Size = new Size(1760, 331);
             this.ResumeLayout(false);
