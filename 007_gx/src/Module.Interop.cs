@@ -338,9 +338,7 @@ internal unsafe partial class Module {
     		{
     			len = 1023;
     		}
-    		System.IntPtr ptr;
-    		ptr = new System.IntPtr(str);
-    		result.SetValue(System.Runtime.InteropServices.Marshal.PtrToStringUni(ptr, len), i);
+    		result.SetValue(System.Runtime.InteropServices.Marshal.PtrToStringUni(new System.IntPtr(str), len), i);
     		// One CR and then one LF are skipped, so both CRLF and bare LF endings move to the
     		// next line without making an empty entry.
     		if ((*pStr) == 13)
@@ -382,9 +380,7 @@ internal unsafe partial class Module {
     			length = 0u;
     		}
     		var len = (int)length;
-    		System.IntPtr ptr;
-    		ptr = new System.IntPtr(array[i]);
-    		pStr[i] = (array[i] != null) ? System.Runtime.InteropServices.Marshal.PtrToStringUni(ptr, len) : string.Empty;
+    		pStr[i] = (array[i] != null) ? System.Runtime.InteropServices.Marshal.PtrToStringUni(new System.IntPtr(array[i]), len) : string.Empty;
     	}
     	// The free must come last, since array[i] is read for every item above. Only the outer
     	// pointer is passed to ae; the entries themselves are not passed to it here.
@@ -409,9 +405,7 @@ internal unsafe partial class Module {
     		// The whole array is overwritten by the copy below.
     		bytes.Initialize();
     		result = bytes;
-    		System.IntPtr src;
-    		src = new System.IntPtr(ptr);
-    		System.Runtime.InteropServices.Marshal.Copy(src, result, 0, len);
+    		System.Runtime.InteropServices.Marshal.Copy(new System.IntPtr(ptr), result, 0, len);
     	}
     	else
     		result = null;
@@ -423,8 +417,6 @@ internal unsafe partial class Module {
     /// This is the no-data form of GX_PUTDATA. It always returns null.
     /// </summary>
     public static byte[] GX_PUTDATA_NONE_FUNC() {
-    	byte[] result = null;
-    
-    	return result;
+    	return null;
     }
 }

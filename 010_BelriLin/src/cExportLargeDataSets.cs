@@ -377,8 +377,7 @@ namespace BelriLin
             // With 2500 rows and split 1000: 2500/1000+1 = 3, so the padding is 1. With 9000 rows:
             // 9+1 = 10, so the padding is 2.
             int iMaxIndexNum = piiRowNumAll / this.iFileSplitRowNum + 1;
-            int iPadding = iMaxIndexNum.ToString().Length;
-            return iPadding;
+            return iMaxIndexNum.ToString().Length;
         }
 
 

@@ -83,8 +83,7 @@ namespace BelriLin
                 // it re-enters with the same arguments and assigns directly.
                 if (this.InvokeRequired || pb.InvokeRequired)
                 {
-                    dlgSetImage d = new dlgSetImage(setImageInPictureBox);
-                    BeginInvoke(d, new object[] { pb, img });
+                    BeginInvoke(new dlgSetImage(setImageInPictureBox), new object[] { pb, img });
                 }
                 else
                 {
@@ -125,8 +124,7 @@ namespace BelriLin
             {
                 try
                 {
-                    dlgSpotMessage d = new dlgSpotMessage(SetStatusMessage);
-                    BeginInvoke(d, new object[] { msg, sptmsgtype });
+                    BeginInvoke(new dlgSpotMessage(SetStatusMessage), new object[] { msg, sptmsgtype });
                 }
                 catch
                 {

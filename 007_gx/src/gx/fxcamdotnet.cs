@@ -9,8 +9,7 @@ namespace gx
 		/// timing value, with no checks on the managed side.
 		/// </summary>
 		public static uint FPS2TimeDiffBF (uint fps) {
-			var result = Module.bb(fps);
-			return result;
+			return Module.bb(fps);
 		}
 		
 		/// <summary>
