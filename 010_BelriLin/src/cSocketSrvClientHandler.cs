@@ -305,7 +305,7 @@ namespace BelriLin
 			try {
 				int iOutUserRights;
 				if (cCommons.GetUserRight(pioConnect.LoginName, pioConnect.Password, out iOutUserRights)) {
-					bResult = (iOutUserRights == 0);
+					bResult = (iOutUserRights == (int)EUserRight.Admin);
 				} else {
 					bResult = false;
 				}

@@ -844,13 +844,13 @@ namespace BelriLin
 				// Direction codes: 1 incoming, 0 outgoing, 2 undefined. Any other value gives an
 				// empty direction text.
 				switch (lstCams[iCurrentCamIdx].Direction) {
-								case 1:
+								case (int)cEventData.EDirection.In:
 									direction = incomingCaption;
 									break;
-								case 0:
+								case (int)cEventData.EDirection.Out:
 									direction = outgoingCaption;
 									break;
-								case 2:
+								case (int)cEventData.EDirection.Undefined:
 									direction = undefinedCaption;
 									break;
 								}
@@ -865,7 +865,7 @@ namespace BelriLin
 								}
 				// For example, incoming on an ANPR camera gives "<incoming> - <ANPR>"; an
 				// undefined direction shows only the role caption.
-				lblDirection.Text = (lstCams[iCurrentCamIdx].Direction!=2 ?direction +" - " : "") + camRole;
+				lblDirection.Text = (lstCams[iCurrentCamIdx].Direction!=(int)cEventData.EDirection.Undefined ?direction +" - " : "") + camRole;
                 lblSpotName.Text = lstCams[iCurrentCamIdx].Name;
                 // Clears the previous camera's frame until the worker delivers one from the new
                 // camera.
@@ -1002,7 +1002,7 @@ namespace BelriLin
             set
             {
                 incomingCaption = value;
-                if (_iDirection == 1)
+                if (_iDirection == (int)cEventData.EDirection.In)
                     lblDirection.Text = value + " - " + (_eCameraRole == eCameraRole.ANPR ? camRoleANPRCaption : camRoleOverviewCaption);
             }
         }
@@ -1013,7 +1013,7 @@ namespace BelriLin
             set
             {
                 outgoingCaption = value;
-                if (_iDirection == 0)
+                if (_iDirection == (int)cEventData.EDirection.Out)
                     lblDirection.Text = value + " - " + (_eCameraRole == eCameraRole.ANPR ? camRoleANPRCaption : camRoleOverviewCaption);
             }
         }
@@ -1024,7 +1024,7 @@ namespace BelriLin
             set
             {
                 undefinedCaption = value;
-                if (_iDirection == 2)
+                if (_iDirection == (int)cEventData.EDirection.Undefined)
                 {
                     // For an undefined direction the direction text appears only for an ANPR
                     // camera; otherwise only the overview role caption is shown.
@@ -1256,8 +1256,8 @@ namespace BelriLin
             dWarnLevelSet = odlgWarnLevelSet;
             oSpotData = spotData;
             // The fee and time headers are shown only on outgoing lanes (Direction 0).
-            lblParkingTimeHeader.Visible = oSpotData.Direction == 0;
-            lblParkingFeeHeader.Visible = oSpotData.Direction == 0;
+            lblParkingTimeHeader.Visible = oSpotData.Direction == (int)cEventData.EDirection.Out;
+            lblParkingFeeHeader.Visible = oSpotData.Direction == (int)cEventData.EDirection.Out;
 
             lblSpotName.Text = oSpotData.Name;
             // Only stores the direction. lblDirection keeps its designer text until one of the
@@ -1399,7 +1399,7 @@ namespace BelriLin
             errorProvider1.SetError(lblSpotName, sErrMsg);
         }
 
-        private int _iDirection = 2;
+        private int _iDirection = (int)cEventData.EDirection.Undefined;
         private eCameraRole _eCameraRole;
 
         private bool _bLoop;
@@ -1573,7 +1573,7 @@ namespace BelriLin
                     lblOwnerName.Text = dt.Rows[0]["per_Owner"].ToString();
                     // per_Type 1 uses the weekly calendar row for today; any other or null type
                     // shows the per_From/per_To dates.
-                    if (!System.Convert.IsDBNull(dt.Rows[0]["per_Type"]) && (int)dt.Rows[0]["per_Type"] == 1)
+                    if (!System.Convert.IsDBNull(dt.Rows[0]["per_Type"]) && (int)dt.Rows[0]["per_Type"] == (int)ePermissionType.Calendar)
                     {
                         // DayOfWeek counts Sunday as 0, so pec_DayOfWeek must use the same
                         // numbering.
@@ -1640,7 +1640,7 @@ namespace BelriLin
                         // levelaux is read as bit flags: 1 means the lot is full, 2 selects the
                         // anti-passback "in" caption and 4 the "not in" caption. Bit 2 wins over
                         // bit 4. For example, 5 shows the lot-full text and the "not in" text.
-                        if (((int)levelaux & 1) == 1)
+                        if ((levelaux & eSpotWarnLevelAux.PARKINGLOTISFULL) == eSpotWarnLevelAux.PARKINGLOTISFULL)
                         {
                             labParkingLotIsFull.Text = ParkingLotIsFullCaption;
                             if (cParameterWrapper.ManualOpenWhenOutOfFreeParkingSpace)
@@ -1660,12 +1660,12 @@ namespace BelriLin
                         // Either anti-passback bit turns the open button yellow even for an
                         // authorized car. Without them it is green, unless the lot is full and
                         // ManualOpenWhenOutOfFreeParkingSpace is set.
-                        if (((int)levelaux & 2) == 2)
+                        if ((levelaux & eSpotWarnLevelAux.APBVIOLATION_ALREADYIN) == eSpotWarnLevelAux.APBVIOLATION_ALREADYIN)
                         {
                             handOpenColor = Color.FromArgb(250, 232, 60);
                             labAPB.Text = AntiPassBackInCaption;
                         }
-                        else if (((int)levelaux & 4) == 4)
+                        else if ((levelaux & eSpotWarnLevelAux.APBVIOLATION_NOTIN) == eSpotWarnLevelAux.APBVIOLATION_NOTIN)
                         {
                             handOpenColor = Color.FromArgb(250, 232, 60);
                             labAPB.Text = AntiPassBackNotInCaption;
@@ -1679,7 +1679,7 @@ namespace BelriLin
                         break;
                     case eSpotWarnLevel.Unauthorized:
                         dWarnLevelSet(SpotID, level, levelaux);
-                        if (((int)levelaux & 1) == 1)
+                        if ((levelaux & eSpotWarnLevelAux.PARKINGLOTISFULL) == eSpotWarnLevelAux.PARKINGLOTISFULL)
                         {
                             labParkingLotIsFull.Text = ParkingLotIsFullCaption;
                         }
@@ -1687,11 +1687,11 @@ namespace BelriLin
                         {
                             labParkingLotIsFull.Text = string.Empty;
                         }
-                        if (((int)levelaux & 2) == 2)
+                        if ((levelaux & eSpotWarnLevelAux.APBVIOLATION_ALREADYIN) == eSpotWarnLevelAux.APBVIOLATION_ALREADYIN)
                         {
                             labAPB.Text = AntiPassBackInCaption;
                         }
-                        else if (((int)levelaux & 4) == 4)
+                        else if ((levelaux & eSpotWarnLevelAux.APBVIOLATION_NOTIN) == eSpotWarnLevelAux.APBVIOLATION_NOTIN)
                         {
                             labAPB.Text = AntiPassBackNotInCaption;
                         }
@@ -1707,7 +1707,7 @@ namespace BelriLin
                         break;
                     case eSpotWarnLevel.Prohibited:
                         dWarnLevelSet(SpotID, level, levelaux);
-                        if (((int)levelaux & 1) == 1)
+                        if ((levelaux & eSpotWarnLevelAux.PARKINGLOTISFULL) == eSpotWarnLevelAux.PARKINGLOTISFULL)
                         {
                             labParkingLotIsFull.Text = ParkingLotIsFullCaption;
                         }
@@ -1715,11 +1715,11 @@ namespace BelriLin
                         {
                             labParkingLotIsFull.Text = string.Empty;
                         }
-                        if (((int)levelaux & 2) == 2)
+                        if ((levelaux & eSpotWarnLevelAux.APBVIOLATION_ALREADYIN) == eSpotWarnLevelAux.APBVIOLATION_ALREADYIN)
                         {
                             labAPB.Text = AntiPassBackInCaption;
                         }
-                        else if (((int)levelaux & 4) == 4)
+                        else if ((levelaux & eSpotWarnLevelAux.APBVIOLATION_NOTIN) == eSpotWarnLevelAux.APBVIOLATION_NOTIN)
                         {
                             labAPB.Text = AntiPassBackNotInCaption;
                         }
@@ -2084,7 +2084,7 @@ namespace BelriLin
             {
                 // per_Type 0 shows the permission's date range; other types show the calendar row
                 // for the weekday of the event, not of today.
-                if ((int)dtEventForm.Rows[RowIndex]["per_Type"] == 0)
+                if ((int)dtEventForm.Rows[RowIndex]["per_Type"] == (int)ePermissionType.Interval)
                 {
                     if (System.Convert.IsDBNull(dtEventForm.Rows[RowIndex]["per_From"]))
                     {
@@ -2219,7 +2219,7 @@ namespace BelriLin
             frmEventPic.Owner = dtEventForm.Rows[iRowIndex]["per_Owner"].ToString();            
             if (!System.Convert.IsDBNull(dtEventForm.Rows[iRowIndex]["per_Type"]))
             {
-                if ((int)dtEventForm.Rows[iRowIndex]["per_Type"] == 0)
+                if ((int)dtEventForm.Rows[iRowIndex]["per_Type"] == (int)ePermissionType.Interval)
                 {
                     if (System.Convert.IsDBNull(dtEventForm.Rows[iRowIndex]["per_From"]))
                     {

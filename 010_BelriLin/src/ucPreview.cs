@@ -251,15 +251,15 @@ namespace BelriLin
         /// Direction 1 takes this caption, 0 the outgoing one and 2 the undefined one. Setting all
         /// three leaves only the matching text. SpotData must be assigned first.
         /// </summary>
-        public string IncomingCaption { set { if (spotData.Direction == 1) lblDirection.Text = value; } }
+        public string IncomingCaption { set { if (spotData.Direction == (int)cEventData.EDirection.In) lblDirection.Text = value; } }
         #endregion IncomingCaption
 
         #region OutgoingCaption
-        public string OutgoingCaption { set { if (spotData.Direction == 0) lblDirection.Text = value; } }
+        public string OutgoingCaption { set { if (spotData.Direction == (int)cEventData.EDirection.Out) lblDirection.Text = value; } }
         #endregion OutgoingCaption
 
         #region UndefinedCaption
-        public string UndefinedCaption { set { if (spotData.Direction == 2) lblDirection.Text = value; } }
+        public string UndefinedCaption { set { if (spotData.Direction == (int)cEventData.EDirection.Undefined) lblDirection.Text = value; } }
         #endregion UndefinedCaption
 
         #region StopWorkerThread
