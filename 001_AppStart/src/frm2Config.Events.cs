@@ -16,14 +16,6 @@ namespace AppStart {
         /// </summary>
         public event dlgCameraDeleted CameraDeleted;
         /// <summary>
-        /// The KeyDownReserved subscribers, as the button handlers call them.
-        /// </summary>
-        private dlgKeyDownReserved f { get { return KeyDownReserved; } }
-        /// <summary>
-        /// The CameraDeleted subscribers, as the camera delete calls them.
-        /// </summary>
-        private dlgCameraDeleted g { get { return CameraDeleted; } }
-        /// <summary>
         /// The values of blacklistAction: 0 none, 1 new record, 2 modified record.
         /// </summary>
         private static class BlacklistAction { public const int None = 0; }

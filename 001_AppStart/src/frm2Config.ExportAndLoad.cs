@@ -25,7 +25,7 @@ namespace AppStart
         {
             if (this._currentPanel == pnlUsers)
             {
-                if (f != null) f(null); // new KeyDownReserved handling
+                if (KeyDownReserved != null) KeyDownReserved(null); // new KeyDownReserved handling
                 _bMenuEnabled = true;
                 dSetMenuEnabled(this._bMenuEnabled);
 				cLog.DebugLog("frm2Config.btnUserCancel_Click()");
@@ -51,7 +51,7 @@ namespace AppStart
             {
                 if (this._currentPanel == pnlBlacklist && blacklistAction != BlacklistAction.None)
                 {
-                    if (f != null) f(null); // new KeyDownReserved handling
+                    if (KeyDownReserved != null) KeyDownReserved(null); // new KeyDownReserved handling
                     _bMenuEnabled = true;
                     dSetMenuEnabled(this._bMenuEnabled);
 					cLog.DebugLog("frm2Config.btnBLCancel_Click()");
@@ -205,7 +205,7 @@ namespace AppStart
                             // Cancelling a camera edit restores the toolbar for camera browsing.
                             // Refresh becomes the camera-configuration button, and New stays
                             // enabled only while the camera count is below the licensed maximum.
-                            if (f != null) f(null); // new KeyDownReserved handling
+                            if (KeyDownReserved != null) KeyDownReserved(null); // new KeyDownReserved handling
                             _bMenuEnabled = true;
                             dSetMenuEnabled(this._bMenuEnabled);
                             RefreshSpots();

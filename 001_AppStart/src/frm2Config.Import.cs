@@ -147,8 +147,8 @@ namespace AppStart
 
                     // Return the focus to parent form
                     //
-                    if (f != null)
-                        f(null);
+                    if (KeyDownReserved != null)
+                        KeyDownReserved(null);
                 }
             }
             else if ((_currentPanel == pnlBlacklist) && !(blacklistAction == 0))
@@ -241,8 +241,8 @@ namespace AppStart
 
                     // Return the focus to parent form
                     //
-                    if (f != null)
-                        f(null);
+                    if (KeyDownReserved != null)
+                        KeyDownReserved(null);
                 }
             }
 
@@ -774,8 +774,8 @@ namespace AppStart
 
                 // Return the focus to parent form
                 //
-                if (f != null)
-                    f(null);
+                if (KeyDownReserved != null)
+                    KeyDownReserved(null);
             }
         }
 

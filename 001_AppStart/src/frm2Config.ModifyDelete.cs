@@ -22,8 +22,8 @@ namespace AppStart
         {
             if (_currentPanel == pnlUsers)
             {
-                if (f != null)
-                    f.Invoke(this);
+                if (KeyDownReserved != null)
+                    KeyDownReserved.Invoke(this);
 
                 // The menu stays disabled while a record is being edited. Every early return below
                 // must re-enable it, or the menu stays locked.
@@ -132,8 +132,8 @@ namespace AppStart
             }
             else if (_currentPanel == pnlBlacklist)
             {
-                if (f != null)
-                    f.Invoke(this);
+                if (KeyDownReserved != null)
+                    KeyDownReserved.Invoke(this);
 
                 _bMenuEnabled = false;
                 dSetMenuEnabled(_bMenuEnabled);
@@ -181,8 +181,8 @@ namespace AppStart
             }
             else if (_currentPanel == pnlCameras)
             {
-                if (f != null)
-                    f.Invoke(this);
+                if (KeyDownReserved != null)
+                    KeyDownReserved.Invoke(this);
 
                 _bMenuEnabled = false;
                 dSetMenuEnabled(_bMenuEnabled);
@@ -319,8 +319,8 @@ namespace AppStart
                     CDBInterface.ExecSQLCommandToDataTable(strSqlStatement, out dt, out ex);
 
                     // Update für FrmMain.cs
-                    if (g != null)
-                        g(oAktSpot.ID);
+                    if (CameraDeleted != null)
+                        CameraDeleted(oAktSpot.ID);
 
                     // The check on ex below assumes the command can return true while still
                     // reporting an exception.
