@@ -95,7 +95,7 @@ namespace AppStart
                             {
                                 StreamWriter sw;
                                 FileStream fs;
-                                StreamWriter hr;
+                                StreamWriter rowWriter;
                                 int i;
                                 string token;
 
@@ -152,7 +152,7 @@ namespace AppStart
                                     // File.Create truncates an existing file of the same name. The
                                     // dialog is the only point where overwriting can be refused.
                                     fs = File.Create(this.saveFileDialog1.FileName);
-                                    hr = new StreamWriter(fs, cParameterWrapper.ExportEncoding);
+                                    rowWriter = new StreamWriter(fs, cParameterWrapper.ExportEncoding);
 
                                     // On an error these writers are not closed in the catch block,
                                     // so the data file can stay locked until the objects are
@@ -175,17 +175,17 @@ namespace AppStart
                                             // whatever the delimiter is, because ';' is one of the
                                             // two delimiters offered.
                                             token = token.Replace(";", "_");
-                                            hr.Write(token);
+                                            rowWriter.Write(token);
                                             if (i < row.Cells.Count - 1)
                                             {
-                                                hr.Write(cParameterWrapper.ExportDelimiter);
+                                                rowWriter.Write(cParameterWrapper.ExportDelimiter);
                                             }
                                         }
 
-                                        hr.WriteLine("");
+                                        rowWriter.WriteLine("");
                                     }
 
-                                    hr.Close();
+                                    rowWriter.Close();
                                     fs.Close();
                                     cLog.AddToLog("Blacklist export finished.", eVC_LogLevel.All);
                                     frmMessageBox.Show(this, Language.GetControlText("frm2Config.MsgExportSucceded"));

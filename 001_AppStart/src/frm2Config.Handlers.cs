@@ -99,7 +99,7 @@ namespace AppStart
         /// camera otherwise. While the panel is open, btnImport and btnExport act as OK and Cancel,
         /// and the grid is disabled so the selection cannot change under the edit.
         /// </summary>
-        private void lbxSpots_Click(object sender, EventArgs e)
+        private void OpenCameraEditor(object sender, EventArgs e)
         {
             btnRefresh.Enabled = btnModify.Enabled = btnDelete.Enabled = btnNew.Enabled = false;
             btnImport.Enabled = btnExport.Enabled = true;
@@ -854,7 +854,7 @@ namespace AppStart
         private void dgvCameras_DoubleClick(object sender, EventArgs e)
         {
             if (cParameterWrapper.Admin)
-                lbxSpots_Click(sender, e);
+                OpenCameraEditor(sender, e);
         }
 
         /// <summary>

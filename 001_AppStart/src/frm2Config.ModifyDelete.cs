@@ -188,7 +188,7 @@ namespace AppStart
                 dSetMenuEnabled(_bMenuEnabled);
 
                 // For cameras, "modify" only reloads the currently selected spot into the editor.
-                lbxSpots_Click(this, null);
+                OpenCameraEditor(this, null);
             }
             else if (_currentPanel == pnlParkingFee)
             {

@@ -1692,16 +1692,16 @@ namespace AppStart
 
             // Notifies KeyDownReserved subscribers with this form. From then on, Escape and Return
             // are routed to SendKeyDown, i.e. Cancel and OK.
-            if (d != null) d(this);
+            if (keyDownReservedHandlers != null) keyDownReservedHandlers(this);
 
             _bMenuEnabled = false;
             dSetMenuEnabled(_bMenuEnabled);
 
             // Clears every control whose type name ends in "TextBox", which covers the
             // ucLetugoTextBox fields on the details panel.
-            foreach (Control cntrol in pnlDetails.Controls)
-                if (cntrol.GetType().ToString().EndsWith("TextBox"))
-                    cntrol.Text = "";
+            foreach (Control ctrl in pnlDetails.Controls)
+                if (ctrl.GetType().ToString().EndsWith("TextBox"))
+                    ctrl.Text = "";
 
             foreach(DataGridViewRow row in dgvWeeklyPerm.Rows)
             {
@@ -1737,7 +1737,7 @@ namespace AppStart
         {
             cLog.DebugLog("frm2Permission.btnModify_Click()");
 
-            if (d != null) d(this);
+            if (keyDownReservedHandlers != null) keyDownReservedHandlers(this);
 
             _bMenuEnabled = false;
             dSetMenuEnabled(_bMenuEnabled);
@@ -2029,7 +2029,7 @@ namespace AppStart
                     parameters.Add("per_Type", chkWeeklyPerm.Checked?(int)ePermissionType.WeeklyRecurring: (int)ePermissionType.Normal);
 
                     DataTable dataTable;
-                    object groupID;
+                    object permID;
                     if (!CDBInterface.ExecStoredProcToDataTable("usp_permissionSet", parameters, out dataTable, out eOut))
                         frmMessageBox.Show(this, eOut.Message);
                     else
@@ -2038,21 +2038,21 @@ namespace AppStart
                         {
                             // For an insert, the stored procedure returns the new per_ID in the
                             // "Code" column of its first row.
-                            groupID = Convert.ToInt64(dataTable.Rows[0]["Code"]);
-                            cLog.AddToLog("New permission inserted successfully. (per_ID=" + groupID.ToString() + ")", eVC_LogLevel.Info);
+                            permID = Convert.ToInt64(dataTable.Rows[0]["Code"]);
+                            cLog.AddToLog("New permission inserted successfully. (per_ID=" + permID.ToString() + ")", eVC_LogLevel.Info);
                         }
                         else
                         {
-                            groupID = dataGridView1.SelectedRows[0].Cells[0].Value;
-                            cLog.AddToLog("Permission modified successfully. (per_ID=" + groupID.ToString() + ")", eVC_LogLevel.Info);
+                            permID = dataGridView1.SelectedRows[0].Cells[0].Value;
+                            cLog.AddToLog("Permission modified successfully. (per_ID=" + permID.ToString() + ")", eVC_LogLevel.Info);
                         }
                         // Editing is over, so KeyDownReserved subscribers are told no form holds
                         // the keys.
-                        if (d != null) d(null);
-                        UpdateDatagrid((Int64)groupID);
+                        if (keyDownReservedHandlers != null) keyDownReservedHandlers(null);
+                        UpdateDatagrid((Int64)permID);
                         // UpdateSpots runs after UpdateDatagrid because it compares the checked
                         // cameras against relPermissionRight for this per_ID.
-                        UpdateSpots((Int64)groupID);
+                        UpdateSpots((Int64)permID);
                     }
 
                     toggleDetails(false);
@@ -2065,7 +2065,7 @@ namespace AppStart
         {
             cLog.DebugLog("frm2Permission.btnCancel_Click()");
 
-            if (d != null) d(null);
+            if (keyDownReservedHandlers != null) keyDownReservedHandlers(null);
 
             _bMenuEnabled = true;
             dSetMenuEnabled(_bMenuEnabled);
@@ -2517,7 +2517,7 @@ namespace AppStart
             try
             {
                 bool bHasHeader = false;
-                bool bNewFomat = false;
+                bool bNewFormat = false;
 
                 string line;
                 while (!sr.EndOfStream)
@@ -2532,7 +2532,7 @@ namespace AppStart
                         // Format detection uses the first line only: fewer than 16 fields means
                         // the layout without per_Type. That layout shifts the spot column from 14
                         // to 13.
-                        bNewFomat = items.Length < 16;
+                        bNewFormat = items.Length < 16;
                     }
 
                     // A first line containing "(Header) " (case-insensitive) is skipped. That is
@@ -2573,8 +2573,8 @@ namespace AppStart
                 // Column map: 1 status, 2 plate, 3 color, 4 type, 5 owner, 6 contact, 7 from, 8
                 // to, 11 custom data, 12 note. Then 13 per_Type and 14 spots, or spots at 13 in
                 // the shorter layout. The weekly calendar is read from 15.
-                int nFromCol = bNewFomat ? 13 : 14;
-                int nPermTypeCol = bNewFomat ? -1 : 13;
+                int nSpotsCol = bNewFormat ? 13 : 14;
+                int nPermTypeCol = bNewFormat ? -1 : 13;
 
                 // Import runs only when at least one non-header line was read.
                 if (nLines > 1 || (nLines == 1 && !bHasHeader))
@@ -2678,7 +2678,7 @@ namespace AppStart
                         Dictionary<string, object> parameters = new Dictionary<string, object>();
                         ePermissionType permType;
 
-                        if (!bNewFomat && nPermTypeCol >= 0)
+                        if (!bNewFormat && nPermTypeCol >= 0)
                         {
                             // The calendar is parsed only for WeeklyRecurring. For any other value
                             // the CalendarItemList is empty.
@@ -2735,7 +2735,7 @@ namespace AppStart
                             int nFunction = (int)dataTable.Rows[0]["Function"];
                             Int64 nCode = (Int64)dataTable.Rows[0]["Code"];
 
-                            string spotNames = rowItems[nFromCol].Trim(',');
+                            string spotNames = rowItems[nSpotsCol].Trim(',');
 
                             if (nFunction == 1)
                             {
@@ -2858,16 +2858,16 @@ namespace AppStart
 
         #endregion
 
-        private dlgKeyDownReserved d;
+        private dlgKeyDownReserved keyDownReservedHandlers;
         public event dlgKeyDownReserved KeyDownReserved
         {
             add
             {
-                d = (dlgKeyDownReserved)Delegate.Combine(d, value);
+                keyDownReservedHandlers = (dlgKeyDownReserved)Delegate.Combine(keyDownReservedHandlers, value);
             }
             remove
             {
-                d = (dlgKeyDownReserved)Delegate.Remove(d, value);
+                keyDownReservedHandlers = (dlgKeyDownReserved)Delegate.Remove(keyDownReservedHandlers, value);
             }
         }
 

@@ -1761,7 +1761,7 @@ namespace AppStart
               this.Cursor = Cursors.WaitCursor;
               Application.DoEvents();
               cLog.DebugLog("frm2Reports.UpdateDatagrid()");
-              DataTable dtEvents = null;
+              DataTable dtParkings = null;
               Exception exc = null;
 
               string sSqlCount = QUERYBASE_PARKINGCOUNT;
@@ -1822,21 +1822,21 @@ namespace AppStart
               sSqlCount += sSqlWhereCondition;
               sSql = sSql + sSqlWhereCondition + " order by prk_TimeIN desc";
 
-               long eventCount = 0;
+               long parkingCount = 0;
                bool isReady = true;
 
                if (CDBInterface.ExecSQLCommandToScalar(sSqlCount, out object o, out exc))
                {
-                   eventCount = Convert.ToInt64(o);
+                   parkingCount = Convert.ToInt64(o);
 
                    // Above cCommons.GridRowLimit the query is skipped and the grid keeps its
                    // previous contents.
-                   isReady = eventCount <= cCommons.GridRowLimit;
+                   isReady = parkingCount <= cCommons.GridRowLimit;
 
-                   if (eventCount > cCommons.GridRowLimit)
+                   if (parkingCount > cCommons.GridRowLimit)
                    {
                        this.Cursor = Cursors.Default;
-                       frmMessageBox.Show(this, string.Format(Language.GetControlText("frm2Reports.TooMuchRowsFormat"), eventCount));
+                       frmMessageBox.Show(this, string.Format(Language.GetControlText("frm2Reports.TooMuchRowsFormat"), parkingCount));
                    }
                }
                else
@@ -1853,8 +1853,8 @@ namespace AppStart
 
                if (isReady)
                {
-              if (dtEvents != null) { try { dtEvents.Dispose(); dtEvents = null; } catch { } }
-              if (!CDBInterface.ExecSQLCommandToDataTable( sSql, out dtEvents, out exc ))
+              if (dtParkings != null) { try { dtParkings.Dispose(); dtParkings = null; } catch { } }
+              if (!CDBInterface.ExecSQLCommandToDataTable( sSql, out dtParkings, out exc ))
               {
                  this.Cursor = Cursors.Default;
                  string sMessage = String.Format( "{0}!", Language.GetControlText( "frm2Reports.FailQueryParkings" ) );
@@ -1865,9 +1865,9 @@ namespace AppStart
               }
               else
               {
-                 dgvParking.DataSource = dtEvents;
-                 lblRowCountParking.Text = eventCount.ToString("### ### ##0");
-                 if ( eventCount == 0 && ShowEmptyResultAlert)
+                 dgvParking.DataSource = dtParkings;
+                 lblRowCountParking.Text = parkingCount.ToString("### ### ##0");
+                 if ( parkingCount == 0 && ShowEmptyResultAlert)
                  {
                            this.Cursor = Cursors.Default;
                            frmMessageBox.Show(this, Language.GetControlText("frm2Reports.NoResult"));
@@ -2088,11 +2088,11 @@ namespace AppStart
                         {
                             // Calendar hours and minutes are put on today's date to compare with
                             // the current time, e.g. 8 and 0 give today 08:00.
-                            DateTime oNewTime = DateTime.Parse(DateTime.Today.Year.ToString() + "." + DateTime.Today.Month.ToString() + "." + DateTime.Today.Day.ToString() + " " +
+                            DateTime oCalendarFrom = DateTime.Parse(DateTime.Today.Year.ToString() + "." + DateTime.Today.Month.ToString() + "." + DateTime.Today.Day.ToString() + " " +
                                                 dtCalendar.Rows[0]["pec_FromHour"] + ":" + dtCalendar.Rows[0]["pec_FromMinute"]);
-                            DateTime oNewTime2 = DateTime.Parse(DateTime.Today.Year.ToString() + "." + DateTime.Today.Month.ToString() + "." + DateTime.Today.Day.ToString() + " " +
+                            DateTime oCalendarTo = DateTime.Parse(DateTime.Today.Year.ToString() + "." + DateTime.Today.Month.ToString() + "." + DateTime.Today.Day.ToString() + " " +
                                                 dtCalendar.Rows[0]["pec_ToHour"] + ":" + dtCalendar.Rows[0]["pec_ToMinute"]);
-                            if (DateTime.Now < oNewTime || oNewTime2 < DateTime.Now)
+                            if (DateTime.Now < oCalendarFrom || oCalendarTo < DateTime.Now)
                             {
                                 RetVal = false;
                             }

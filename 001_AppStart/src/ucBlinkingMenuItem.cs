@@ -101,12 +101,12 @@ namespace AppStart
             // The next interval is counted only from after this frame is set.
             tmrBlink.Stop();
 
-            string s = "";
+            string sFrameBase = "";
             int iMin;
             switch (warnLevel)
             {
                 case CaldaZa.eSpotWarnLevel.Warn_Level_1:
-                    s = CaldaZa.cCommons.FullHD ? "menu_lanes_green" : "menu_lanes_green_hdready";
+                    sFrameBase = CaldaZa.cCommons.FullHD ? "menu_lanes_green" : "menu_lanes_green_hdready";
                     if (bIsDown)
                     {
                         iFrameIndex--;
@@ -135,7 +135,7 @@ namespace AppStart
                     }
                     break;                    
                 case CaldaZa.eSpotWarnLevel.Warn_Level_2:
-                    s = CaldaZa.cCommons.FullHD ? "menu_lanes_yellow" : "menu_lanes_yellow_hdready";
+                    sFrameBase = CaldaZa.cCommons.FullHD ? "menu_lanes_yellow" : "menu_lanes_yellow_hdready";
                     if (bIsDown)
                     {
                         iFrameIndex--;
@@ -165,7 +165,7 @@ namespace AppStart
                     }
                     break;
                 case CaldaZa.eSpotWarnLevel.Critical:
-                    s = CaldaZa.cCommons.FullHD ? "menu_lanes_red" : "menu_lanes_red_hdready";
+                    sFrameBase = CaldaZa.cCommons.FullHD ? "menu_lanes_red" : "menu_lanes_red_hdready";
                     if (bIsDown)
                     {
                         iFrameIndex--;
@@ -191,7 +191,7 @@ namespace AppStart
                     break;
                 case CaldaZa.eSpotWarnLevel.End:
                     // End uses the yellow frames.
-                    s = CaldaZa.cCommons.FullHD ? "menu_lanes_yellow" : "menu_lanes_yellow_hdready";
+                    sFrameBase = CaldaZa.cCommons.FullHD ? "menu_lanes_yellow" : "menu_lanes_yellow_hdready";
                     if (bIsDown)
                     {
                         iFrameIndex--;
@@ -218,7 +218,7 @@ namespace AppStart
             }
             // The resource name is the base plus a three-digit index, e.g. "menu_lanes_red" and 7
             // give "menu_lanes_red007".
-            IconImage = (Image)Properties.Resources.ResourceManager.GetObject(s + iFrameIndex.ToString("000"));
+            IconImage = (Image)Properties.Resources.ResourceManager.GetObject(sFrameBase + iFrameIndex.ToString("000"));
             if (!bIsStop)
                 tmrBlink.Start();
             else
