@@ -434,14 +434,14 @@ namespace AppStart
                     eCameraType enCamType = (eCameraType)Enum.Parse(typeof(eCameraType), cmbCameraType.Text);
                     if (enCamType == eCameraType.TI)
                     {
-                        if(txtSpotCameraPort.Text == ((int)0).ToString())
+                        if(txtSpotCameraPort.Text == 0.ToString())
                         {
                             frmMessageBox.Show(this, Language.GetControlText("frm2Config.NoFreeTriggerListenerPort"));
                             return;
                         }
                     }
 
-                    string sOpenTime = ((int)0).ToString();
+                    string sOpenTime = 0.ToString();
                     if ((string)cmbCamRole.SelectedItem == sCamRoleANPR && !TryFormatSqlNumber(this.txtSpotOpenTime.Text, out sOpenTime))
                     {
                         cLog.AddToLog("Error occurred while storing a new spot!", eVC_LogLevel.Error);
@@ -596,7 +596,7 @@ namespace AppStart
                         return;
                     }
 
-                    string sOpenTime = ((int)0).ToString();
+                    string sOpenTime = 0.ToString();
                     if ((string)cmbCamRole.SelectedItem == sCamRoleANPR && !TryFormatSqlNumber(this.txtSpotOpenTime.Text, out sOpenTime))
                     {
                         cLog.AddToLog("Error occurred while modifying a spot!", eVC_LogLevel.Error);
@@ -662,8 +662,7 @@ namespace AppStart
                         bool bAlreadyIn = false;
                         foreach (long id in listOld)
                         {
-                            long xxx = id;
-                            if(item.ID == xxx)
+                            if(item.ID == id)
                             {
                                 bAlreadyIn = true;
                                 break;
@@ -674,23 +673,21 @@ namespace AppStart
 
                     foreach (long id in listOld)
                     {
-                        long xxx = id;
                         bool bChecked = false;
                         foreach (cSpotData item in clbOverviewCameras.CheckedItems)
                         {
-                            if (item.ID == xxx)
+                            if (item.ID == id)
                             {
                                 bChecked = true;
                                 break;
                             }
                         }
-                        if (!bChecked) listToDelete.Add(xxx);
+                        if (!bChecked) listToDelete.Add(id);
                     }
 
                     foreach(long id in listToDelete)
                     {
-                        long xxx = id;
-                        if (!CDBInterface.ExecSQLCommandToDataTable("delete from relCamXCam where spt_ID_ANPR = " + oAktSpot.ID.ToString() + " and spt_ID_Overview = " + xxx.ToString(), out dt, out exc))
+                        if (!CDBInterface.ExecSQLCommandToDataTable("delete from relCamXCam where spt_ID_ANPR = " + oAktSpot.ID.ToString() + " and spt_ID_Overview = " + id.ToString(), out dt, out exc))
                         {
                             cLog.AddToLog("Error occured while removing camera relation!", eVC_LogLevel.Error);
                         }
@@ -709,8 +706,7 @@ namespace AppStart
 
                     foreach (long id in listToAdd)
                     {
-                        long xxx = id;
-                        if (!CDBInterface.ExecSQLCommandToDataTable("insert into relCamXCam (spt_ID_ANPR, spt_ID_Overview) values (" + oAktSpot.ID.ToString() + "," + xxx.ToString() + ")", out dt, out exc))
+                        if (!CDBInterface.ExecSQLCommandToDataTable("insert into relCamXCam (spt_ID_ANPR, spt_ID_Overview) values (" + oAktSpot.ID.ToString() + "," + id.ToString() + ")", out dt, out exc))
                         {
                             cLog.AddToLog("Error occured while addinga camera relation!", eVC_LogLevel.Error);
                         }
@@ -743,9 +739,9 @@ namespace AppStart
                         {
                             if(dCheckCamera != null)
                             {
-                                if(dCheckCamera(new cSpotData((DataGridViewRow)this.dgvCameras.Rows[this.dgvCameras.Rows.Count - 1]).ID))
+                                if(dCheckCamera(new cSpotData(this.dgvCameras.Rows[this.dgvCameras.Rows.Count - 1]).ID))
                                 {
-                                    if(dSetDefault != null) dSetDefault(new cSpotData((DataGridViewRow)this.dgvCameras.Rows[this.dgvCameras.Rows.Count - 1]).ID);
+                                    if(dSetDefault != null) dSetDefault(new cSpotData(this.dgvCameras.Rows[this.dgvCameras.Rows.Count - 1]).ID);
                                 }
                                 else frmMessageBox.Show(this, Language.GetControlText("frm2Config.msgCameraNotSupported"), frmMessageBoxButtons.Ok);
                             }

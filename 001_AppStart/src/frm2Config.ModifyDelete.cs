@@ -259,7 +259,7 @@ namespace AppStart
                     {
                         Dictionary<string, object> dict = new Dictionary<string, object>();
                         dict.Add("usr_ID", dataGridView1.SelectedRows[0].Cells[0].Value);
-                        dict.Add("usr_Status", (int)2);
+                        dict.Add("usr_Status", 2);
                         dict.Add("usr_Name", dataGridView1.SelectedRows[0].Cells[2].Value);
                         dict.Add("usr_Login", dataGridView1.SelectedRows[0].Cells[3].Value);
                         dict.Add("usr_PasswordHash", dataGridView1.SelectedRows[0].Cells[4].Value);

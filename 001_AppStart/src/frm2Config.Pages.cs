@@ -272,7 +272,7 @@ namespace AppStart
         {
             if (_currentPanel == pnlUsers)
             {
-                if (KeyDownReserved != null) KeyDownReserved((IKeyDownReserved)this);
+                if (KeyDownReserved != null) KeyDownReserved(this);
                 _bMenuEnabled = false;
                 dSetMenuEnabled(_bMenuEnabled);
                 cLog.DebugLog("frm2Config.btnNewUser_Click()");
@@ -294,7 +294,7 @@ namespace AppStart
             }
             else if (_currentPanel == pnlBlacklist)
             {
-                if (KeyDownReserved != null) KeyDownReserved((IKeyDownReserved)this);
+                if (KeyDownReserved != null) KeyDownReserved(this);
                 _bMenuEnabled = false;
                 dSetMenuEnabled(_bMenuEnabled);
                 cLog.DebugLog("frm2Config.btnBLInsert_Click()");
@@ -321,7 +321,7 @@ namespace AppStart
             }
             else if (_currentPanel == pnlCameras)
             {
-                if (KeyDownReserved != null) KeyDownReserved((IKeyDownReserved)this);
+                if (KeyDownReserved != null) KeyDownReserved(this);
                 _bMenuEnabled = false; 
                 dSetMenuEnabled(_bMenuEnabled);
                 bool bEnabled = false;

@@ -184,13 +184,11 @@ namespace AppStart
 						List<cSpotData> lstReferenceSpots = new List<cSpotData>();
 						foreach (long id in lstSpotIDs)
 						{
-							long id2 = id;
 							foreach (cSpotData spot in lstSpots0)
 							{
-								cSpotData spot2 = spot;
-								if (spot2.ID == id2)
+								if (spot.ID == id)
 								{
-									lstReferenceSpots.Add(spot2);
+									lstReferenceSpots.Add(spot);
 									break;
 								}
 							}
@@ -212,10 +210,8 @@ namespace AppStart
 					{
 						uc2LaneViewer seluc2LaneViewer = null;
 
-						foreach (cSpotData lstSpot in lstSpots)
+						foreach (cSpotData cSpot in lstSpots)
 						{
-							cSpotData cSpot = lstSpot;
-
 							List<cSpotData> lstSpots0 = cParameterWrapper.GetSpotsData();
 							for (int i = 0; i < lstSpots0.Count; )
 							{
@@ -233,13 +229,11 @@ namespace AppStart
 							List<cSpotData> lstReferenceSpots = new List<cSpotData>();
 							foreach (long id in lstSpotIDs)
 							{
-								long id2 = id;
 								foreach (cSpotData spot in lstSpots0)
 								{
-									cSpotData spot2 = spot;
-									if (spot2.ID == id2)
+									if (spot.ID == id)
 									{
-										lstReferenceSpots.Add(spot2);
+										lstReferenceSpots.Add(spot);
 										break;
 									}
 								}
@@ -299,10 +293,8 @@ namespace AppStart
 					{
 						uc2LaneViewer seluc2LaneViewer = null;
 
-						foreach (cSpotData lstSpot in lstSpots)
+						foreach (cSpotData cSpot in lstSpots)
 						{
-							cSpotData cSpot = lstSpot;
-
 							List<cSpotData> lstSpots0 = cParameterWrapper.GetSpotsData();
 							for (int i = 0; i < lstSpots0.Count; )
 							{
@@ -320,13 +312,11 @@ namespace AppStart
 							List<cSpotData> lstReferenceSpots = new List<cSpotData>();
 							foreach (long id in lstSpotIDs)
 							{
-								long id2 = id;
 								foreach (cSpotData spot in lstSpots0)
 								{
-									cSpotData spot2 = spot;
-									if (spot2.ID == id2)
+									if (spot.ID == id)
 									{
-										lstReferenceSpots.Add(spot2);
+										lstReferenceSpots.Add(spot);
 										break;
 									}
 								}

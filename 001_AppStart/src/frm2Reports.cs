@@ -1087,7 +1087,7 @@ namespace AppStart
                 {
                 _currentPanel = pnlEvents;
                 this.labEvents.ForeColor = System.Drawing.Color.White;
-                this.labParking.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(141)))), ((int)(((byte)(147)))), ((int)(((byte)(143)))));
+                this.labParking.ForeColor = System.Drawing.Color.FromArgb(141, 147, 143);
                 pnlEvents.BringToFront();
                 btnNewParking.Enabled = btnLeadOutParking.Enabled = false;
                 }
@@ -1098,7 +1098,7 @@ namespace AppStart
             if (_currentPanel != pnlParking)
                 {
                 _currentPanel = pnlParking;
-                this.labEvents.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(141)))), ((int)(((byte)(147)))), ((int)(((byte)(143)))));
+                this.labEvents.ForeColor = System.Drawing.Color.FromArgb(141, 147, 143);
                 this.labParking.ForeColor = System.Drawing.Color.White;
                 pnlParking.BringToFront();
                 btnNewParking.Enabled = btnLeadOutParking.Enabled = true;
