@@ -40,7 +40,7 @@ namespace AppStart
 
         private DataTable dtLogLines = new DataTable();
         private int userAction = 0;
-        private int blacklistAction = 0;
+        private int blacklistAction = BlacklistAction.None;
 
         private bool bAddDebugLog = false;
 

@@ -694,7 +694,7 @@ namespace AppStart
             // 0 is shown as UserRole1.
             if (e.ColumnIndex == 5)
             {
-                if (Convert.ToInt32(e.Value) == 0)
+                if (Convert.ToInt32(e.Value) == (int)eUserRights.Admin)
                     e.Value = Language.GetControlText("frm2Config.DataGridusers.UserRole0");
                 else
                     e.Value = Language.GetControlText("frm2Config.DataGridusers.UserRole1");

@@ -148,7 +148,7 @@ namespace AppStart
                     cmbTriggerState.SelectedIndex = 0;
                 }
                 // spot direction radiobuttons
-                if (oAktSpot.Direction == 1)
+                if (oAktSpot.Direction == (int)eDirection.IN)
                 {
                     rbSpotDirectionIN.Checked = true;
                 }
@@ -870,10 +870,10 @@ namespace AppStart
                 {
                     switch ((int)e.Value)
                     {
-                        case 0:
+                        case (int)eDirection.OUT:
                             e.Value = Language.GetControlText("frm2Config.DatagridCameras.DirectionOutgoing");
                             break;
-                        case 1:
+                        case (int)eDirection.IN:
                             e.Value = Language.GetControlText("frm2Config.DatagridCameras.DirectionIncoming");
                             break;
                         default:

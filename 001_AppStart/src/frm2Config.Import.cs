@@ -74,7 +74,7 @@ namespace AppStart
 
                         hPars.Add("usr_ID", this.dataGridView1.SelectedRows[0].Cells[0].Value);
 
-                        if (Convert.ToInt32(this.dataGridView1.SelectedRows[0].Cells[5].Value) == 0)
+                        if (Convert.ToInt32(this.dataGridView1.SelectedRows[0].Cells[5].Value) == (int)eUserRights.Admin)
                         {
                             DataTable dt2;
                             exc = null;
@@ -151,7 +151,7 @@ namespace AppStart
                         KeyDownReserved(null);
                 }
             }
-            else if ((_currentPanel == pnlBlacklist) && !(blacklistAction == 0))
+            else if ((_currentPanel == pnlBlacklist) && !(blacklistAction == BlacklistAction.None))
             {
                 _bMenuEnabled = true;
                 dSetMenuEnabled(_bMenuEnabled);
@@ -237,7 +237,7 @@ namespace AppStart
                     this.dgwBlacklist.Enabled = true;
                     this.pnlBlacklistMaintain.Visible = false;
 
-                    blacklistAction = 0;
+                    blacklistAction = BlacklistAction.None;
 
                     // Return the focus to parent form
                     //
@@ -246,7 +246,7 @@ namespace AppStart
                 }
             }
 
-            else if (_currentPanel == pnlBlacklist && blacklistAction == 0)    // Importálás
+            else if (_currentPanel == pnlBlacklist && blacklistAction == BlacklistAction.None)    // Importálás
             {
                 _bMenuEnabled = true;
                 dSetMenuEnabled(_bMenuEnabled);

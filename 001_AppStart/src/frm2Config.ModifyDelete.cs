@@ -231,7 +231,7 @@ namespace AppStart
 
                     // A right of 0 means administrator. The guard runs only when the selected user
                     // is an administrator.
-                    if (Convert.ToInt32(dataGridView1.SelectedRows[0].Cells[5].Value) == 0)
+                    if (Convert.ToInt32(dataGridView1.SelectedRows[0].Cells[5].Value) == (int)eUserRights.Admin)
                     {
                         // ausgewählter Benutzer hat Verwaltungsrechte
                         if (!CDBInterface.ExecSQLCommandToDataTable("select * from tblUser where usr_Status=1 and usr_Right=0", 
