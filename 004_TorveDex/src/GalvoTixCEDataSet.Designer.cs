@@ -12,8 +12,8 @@ namespace TorveDex {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.bp != null)) {
-                    this.bp(this, new tblPermissionCalendarRowChangeEvent(((tblPermissionCalendarRow)(e.Row)), e.Action));
+                if ((this.tblPermissionCalendarRowDeleting != null)) {
+                    this.tblPermissionCalendarRowDeleting(this, new tblPermissionCalendarRowChangeEvent(((tblPermissionCalendarRow)(e.Row)), e.Action));
                 }
             }
             

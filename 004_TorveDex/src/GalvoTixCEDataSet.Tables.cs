@@ -744,7 +744,7 @@ namespace TorveDex {
         
         public partial class tblPermissionCalendarDataTable : global::System.Data.TypedTableBase<tblPermissionCalendarRow> {
             
-            public event tblPermissionCalendarRowChangeEventHandler bp;
+            public event tblPermissionCalendarRowChangeEventHandler tblPermissionCalendarRowDeleting;
             
             public tblPermissionCalendarDataTable() {
                 this.TableName = "tblPermissionCalendar";

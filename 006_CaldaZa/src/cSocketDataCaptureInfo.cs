@@ -4,10 +4,10 @@ namespace CaldaZa
 {
     public class cSocketDataCaptureInfo
     {
-        private DateTime av; public DateTime dtArrived { get { return this.av; } set { this.av = value; } }
-        private long aw; public long iBytesReceived { get { return this.aw; } set { this.aw = value; } }
-        private bool ax; public bool bAllPacketsArrived { get { return this.ax; } set { this.ax = value; } }
-        private bool ay; public bool bProcessed { get { return this.ay; } set { this.ay = value; } }
+        private DateTime dtArrivedField; public DateTime dtArrived { get { return this.dtArrivedField; } set { this.dtArrivedField = value; } }
+        private long iBytesReceivedField; public long iBytesReceived { get { return this.iBytesReceivedField; } set { this.iBytesReceivedField = value; } }
+        private bool bAllPacketsArrivedField; public bool bAllPacketsArrived { get { return this.bAllPacketsArrivedField; } set { this.bAllPacketsArrivedField = value; } }
+        private bool bProcessedField; public bool bProcessed { get { return this.bProcessedField; } set { this.bProcessedField = value; } }
 
         /// <summary>
         /// Constructor

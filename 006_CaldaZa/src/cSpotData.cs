@@ -24,8 +24,8 @@ namespace CaldaZa
         private string sPassword;
         private Boolean bTriggerhighState;
         private int iTriggerNO;
-        private Boolean bb;
-        private Boolean bc;
+        private Boolean bPermissionsOn;
+        private Boolean bBlacklistOn;
 
         //Properties
         public static uint LiveFeedLimitFPS
@@ -83,13 +83,13 @@ namespace CaldaZa
         }
         public Boolean PermissionsOn
         {
-            get { return bb; }
-            set { bb = value; }
+            get { return bPermissionsOn; }
+            set { bPermissionsOn = value; }
         }
         public Boolean BlacklistOn
         {
-            get { return bc; }
-            set { bc = value; }
+            get { return bBlacklistOn; }
+            set { bBlacklistOn = value; }
         }
         public string Login
         {

@@ -14,9 +14,9 @@ namespace CaldaZa
         }
         #endregion
         #region Class Params
-        private EProgressNumber ar; public EProgressNumber eProgressNumber { get { return this.ar; } set { this.ar = value; } }
-        private bool at; public bool bIsManualOpenEnabled { get { return this.at; } set { this.at = value; } }
-        private bool au; public bool bIsNpCorrectionEnabled { get { return this.au; } set { this.au = value; } }
+        private EProgressNumber eProgressNumberField; public EProgressNumber eProgressNumber { get { return this.eProgressNumberField; } set { this.eProgressNumberField = value; } }
+        private bool bIsManualOpenEnabledField; public bool bIsManualOpenEnabled { get { return this.bIsManualOpenEnabledField; } set { this.bIsManualOpenEnabledField = value; } }
+        private bool bIsNpCorrectionEnabledField; public bool bIsNpCorrectionEnabled { get { return this.bIsNpCorrectionEnabledField; } set { this.bIsNpCorrectionEnabledField = value; } }
 
         #endregion
         #region Constructors

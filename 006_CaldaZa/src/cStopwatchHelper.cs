@@ -8,8 +8,8 @@ namespace CaldaZa
 
         private volatile Stopwatch swPerformance = new Stopwatch();
 
-        private bool az; public bool bMeasurementRunning { get { return this.az; } private set { this.az = value; } }
-        private double ba; public double dElapsedTimeUntilFinishedMS { get { return this.ba; } private set { this.ba = value; } }
+        private bool bMeasurementRunningField; public bool bMeasurementRunning { get { return this.bMeasurementRunningField; } private set { this.bMeasurementRunningField = value; } }
+        private double dElapsedTimeUntilFinishedMSField; public double dElapsedTimeUntilFinishedMS { get { return this.dElapsedTimeUntilFinishedMSField; } private set { this.dElapsedTimeUntilFinishedMSField = value; } }
 
         public void StartMeasurement()
         {
