@@ -568,7 +568,7 @@ namespace CaldaZa
                     var uspParkingSet = new usp_parkingSet();
                     // Direction carries an EUSPParkingSetDirections value as an int: 0 is Out, 1
                     // is In and 2 is Undefined.
-                    uspParkingSet.bDirection = Convert.ToInt32(dicParams["Direction"]);
+                    uspParkingSet.iDirection = Convert.ToInt32(dicParams["Direction"]);
                     uspParkingSet.dprk_EventTime = DateTime.Parse(dicParams["prk_EventTime"].ToString());
                     uspParkingSet.iprk_EventID = dicParams["prk_EventID"] == DBNull.Value ?
                         null : new int?(Convert.ToInt32(dicParams["prk_EventID"]));
@@ -687,19 +687,19 @@ namespace CaldaZa
         {
             // -1 signals failure, so it can be told apart from a genuine count of zero.
             int retValue = -1;
-            Exception execQuery;
+            Exception queryEx;
             object execRes;
 
             // A car is counted as parked while its row has no exit time. For example, 10 rows with
             // 3 still open gives 3.
             const string selectParkingCarNumQry = "select count(*) from tblParking where prk_TimeOUT IS NULL";
-            if (!CDBInterface.ExecSQLCommandToScalar(selectParkingCarNumQry, out execRes, out execQuery))
+            if (!CDBInterface.ExecSQLCommandToScalar(selectParkingCarNumQry, out execRes, out queryEx))
             {
                 // Logging uses the exception message when there is one. Otherwise a generic line
                 // is written so the failure is still recorded.
-                if (execQuery != null)
+                if (queryEx != null)
                 {
-                    cLog.AddToLog(string.Format("Database error: failed to get `ParkingCarNum`. {0}", execQuery.Message), eVC_LogLevel.ERROR);
+                    cLog.AddToLog(string.Format("Database error: failed to get `ParkingCarNum`. {0}", queryEx.Message), eVC_LogLevel.ERROR);
                 }
                 else
                     cLog.AddToLog(string.Format("Database error: failed to get `ParkingCarNum`."), eVC_LogLevel.ERROR);
@@ -725,7 +725,7 @@ namespace CaldaZa
 
             try
             {
-                Exception execQuery;
+                Exception queryEx;
                 // Get ANPR Cam datajords
                 CSaveCamImageDescEx anprEx = new CSaveCamImageDescEx(piiANPRSptId, true);
                 anprEx.sRelativePath = pisEvnFileName;
@@ -738,7 +738,7 @@ namespace CaldaZa
                 result.Add(anprEx);
 
                 // And the rest
-                if (CDBInterface.ExecSQLCommandToDataTable(selectSql, out dt, out execQuery))
+                if (CDBInterface.ExecSQLCommandToDataTable(selectSql, out dt, out queryEx))
                 {
                     CSaveCamImageDescEx currEx;
                     foreach (DataRow row in dt.Rows)
@@ -759,7 +759,7 @@ namespace CaldaZa
                     // A query failure is turned into an exception carrying the SQL text and the
                     // cause. The ANPR entry already built is then discarded along with the list.
                     throw new ApplicationException(string.Format("Failed to get data from tblEventOverviewPicture `{0}`! {1}",
-                            selectSql, execQuery != null ? execQuery.Message : ""));
+                            selectSql, queryEx != null ? queryEx.Message : ""));
                 }
             }
             catch

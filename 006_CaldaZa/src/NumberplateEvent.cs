@@ -168,10 +168,9 @@ namespace CaldaZa
 		private DateTime dtLeaveLoopTime;
 		private bool bFaulted = false;
 		/// <summary>
-		/// The -1 defaults on fee, time and parking ID mean not set; fee is a float despite its
-		/// prefix.
+		/// The -1 defaults on fee, time and parking ID mean not set.
 		/// </summary>
-		private float iParkingFee = -1;
+		private float fParkingFee = -1;
 		private Int32 iTimeSpentIn = -1;
 		private Int32 iParkingID = -1;
 		private bool bHasValidPermission = false;
@@ -302,8 +301,8 @@ namespace CaldaZa
 
 		public float ParkingFee
 		{
-			get { return iParkingFee; }
-			set { iParkingFee = value; }
+			get { return fParkingFee; }
+			set { fParkingFee = value; }
 		}
 
 		public Int32 TimeSpentIn

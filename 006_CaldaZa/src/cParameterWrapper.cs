@@ -49,11 +49,11 @@ namespace CaldaZa
         static Encoding encExportEncoding = Encoding.Unicode;   //ASCII or Unicode
 
         static int iParkingPeriod = 60;
-        static float iCostOfCycle1st = 0;
+        static float fCostOfCycle1st = 0;
         static bool bAntiPassback = false;
         static int iParkingSpaceNum = 0;        // 0: function disable
         static bool bManualOpenWhenOutOfFreeParkingSpace = false;
-        static float iCostOfCycle2nd = 0;
+        static float fCostOfCycle2nd = 0;
         static int iParkingCycleLength1st = 60;
         static string sParkingCurrency = "EUR";
         static bool bFullCostForFreeTime = false;
@@ -284,8 +284,8 @@ namespace CaldaZa
 
         public static float CostOfCycle1st
         {
-            get { return iCostOfCycle1st; }
-            set { iCostOfCycle1st = value; }
+            get { return fCostOfCycle1st; }
+            set { fCostOfCycle1st = value; }
         }
 
         public static bool AntiPassback
@@ -308,8 +308,8 @@ namespace CaldaZa
 
         public static float CostOfCycle2nd
         {
-            get { return iCostOfCycle2nd; }
-            set { iCostOfCycle2nd = value; }
+            get { return fCostOfCycle2nd; }
+            set { fCostOfCycle2nd = value; }
         }
 
         public static int ParkingCycleLength1st
@@ -407,12 +407,12 @@ namespace CaldaZa
             DataTable t2dData;
             Exception e = null;
 
-            bool iRetVal = CDBInterface.ExecSQLCommandToDataTable(
+            bool bRetVal = CDBInterface.ExecSQLCommandToDataTable(
                         "select * from tblSystemParameter"
                         , out t2dData
                         , out e);
 
-            if (!iRetVal)
+            if (!bRetVal)
             {
                 if (e != null)
                 {
@@ -489,7 +489,7 @@ namespace CaldaZa
             DataTable t2dData;
             Exception e = null;
 
-            bool iRetValTotal = true;
+            bool bRetValTotal = true;
 
             // Runs through every key and stops calling the database after the first failure,
             // because && short-circuits. The result is true only if every call succeeded.
@@ -520,7 +520,7 @@ namespace CaldaZa
                         // Every saved parameter is marked as not user-editable.
                         pddData.Add("stp_UserEditable", 0);
 
-                    iRetValTotal = iRetValTotal
+                    bRetValTotal = bRetValTotal
                         && CDBInterface.ExecStoredProcToDataTable("usp_systemParameterSet"
                         , pddData
                         , out t2dData
@@ -528,7 +528,7 @@ namespace CaldaZa
                 }
             }
 
-            return iRetValTotal;
+            return bRetValTotal;
         }
 
         public static void SaveParameterToDB(string paramName)
@@ -561,12 +561,12 @@ namespace CaldaZa
 
                 pddData.Add("stp_UserEditable", 0);
 
-                bool iRetVal = CDBInterface.ExecStoredProcToDataTable("usp_systemParameterSet"
+                bool bRetVal = CDBInterface.ExecStoredProcToDataTable("usp_systemParameterSet"
                     , pddData
                     , out t2dData
                     , out e);
 
-                if (!iRetVal)
+                if (!bRetVal)
                     cLog.ErrorLog(typeof(cParameterWrapper), "SaveParameterToDB(" + paramName + ") : " + (e != null ? e.Message : string.Empty));
             }
         }

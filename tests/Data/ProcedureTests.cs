@@ -165,10 +165,10 @@ namespace Tests
             Db.Run(() =>
             {
                 DateTime dIn = new DateTime(2024, 3, 2, 8, 0, 0);
-                usp_parkingSet oIn = new usp_parkingSet() { bDirection = 1, sprk_PlateNumber = "ABC123", iprk_EventID = 1, dprk_EventTime = dIn, iprk_LeadOutState = -1 };
+                usp_parkingSet oIn = new usp_parkingSet() { iDirection = 1, sprk_PlateNumber = "ABC123", iprk_EventID = 1, dprk_EventTime = dIn, iprk_LeadOutState = -1 };
                 long lId = (long)Db.Exec(oIn)["Code"];
 
-                usp_parkingSet oOut = new usp_parkingSet() { bDirection = 0, sprk_PlateNumber = "abc123", iprk_ID = -1, iprk_EventID = 2, dprk_EventTime = dIn.AddMinutes(90), iprk_ParkingFee = 300, iprk_LeadOutState = -1 };
+                usp_parkingSet oOut = new usp_parkingSet() { iDirection = 0, sprk_PlateNumber = "abc123", iprk_ID = -1, iprk_EventID = 2, dprk_EventTime = dIn.AddMinutes(90), iprk_ParkingFee = 300, iprk_LeadOutState = -1 };
                 Assert.Equal(lId, Db.Exec(oOut)["Code"]);
                 DataRow oRow = Db.Table("select * from tblParking").Rows[0];
                 Assert.Equal(90, oRow["prk_TimeSpentIn"]);

@@ -8,7 +8,7 @@ using System.Data.SqlServerCe;
 namespace TorveDex.Procedures
 {
     /// <summary>
-    /// Records a parking event for one plate: an arrival when bDirection is 1, otherwise a
+    /// Records a parking event for one plate: an arrival when iDirection is 1, otherwise a
     /// departure that closes an existing stay. All writes run in one transaction scope, so a
     /// failure leaves no partial change.
     /// </summary>
@@ -57,11 +57,11 @@ namespace TorveDex.Procedures
             get { return _iprk_TimeSpentIn; }
             set { _iprk_TimeSpentIn = value; }
         }
-        private int _bDirection;
-        public int bDirection
+        private int _iDirection;
+        public int iDirection
         {
-            get { return _bDirection; }
-            set { _bDirection = value; }
+            get { return _iDirection; }
+            set { _iDirection = value; }
         }
 
         #endregion
@@ -70,9 +70,9 @@ namespace TorveDex.Procedures
             using (System.Transactions.TransactionScope ts = new System.Transactions.TransactionScope())
             {
 
-                // Any bDirection other than 1, including 0 or negative values, is handled as a
+                // Any iDirection other than 1, including 0 or negative values, is handled as a
                 // departure.
-                if (bDirection == 1)
+                if (iDirection == 1)
                 {
                     // Before a new arrival is stored, every earlier stay of this plate that has
                     // neither an exit event nor an exit time gets the current clock time as its
