@@ -90,7 +90,7 @@ namespace CaldaZa
         /// <param name="e"></param>
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {
-            Color bA = BorderColor;
+            Color penColor = BorderColor;
             // An unset border colour falls back to BackColor lightened by 30 per channel, each
             // capped at 255, so R=240, G=100, B=0 gives 255, 130, 30.
             if (BorderColor == Color.Empty)
@@ -100,13 +100,13 @@ namespace CaldaZa
                     b = BackColor.B + 30 > 255 ? 255 : BackColor.B + 30;
                 // The alpha is always 255 here, so a translucent BackColor still gets an opaque
                 // border.
-                bA = Color.FromArgb(Convert.ToByte(r), Convert.ToByte(g), Convert.ToByte(b));
+                penColor = Color.FromArgb(Convert.ToByte(r), Convert.ToByte(g), Convert.ToByte(b));
             }
             // A new Pen is created on every paint and is never disposed.
-            Pen blackPen = new Pen(bA);
+            Pen borderPen = new Pen(penColor);
             // Width - 1 and Height - 1 keep the one-pixel border inside the client area; full
             // Width and Height would clip its right and bottom edges.
-            e.Graphics.DrawRectangle(blackPen, 0, 0, Width - 1, Height - 1);
+            e.Graphics.DrawRectangle(borderPen, 0, 0, Width - 1, Height - 1);
             base.OnPaint(e);
         }
 
