@@ -25,13 +25,13 @@ namespace TorveDex
         /// </summary>
         public static List<CPermissionCalendarItem> GenerateFromExportRecord(
             string pisExportValue, 
-            string pisObjectSpearator, 
+            string pisObjectSeparator, 
             string pisElementSeparator,
             int? piiPerID)
         {
             List<CPermissionCalendarItem> oPecList = new List<CPermissionCalendarItem>();
 
-            string[] exportSplit = pisExportValue.Split(new string[] { pisObjectSpearator }, System.StringSplitOptions.None);
+            string[] exportSplit = pisExportValue.Split(new string[] { pisObjectSeparator }, System.StringSplitOptions.None);
             foreach (string export in exportSplit)
             {
                 if (!string.IsNullOrEmpty(export))

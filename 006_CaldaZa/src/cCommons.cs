@@ -155,16 +155,16 @@ namespace CaldaZa
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(sxmlPath);
-                XmlNodeList xmlAppendorList = doc.SelectNodes(@"/log4net/appender");
-                foreach (XmlNode xmlAppendor in xmlAppendorList)
+                XmlNodeList xmlAppenderList = doc.SelectNodes(@"/log4net/appender");
+                foreach (XmlNode xmlAppender in xmlAppenderList)
                 {
-                    if (String.Compare(xmlAppendor.Attributes["name"].Value, "APPSTART", true) == 0)
+                    if (String.Compare(xmlAppender.Attributes["name"].Value, "APPSTART", true) == 0)
                     {
-                        foreach (XmlNode xmlAppendorAtt in xmlAppendor.ChildNodes)
+                        foreach (XmlNode xmlAppenderAtt in xmlAppender.ChildNodes)
                         {
-                            if (String.Compare(xmlAppendorAtt.Name, "file", true) == 0)
+                            if (String.Compare(xmlAppenderAtt.Name, "file", true) == 0)
                             {
-                                LogDirectory = Path.GetDirectoryName(xmlAppendorAtt.Attributes["value"].Value);
+                                LogDirectory = Path.GetDirectoryName(xmlAppenderAtt.Attributes["value"].Value);
                                 break;
                             }
                         }
