@@ -126,7 +126,7 @@ namespace TorveDex
                 {
                     // Columns come from the first record's runtime type; later records must share
                     // that type or the property lookups fail.
-                    oProps = ((Type)rec.GetType()).GetProperties();
+                    oProps = rec.GetType().GetProperties();
                     foreach (PropertyInfo pi in oProps)
                     {
                         Type colType = pi.PropertyType;

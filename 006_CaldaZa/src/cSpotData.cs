@@ -180,11 +180,11 @@ namespace CaldaZa
         public cSpotData(DataGridViewRow pidrSource)
         {
             this.nID = (int)pidrSource.Cells["spt_ID"].Value;
-            this.sName = (String)(pidrSource.Cells["spt_Name"].Value).ToString();
+            this.sName = (pidrSource.Cells["spt_Name"].Value).ToString();
 
             if ((pidrSource.Cells["spt_Camera_Address"].Value == System.DBNull.Value) || ((pidrSource.Cells["spt_Camera_Address"].Value) == null))
             { this.sLaneCameraAddress = string.Empty; }
-            else { this.sLaneCameraAddress = (String)(pidrSource.Cells["spt_Camera_Address"].Value).ToString(); }
+            else { this.sLaneCameraAddress = (pidrSource.Cells["spt_Camera_Address"].Value).ToString(); }
             
             if ((pidrSource.Cells["spt_Status"].Value == System.DBNull.Value) || ((pidrSource.Cells["spt_Status"].Value) == null))
             { this.nStatus = -1; }

@@ -270,7 +270,7 @@ namespace CaldaZa
 			this.btnOk.BackColor = System.Drawing.Color.FromArgb(217, 153, 66);
 			this.btnOk.CaptionPadding = 0;
 			this.btnOk.DisabledImage = null;
-			this.btnOk.ForeColor = System.Drawing.Color.FromArgb(146, (int) (34), (int) (22));
+			this.btnOk.ForeColor = System.Drawing.Color.FromArgb(146, 34, 22);
 			this.btnOk.Location = new System.Drawing.Point(273, 157);
 			this.btnOk.Margin = new System.Windows.Forms.Padding(2);
 			this.btnOk.Name = "btnOk";
@@ -282,7 +282,7 @@ namespace CaldaZa
 			this.btnNo.BackColor = System.Drawing.Color.FromArgb(217, 153, 66);
 			this.btnNo.CaptionPadding = 0;
 			this.btnNo.DisabledImage = null;
-			this.btnNo.ForeColor = System.Drawing.Color.FromArgb(146, (int) (34), (int) (22));
+			this.btnNo.ForeColor = System.Drawing.Color.FromArgb(146, 34, 22);
 			this.btnNo.Location = new System.Drawing.Point(273, 157);
 			this.btnNo.Margin = new System.Windows.Forms.Padding(1);
 			this.btnNo.Name = "btnNo";
@@ -294,7 +294,7 @@ namespace CaldaZa
 			this.btnYes.BackColor = System.Drawing.Color.FromArgb(217, 153, 66);
 			this.btnYes.CaptionPadding = 0;
 			this.btnYes.DisabledImage = null;
-			this.btnYes.ForeColor = System.Drawing.Color.FromArgb(146, (int) (34), (int) (22));
+			this.btnYes.ForeColor = System.Drawing.Color.FromArgb(146, 34, 22);
 			this.btnYes.Location = new System.Drawing.Point(144, 157);
 			this.btnYes.Margin = new System.Windows.Forms.Padding(1);
 			this.btnYes.Name = "btnYes";
@@ -318,7 +318,7 @@ namespace CaldaZa
 			this.btnCurrent.BackColor = System.Drawing.Color.FromArgb(217, 153, 66);
 			this.btnCurrent.CaptionPadding = 0;
 			this.btnCurrent.DisabledImage = null;
-			this.btnCurrent.ForeColor = System.Drawing.Color.FromArgb(146, (int) (34), (int) (22));
+			this.btnCurrent.ForeColor = System.Drawing.Color.FromArgb(146, 34, 22);
 			this.btnCurrent.Location = new System.Drawing.Point(15, 157);
 			this.btnCurrent.Margin = new System.Windows.Forms.Padding(1);
 			this.btnCurrent.Name = "btnCurrent";
@@ -330,7 +330,7 @@ namespace CaldaZa
 			this.btnAll.BackColor = System.Drawing.Color.FromArgb(217, 153, 66);
 			this.btnAll.CaptionPadding = 0;
 			this.btnAll.DisabledImage = null;
-			this.btnAll.ForeColor = System.Drawing.Color.FromArgb(146, (int) (34), (int) (22));
+			this.btnAll.ForeColor = System.Drawing.Color.FromArgb(146, 34, 22);
 			this.btnAll.Location = new System.Drawing.Point(184, 104);
 			this.btnAll.Margin = new System.Windows.Forms.Padding(1);
 			this.btnAll.Name = "btnAll";
@@ -342,7 +342,7 @@ namespace CaldaZa
 			this.btnCancel.BackColor = System.Drawing.Color.FromArgb(217, 153, 66);
 			this.btnCancel.CaptionPadding = 0;
 			this.btnCancel.DisabledImage = null;
-			this.btnCancel.ForeColor = System.Drawing.Color.FromArgb(146, (int) (34), (int) (22));
+			this.btnCancel.ForeColor = System.Drawing.Color.FromArgb(146, 34, 22);
 			this.btnCancel.Location = new System.Drawing.Point(306, 104);
 			this.btnCancel.Margin = new System.Windows.Forms.Padding(1);
 			this.btnCancel.Name = "btnCancel";
@@ -362,7 +362,7 @@ namespace CaldaZa
 			this.Controls.Add(this.btnYes);
 			this.Controls.Add(this.btnNo);
 			this.Controls.Add(this.btnOk);
-			this.ForeColor = System.Drawing.Color.FromArgb(146, (int) (34), (int) (22));
+			this.ForeColor = System.Drawing.Color.FromArgb(146, 34, 22);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.KeyPreview = true;
 			this.Margin = new System.Windows.Forms.Padding(2);

@@ -83,7 +83,7 @@ namespace CaldaZa
                         {
                             // When the text is larger than the control, this goes negative and the
                             // text is clipped on both sides.
-                            posX = ((float)(Width - verticalWidth) / 2);
+                            posX = ((Width - verticalWidth) / 2);
                             posY = (Height - verticalHeight);
                             break;
                         }
@@ -101,7 +101,7 @@ namespace CaldaZa
                         }
                     case ContentAlignment.MiddleCenter:
                         {
-                            posX = ((float)(Width - verticalWidth) / 2);
+                            posX = ((Width - verticalWidth) / 2);
                             posY = (Height - verticalHeight) / 2;
                             break;
                         }
@@ -119,7 +119,7 @@ namespace CaldaZa
                         }
                     case ContentAlignment.TopCenter:
                         {
-                            posX = ((float)(Width - verticalWidth) / 2);
+                            posX = ((Width - verticalWidth) / 2);
                             posY = 0;
                             break;
                         }

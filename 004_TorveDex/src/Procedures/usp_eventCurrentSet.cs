@@ -260,7 +260,7 @@ namespace TorveDex.Procedures
                                           select r).Single();
                     // This writes back the same key it was looked up by, so the id does not
                     // change.
-                    dq.evn_ID = (long)ievn_ID;
+                    dq.evn_ID = ievn_ID;
                     dq.evc_Date = devc_Date;
                     dq.evc_FileName = sevc_FileName;
                     dq.evc_FrontPlate = sevc_FrontPlate;
@@ -273,7 +273,7 @@ namespace TorveDex.Procedures
                     // per_ID, usr_ID and blk_ID stay nullable and are copied as given, so a null
                     // clears any link the row had before.
                     dq.per_ID = iper_ID;
-                    dq.spt_ID = (long)ispt_ID;
+                    dq.spt_ID = ispt_ID;
                     dq.usr_ID = iusr_ID;
                     dq.evc_OpeningDate = devc_OpeningDate;
                     dq.blk_ID = iblk_ID;
@@ -300,7 +300,7 @@ namespace TorveDex.Procedures
                         evc_RecognizedFrontPlate = sevc_RecognizedFrontPlate,
                         evc_TypeCode = sevc_TypeCode,
                         per_ID = iper_ID,
-                        spt_ID = (long)ispt_ID,
+                        spt_ID = ispt_ID,
                         usr_ID = iusr_ID,
                         evc_OpeningDate = devc_OpeningDate,
                         blk_ID = iblk_ID,

@@ -143,7 +143,7 @@ namespace TorveDex.Procedures
                             {
                                 pec_ID = oGSV.SeedValue,
                                 per_ID = iper_ID.Value,
-                                pec_DayOfWeek = (Byte)((int)oItem.pec_DayOfWeek),
+                                pec_DayOfWeek = (Byte)oItem.pec_DayOfWeek,
                                 pec_FromHour = oItem.pec_FromHour,
                                 pec_FromMinute = oItem.pec_FromMinute,
                                 pec_ToHour = oItem.pec_ToHour,
@@ -227,7 +227,7 @@ namespace TorveDex.Procedures
                             {
                                 pec_ID = oGSV2.SeedValue,
                                 per_ID = oGSV.SeedValue,
-                                pec_DayOfWeek = (Byte)((int)oItem.pec_DayOfWeek),
+                                pec_DayOfWeek = (Byte)oItem.pec_DayOfWeek,
                                 pec_FromHour = oItem.pec_FromHour,
                                 pec_FromMinute = oItem.pec_FromMinute,
                                 pec_ToHour = oItem.pec_ToHour,
