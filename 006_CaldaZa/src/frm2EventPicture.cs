@@ -553,7 +553,6 @@ namespace CaldaZa
         {
             if (!this.Disposing && e.Alt && !e.Control && !e.Shift)
             {
-                Control activeControl = this.ActiveControl;
                 Keys keyCode = e.KeyCode;
                 if (keyCode != Keys.Down && keyCode != Keys.Escape)
                 {

@@ -176,9 +176,7 @@ namespace CaldaZa
 				frmMessageBox.oMessageBox.lblText.Left = (frmMessageBox.oMessageBox.Width - frmMessageBox.oMessageBox.lblText.Width) / 2;
 			
 				// A null owner shows the dialog without an owner window.
-				DialogResult aResult = Owner == null ? frmMessageBox.oMessageBox.ShowDialog() : frmMessageBox.oMessageBox.ShowDialog(Owner);
-
-				return aResult;
+				return Owner == null ? frmMessageBox.oMessageBox.ShowDialog() : frmMessageBox.oMessageBox.ShowDialog(Owner);
 			
 			} else  return DialogResult.OK;
 
