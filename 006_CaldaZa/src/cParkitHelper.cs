@@ -48,7 +48,7 @@ namespace CaldaZa
 			for (int c = 0; c < 12; ++c)
 			{
 				lstParkITListenerTakens.Add(new CParkITListenerTakenDesc(
-					8080 + c,false));
+					cCommons.PARKIT_TRIGGER_LISTENER_BASEPORT + c,false));
 			}
 		}
 

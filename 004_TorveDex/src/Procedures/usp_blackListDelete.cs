@@ -27,7 +27,7 @@ namespace TorveDex.Procedures
                 CResult<long> oResult = new CResult<long>();
                 // Function 1 is reported here even though this is a delete, and Code carries the
                 // deleted ID.
-                oResult.Function = 1;
+                oResult.Function = (int)CProcedureOperation.opCreate;
                 oResult.Code = iblk_ID;
                 oResult.Message = "Tiltott jármű sikeresen törölve!";
                 oResult.ID_Name = "blk_ID";

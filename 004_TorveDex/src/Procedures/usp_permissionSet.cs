@@ -177,7 +177,7 @@ namespace TorveDex.Procedures
                     oDC.SubmitChanges();
 
                     CResult<long> oResult = new CResult<long>();
-                    oResult.Function = 2;
+                    oResult.Function = (int)CProcedureOperation.opEdit;
                     oResult.Code = 1;
                     oResult.Message = "Engedély sikeresen módosítva!";
                     oResult.ID_Name = "per_ID";
@@ -242,7 +242,7 @@ namespace TorveDex.Procedures
                     oDC.SubmitChanges();
 
                     CResult<long> oResult = new CResult<long>();
-                    oResult.Function = 1;
+                    oResult.Function = (int)CProcedureOperation.opCreate;
                     // For an insert the new permission ID is returned as Code, so the caller can
                     // learn the generated key.
                     oResult.Code = oGSV.SeedValue;

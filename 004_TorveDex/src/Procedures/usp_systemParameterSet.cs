@@ -57,7 +57,7 @@ namespace TorveDex.Procedures
                     CResult<long> oResult = new CResult<long>();
                     // Function 2 marks an update and Code 1 signals success; the insert branch
                     // uses Function 1 and returns the key itself as Code.
-                    oResult.Function = 2;
+                    oResult.Function = (int)CProcedureOperation.opEdit;
                     oResult.Code = 1;
                     oResult.Message = "Paraméter sikeresen módosítva!";
                     oResult.ID_Name = "stp_Key";
@@ -77,7 +77,7 @@ namespace TorveDex.Procedures
                     oDC.SubmitChanges();
 
                     CResult<string> oResult = new CResult<string>();
-                    oResult.Function = 1;
+                    oResult.Function = (int)CProcedureOperation.opCreate;
                     oResult.Code = sstp_Key;
                     oResult.Message = "Új paraméter sikeresen rögzítve!";
                     oResult.ID_Name = "stp_Key";
