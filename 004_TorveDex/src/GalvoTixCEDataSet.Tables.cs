@@ -1,5 +1,6 @@
-// The rest of the typed DataSet GalvoTixCEDataSet, whose halves are GalvoTixCEDataSet.Designer.cs,
-// GalvoTixCEDataSet.2.Designer.cs and LetUgoCEDataSet.Designer.cs (the same DataSet under its other name).
+// The rest of the typed DataSet GalvoTixCEDataSet, whose halves are
+// GalvoTixCEDataSet.BlackListAndEventRows.Designer.cs, GalvoTixCEDataSet.PermissionSpotAndUserRows.Designer.cs
+// and LetUgoCEDataSet.Designer.cs (the same DataSet under its other name).
 // Written in the generated style with only what the halves use: the DataSet members that
 // tblPermissionCalendarDataTable calls, its row-changed event, a DataTable per row class with the
 // columns the row reads (names and types as in AppDbCE.sql), the row type and the new-row builder, and
