@@ -156,16 +156,16 @@ namespace TorveDex.Procedures
                 // unknown id fails and nothing is saved.
                 if (this.iblk_ID != null)
                 {
-                    tblBlackList ds = (from r in oDC.tblBlackLists
+                    tblBlackList oBlackList = (from r in oDC.tblBlackLists
                                       where r.blk_ID == (iblk_ID)
                                       select r).Single();
-                    ds.blk_BanDate = dblk_BanDate;
-                    ds.blk_BanReason = sblk_BanReason;
-                    ds.blk_CarColor = sblk_CarColor;
-                    ds.blk_CarType = sblk_CarType;
-                    ds.blk_Name = sblk_Name;
-                    ds.blk_Note = sblk_Note;
-                    ds.blk_PlateNumber = sblk_PlateNumber;
+                    oBlackList.blk_BanDate = dblk_BanDate;
+                    oBlackList.blk_BanReason = sblk_BanReason;
+                    oBlackList.blk_CarColor = sblk_CarColor;
+                    oBlackList.blk_CarType = sblk_CarType;
+                    oBlackList.blk_Name = sblk_Name;
+                    oBlackList.blk_Note = sblk_Note;
+                    oBlackList.blk_PlateNumber = sblk_PlateNumber;
 
                     oDC.SubmitChanges();
                     // On update, Code is always 1 and not the row id. Callers already know the id
@@ -187,7 +187,7 @@ namespace TorveDex.Procedures
                     if (!(uspgsv.oEx == null))
                         throw uspgsv.oEx;
 
-                    tblBlackList ds = new tblBlackList
+                    tblBlackList oBlackList = new tblBlackList
                     {
                         blk_BanDate = dblk_BanDate,
                         blk_BanReason = sblk_BanReason,
@@ -199,7 +199,7 @@ namespace TorveDex.Procedures
                         blk_PlateNumber = sblk_PlateNumber
                     };
 
-                    oDC.tblBlackLists.InsertOnSubmit(ds);
+                    oDC.tblBlackLists.InsertOnSubmit(oBlackList);
                     oDC.SubmitChanges();
 
                     // On insert, Code carries the new id so the caller can learn it.

@@ -255,29 +255,29 @@ namespace TorveDex.Procedures
                 {
                     // Single throws when no row matches ievn_ID. Update mode therefore needs an
                     // existing row with that id.
-                    tblEventCurrent dq = (from r in oDC.tblEventCurrents
+                    tblEventCurrent oEventCurrent = (from r in oDC.tblEventCurrents
                                           where r.evn_ID == (ievn_ID)
                                           select r).Single();
                     // This writes back the same key it was looked up by, so the id does not
                     // change.
-                    dq.evn_ID = ievn_ID;
-                    dq.evc_Date = devc_Date;
-                    dq.evc_FileName = sevc_FileName;
-                    dq.evc_FrontPlate = sevc_FrontPlate;
+                    oEventCurrent.evn_ID = ievn_ID;
+                    oEventCurrent.evc_Date = devc_Date;
+                    oEventCurrent.evc_FileName = sevc_FileName;
+                    oEventCurrent.evc_FrontPlate = sevc_FrontPlate;
                     // The modification time is the local clock at the moment of saving and ignores
                     // any input, in both modes.
-                    dq.evc_ModificationDate = DateTime.Now;
-                    dq.evc_Note = sevc_Note;
-                    dq.evc_RecognizedFrontPlate = sevc_RecognizedFrontPlate;
-                    dq.evc_TypeCode = sevc_TypeCode;
+                    oEventCurrent.evc_ModificationDate = DateTime.Now;
+                    oEventCurrent.evc_Note = sevc_Note;
+                    oEventCurrent.evc_RecognizedFrontPlate = sevc_RecognizedFrontPlate;
+                    oEventCurrent.evc_TypeCode = sevc_TypeCode;
                     // per_ID, usr_ID and blk_ID stay nullable and are copied as given, so a null
                     // clears any link the row had before.
-                    dq.per_ID = iper_ID;
-                    dq.spt_ID = ispt_ID;
-                    dq.usr_ID = iusr_ID;
-                    dq.evc_OpeningDate = devc_OpeningDate;
-                    dq.blk_ID = iblk_ID;
-                    dq.evc_APBState = ievc_APBstate;
+                    oEventCurrent.per_ID = iper_ID;
+                    oEventCurrent.spt_ID = ispt_ID;
+                    oEventCurrent.usr_ID = iusr_ID;
+                    oEventCurrent.evc_OpeningDate = devc_OpeningDate;
+                    oEventCurrent.blk_ID = iblk_ID;
+                    oEventCurrent.evc_APBState = ievc_APBstate;
 
                     oDC.SubmitChanges();
                     CResult<long> oResult = new CResult<long>
@@ -289,7 +289,7 @@ namespace TorveDex.Procedures
                 {
                     // The id is the caller's ievn_ID, with no seed lookup. Inserting an id that
                     // already exists fails when the changes are submitted.
-                    tblEventCurrent dh = new tblEventCurrent
+                    tblEventCurrent oEventCurrent = new tblEventCurrent
                     {
                         evn_ID = ievn_ID,
                         evc_Date = devc_Date,
@@ -307,13 +307,13 @@ namespace TorveDex.Procedures
                         evc_APBState = ievc_APBstate
                     };
 
-                    oDC.tblEventCurrents.InsertOnSubmit(dh);
+                    oDC.tblEventCurrents.InsertOnSubmit(oEventCurrent);
                     oDC.SubmitChanges();
 
                     // Code returns evn_ID, which is the id the caller passed in.
                     CResult<long> oResult = new CResult<long>
                                                 { Function = (int)HumanActionType.ACT_INS, 
-                                                    Code = dh.evn_ID, Message = "Új esemény cache sikeresen rögzítve!", ID_Name = "evn_ID"};
+                                                    Code = oEventCurrent.evn_ID, Message = "Új esemény cache sikeresen rögzítve!", ID_Name = "evn_ID"};
                     this.createResultDataTable<long>(oResult);
                 }
                 // Skipped if a lookup or submit throws, so the scope rolls back and no partial
