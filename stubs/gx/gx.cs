@@ -1,5 +1,5 @@
 // STAND-IN for the managed types of the number-plate SDK (gx), whose native engine is Windows code
-// that cannot be had here. Compiled into the gx assembly together with 007_gx's files. gxImage keeps
+// that cannot be had here. Compiled into the gx assembly together with the gx folder's files. gxImage keeps
 // the picture bytes it is given (LoadFromMem/SaveToMem); the native engine itself is not rebuilt and
 // nothing in the tree calls it. The structs are the unmanaged handles 003/007's signatures name.
 using System;
