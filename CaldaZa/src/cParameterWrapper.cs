@@ -505,17 +505,7 @@ namespace CaldaZa
 
                     pddData.Add("stp_Name", pi.Name);
 
-                    // A tab is stored as "TAB" so that Load's char branch can read it back. Other
-                    // characters are saved as the character itself.
-                    if ((pi.Name == "ExportDelimiter") && (Convert.ToChar(pi.GetValue(null, null)) == '\t'))
-                        pddData.Add("stp_Value", "TAB");
-                    else if (pi.PropertyType.ToString().EndsWith("Color"))
-                    {
-                        Color color=(Color)pi.GetValue(null, null);
-                        pddData.Add("stp_Value", color.R + ";" + color.G + ";" + color.B );
-                    }
-                    else
-                        pddData.Add("stp_Value", pi.GetValue(null, null).ToString());
+                    pddData.Add("stp_Value", storedValue(pi));
 
                         // Every saved parameter is marked as not user-editable.
                         pddData.Add("stp_UserEditable", 0);
@@ -529,6 +519,23 @@ namespace CaldaZa
             }
 
             return bRetValTotal;
+        }
+
+        /// <summary>
+        /// The text a parameter is stored as. A tab is stored as "TAB" and a Color as "R;G;B", so
+        /// that Load's Char and Color branches can read them back; other values as their ToString.
+        /// </summary>
+        private static string storedValue(PropertyInfo pi)
+        {
+            if ((pi.Name == "ExportDelimiter") && (Convert.ToChar(pi.GetValue(null, null)) == '\t'))
+                return "TAB";
+            else if (pi.PropertyType.ToString().EndsWith("Color"))
+            {
+                Color color = (Color)pi.GetValue(null, null);
+                return color.R + ";" + color.G + ";" + color.B;
+            }
+            else
+                return pi.GetValue(null, null).ToString();
         }
 
         public static void SaveParameterToDB(string paramName)
@@ -547,17 +554,7 @@ namespace CaldaZa
 
                 pddData.Add("stp_Name", pi.Name);
 
-                // A tab is stored as "TAB" and a Color as "R;G;B", so that Load's Char and Color
-                // branches can read them back.
-                if ((pi.Name == "ExportDelimiter") && (Convert.ToChar(pi.GetValue(null, null)) == '\t'))
-                    pddData.Add("stp_Value", "TAB");
-                else if (pi.PropertyType.ToString().EndsWith("Color"))
-                {
-                    Color color = (Color)pi.GetValue(null, null);
-                    pddData.Add("stp_Value", color.R + ";" + color.G + ";" + color.B);
-                }
-                else
-                    pddData.Add("stp_Value", pi.GetValue(null, null).ToString());
+                pddData.Add("stp_Value", storedValue(pi));
 
                 pddData.Add("stp_UserEditable", 0);
 
