@@ -214,18 +214,7 @@ namespace BelriLin
             byte[] ayImage;
             cParkitWrapperBase oCamWrapper;
 
-            bool bFound;
-            try
-            {
-                rwlockBindings.EnterReadLock();
-                bFound = dictOverviewCamWrappers.TryGetValue(piiSptIdOverview, out oCamWrapper);
-            }
-            finally
-            {
-                rwlockBindings.ExitReadLock();
-            }
-
-            if (bFound)
+            if (tryGetOverviewCam(piiSptIdOverview, out oCamWrapper))
                 ayImage = oCamWrapper.GetCopyOfLastLiveImage();
             else
                 ayImage = null;
@@ -263,24 +252,30 @@ namespace BelriLin
         {
             bool ok = false;
             cParkitWrapperBase oCamera;
-            bool bFound;
-            try
-            {
-                rwlockBindings.EnterReadLock();
-                bFound = dictOverviewCamWrappers.TryGetValue(piiSptIdOverview, out oCamera);
-            }
-            finally
-            {
-                rwlockBindings.ExitReadLock();
-            }
-
-            if (bFound)
+            if (tryGetOverviewCam(piiSptIdOverview, out oCamera))
                 ok = oCamera.PingCamera();
             return ok;
         }
         #endregion
 
         #region private methods
+
+        /// <summary>
+        /// Looks the running camera of an overview spot up under the read lock, since Add inserts
+        /// cameras under the write lock from other threads.
+        /// </summary>
+        private static bool tryGetOverviewCam(long piiSptIdOverview, out cParkitWrapperBase pooCamera)
+        {
+            try
+            {
+                rwlockBindings.EnterReadLock();
+                return dictOverviewCamWrappers.TryGetValue(piiSptIdOverview, out pooCamera);
+            }
+            finally
+            {
+                rwlockBindings.ExitReadLock();
+            }
+        }
 
         private static KeyValuePair<long, long> createBindingsKey(long piiSptIdANPR, long piiSptIdOverview)
         {
