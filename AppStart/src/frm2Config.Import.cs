@@ -295,13 +295,8 @@ namespace AppStart
                                 bHeaderInFile = true;
                                 continue;
                             }
-                            else if (sCols.Length != 8 && !(sCols.Length == 0))
-                            {
-                                frmMessageBox.Show(this, Language.GetControlText("frm2Config.MsgImportWrongFormat") + "(" + nTotalRecord + ")");
-                                prbImport.Visible = false;
-                                return;
-                            }
-                            else if (sCols.Length == 8 && !DateTime.TryParse(sCols[5], out DateTime _))
+                            else if ((sCols.Length != 8 && !(sCols.Length == 0))
+                                || (sCols.Length == 8 && !DateTime.TryParse(sCols[5], out DateTime _)))
                             {
                                 frmMessageBox.Show(this, Language.GetControlText("frm2Config.MsgImportWrongFormat") + "(" + nTotalRecord + ")");
                                 prbImport.Visible = false;
