@@ -195,18 +195,23 @@ namespace AppStart
                 cLog.DebugLog("frm2Config.btnSaveParkingData_Click()");
                 try
                 {
-                    // Any non-numeric field throws here and is silently swallowed. Fields assigned
-                    // before the bad one are already set on the wrapper, but Save is then skipped.
-                    cParameterWrapper.ParkingPeriod = Convert.ToInt32(txtParkingPeriod.Text);
-                    cParameterWrapper.ParkingCycleLength1st = Convert.ToInt32(txtParkingCycleLength1st.Text);
-                    cParameterWrapper.CostOfCycle1st = Convert.ToSingle(txtCostOfPeriod.Text);
-                    cParameterWrapper.CostOfCycle2nd = Convert.ToSingle(txtCostOfPeriod2nd.Text);
+                    // Every number is read before any is set, so a non-numeric field leaves the
+                    // wrapper unchanged and is shown to the user.
+                    int nParkingPeriod = Convert.ToInt32(txtParkingPeriod.Text);
+                    int nParkingCycleLength1st = Convert.ToInt32(txtParkingCycleLength1st.Text);
+                    float fCostOfCycle1st = Convert.ToSingle(txtCostOfPeriod.Text);
+                    float fCostOfCycle2nd = Convert.ToSingle(txtCostOfPeriod2nd.Text);
+                    cParameterWrapper.ParkingPeriod = nParkingPeriod;
+                    cParameterWrapper.ParkingCycleLength1st = nParkingCycleLength1st;
+                    cParameterWrapper.CostOfCycle1st = fCostOfCycle1st;
+                    cParameterWrapper.CostOfCycle2nd = fCostOfCycle2nd;
                     cParameterWrapper.ParkingCurrency = txtParkingCurrency.Text;
                     cParameterWrapper.FullCostForFreeTime = cbFullCostForFreeTime.Checked;
                     cParameterWrapper.Save();
                 }
-                catch
+                catch (Exception exc)
                 {
+                    frmMessageBox.Show(this, exc.Message);
                 }
             }
         }

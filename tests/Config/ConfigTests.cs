@@ -213,6 +213,11 @@ namespace Tests.Config
                 Field<TextBox>(oConfig, "txtParkingCurrency").Text = "HUF";
                 Click(Field<uc2Button>(oConfig, "btnModify"));
                 Assert.Equal(new[] { "30", "90", "2.5", "1.25", "HUF" }, Parameters("pkper", "pkcl1", "cocy1", "cocy2", "pkcur"));
+                // A field that is not a number is shown, and no value is set.
+                Field<TextBox>(oConfig, "txtParkingPeriod").Text = "45";
+                Field<TextBox>(oConfig, "txtParkingCycleLength1st").Text = "";
+                Answer(() => Click(Field<uc2Button>(oConfig, "btnModify")), Message("format"));
+                Assert.Equal(30, cParameterWrapper.ParkingPeriod);
                 // An emptied period box is left without harm.
                 Field<TextBox>(oConfig, "txtParkingPeriod").Text = "";
                 Call(Field<TextBox>(oConfig, "txtParkingPeriod"), "OnLeave", EventArgs.Empty);
