@@ -48,7 +48,7 @@ namespace TorveDex {
 
 		private string _per_Note;
 
-		private System.Nullable<int> _per_Type;
+		private int _per_Type;
 
 		private EntitySet<tblPermissionCalendar> _tblPermissionCalendars;
 		
@@ -359,7 +359,7 @@ namespace TorveDex {
 		}
 
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_per_Type", DbType="Int NOT NULL")]
-		public System.Nullable<int> per_Type
+		public int per_Type
 		{
 			get
 			{
