@@ -63,13 +63,15 @@ namespace ZALRILIX.Common.ConfigManager
                         sID = (string)oRow[m_sIDColName];
                         if (sID == m_sXMLIDValue)
                         {
-                            // Reads from the stream's current position without rewinding; a stream
-                            // already read to its end leaves the rest of the buffer as zero bytes.
+                            // Rewinds first so the whole stream is written even when the caller has
+                            // already read or written part of it.
                             byte[] cbytes = new byte[strXml.Length];
+                            strXml.Seek(0, SeekOrigin.Begin);
                             strXml.Read(cbytes, 0, (int)strXml.Length);
-                            // Changes only the in-memory DataRow; this method never sends it to
-                            // the database.
+                            // The changed DataRow is then written back to the database.
                             oRow[m_sValColName] = System.Text.Encoding.UTF8.GetString(cbytes);
+                            if (!m_oUtil.UpdateTable())
+                                throw new ApplicationException("The configuration could not be saved to the database.");
                             // Only the first row with the XML ID is updated.
                             break;
                         }
